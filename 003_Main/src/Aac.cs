@@ -1,0 +1,23 @@
+using ValmeRel;
+using System.Windows.Forms;
+using Tool.Handler;
+using Tool.Models;
+using Util = Tool.Common.Xbbe;
+using Rqcy = Tool.Handler.Rqcy;
+namespace Main {
+    //必须处理的事情写这里排序
+    internal class Aac {
+        /// <summary>
+        /// The steps run in the listed order. Nothing here catches, so a failure stops the
+        /// remaining steps.
+        /// </summary>
+        internal static bool Ivp() {
+            Rqcy.O();
+            Srpg.Cd = Ccb.A;
+            Util.T();
+            //一定要有
+            Odn.Hq();
+            return true;            
+        }      
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ValmeRel;
+using Tool.Models;
+
+namespace Main
+{
+    internal class Dxqwv
+    {
+        /// <summary>
+        /// Final names are fixed first, because the rewritten references embed DirPath and
+        /// FileName. Files are moved only after all text is written.
+        /// </summary>
+        internal static List<string> Rewrite(string root, System.Text.Encoding encoding, List<Ikk> one, List<Ikk> more,
+            Action<string> msg)
+        {
+            List<Ikk> allSrc = new List<Ikk>();
+            allSrc.AddRange(one);
+            allSrc.AddRange(more);
+            var taskSrc = allSrc.Select(p => p.Rs).ToListTop();
+
+
+            // Iof does not override Equals, so this collects distinct asset instances by
+            // reference.
+            HashSet<Iof> groupBy = new HashSet<Iof>();
+            foreach (var p in taskSrc)
+            {
+                if (!groupBy.Contains(p.Ps.Obj))
+                {
+                    groupBy.Add(p.Ps.Obj);
+                }
+            }
+
+            foreach (var iof in groupBy)
+            {
+                string src = Path.GetFullPath(iof.FullPath);
+                string dest =
+                    Path.GetFullPath(string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName));
+                //已经是最终位置
+                if (src.IsEquals(dest))
+                {
+                    iof.IsMove = false;
+                    continue;
+                }
+
+                //目标文件已经存在或者名长度超过40位
+                if (File.Exists(string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName)) || iof.FileName.Length > 40)
+                {
+                    do
+                    {
+                        iof.FileName = string.Format(Euotk.V, Guid.NewGuid(), Path.GetExtension(iof.FileName));
+                    } while (File.Exists(string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName)));
+                }
+
+                iof.IsMove = true;
+            }
+
+            var fileList = taskSrc.GroupBy(p => p.TextPath,
+                (m, rs) => new Ujdhd()
+                    { TextPath = m, Rs = rs.ToList() }).ToList();
+            List<string> list = new List<string>();
+            int c = 0;
+            foreach (var file in fileList)
+            {
+                c++;
+                msg(string.Format(Otsf.M, c, fileList.Count, file.TextPath));
+                var fileText = new System.Text.StringBuilder(File.ReadAllText(file.TextPath, encoding));
+                // Editing from the highest offset down keeps lower offsets valid. Otherwise,
+                // replacing an 8-character keyword at 10 with 20 characters would push a hit at 50
+                // to 62.
+                var toFix = file.Rs.OrderByDescending(p => p.Ps.Position).ToList();
+                foreach (var rs in toFix)
+                {
+                    var rsPs = rs.Ps;
+                    var newKeyword = string.Format(Kvts.K, rsPs.Obj.DirPath, rsPs.Obj.FileName);
+                    fileText.Remove(rsPs.Position, rsPs.Keyword.Length);
+                    fileText.Insert(rsPs.Position, newKeyword);
+                    if (rsPs.Obj.Rewrite)
+                    {
+                        list.Add(rsPs.Obj.OriginalPath);
+                    }
+                }
+
+                string txt = fileText.ToString();
+                File.WriteAllText(file.TextPath, txt, encoding);
+            }
+
+            foreach (var iof in groupBy)
+            {
+                if (iof.IsMove)
+                {
+                    var dest = string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName);
+
+                    // File.Move throws if the destination already exists.
+                    File.Move(iof.FullPath, dest.CreateDirByFilePath());
+                }
+            }
+
+            return list;
+        }
+    }
+}

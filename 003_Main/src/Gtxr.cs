@@ -1,0 +1,30 @@
+#region using
+
+using System.Windows.Forms;
+using ValmeRel;
+
+#endregion
+
+namespace Main;
+
+/// <summary>
+///     置顶窗口
+/// </summary>
+internal class Gtxr
+{
+    /// <summary>
+    /// Does nothing unless the window is minimized; otherwise it restores the taskbar entry and the
+    /// normal state.
+    /// </summary>
+    internal static void Op(Tnlh form)
+    {
+        if (form.WindowState != FormWindowState.Minimized)
+        {
+            return;
+        }
+
+        form.Activate();
+        form.ShowInTaskbar = true;
+        form.WindowState = FormWindowState.Normal;
+    }
+}

@@ -1,0 +1,96 @@
+using ValmeRel;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+
+namespace Main
+{
+    internal class Wzx
+    {
+        /// <summary>
+        /// Collects links from the loaded page and queues them at depth a as auto-visit entries (b
+        /// = 1).
+        /// </summary>
+        internal static async Task A(Exwg pm, WebView2 wv, int a)
+        {
+            if (pm.IsCancel())
+                return;
+
+            var s = (Iojc) wv.Tag;
+            // A tag whose B is false turns link collection off for this browser. A missing tag
+            // does not.
+            if (s != null && !s.B)
+                return;
+
+            if (pm.IsCancel())
+                return;
+            var lis = await C(pm, wv);
+            if (pm.IsCancel())
+                return;
+            Uay.B(pm, lis, a, 1);
+        }
+
+        internal static async Task<List<string>> C(Exwg pm, WebView2 wv)
+        {
+            var rs = new List<string>();
+            // The script result comes back JSON-encoded. A string holding an array therefore
+            // arrives quoted and escaped, and the Replace and Trim remove that outer layer before
+            // parsing.
+            var rp = await B(wv);
+            if (rp.HasValue())
+            {
+                var url = wv.Source.ToString();
+                var lis = JsonConvert.DeserializeObject<List<string>>(rp.Replace(@"\""", "\"").Trim('\"'))
+                    .Select(p =>
+                    {
+                        // Invalid links, links rejected by the rules and the current page's own
+                        // URL become null and are dropped. The hash set also collapses duplicates.
+                        if (!p.Efd())
+                        {
+                            return null;
+                        }
+
+                        if (!Llpm.A(pm, p, out var newUrl, out _, true))
+                        {
+                            return null;
+                        }
+
+                        if (newUrl.IsEquals(url))
+                        {
+                            return null;
+                        }
+
+                        return newUrl;
+                    })
+                    .Where(p => p != null)
+                    .ToHashSetNew();
+
+                rs.AddRange(lis);
+            }
+
+            return rs;
+        }
+
+        /// <summary>
+        /// Any script failure gives null, which C treats as a page with no links.
+        /// </summary>
+        private static async Task<string> B(WebView2 wv)
+        {
+            try
+            {
+                var script = Resx.GetAllUrls;
+                var str = await wv.ExecuteScriptAsync(script);
+                return str;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}

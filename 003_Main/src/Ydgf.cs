@@ -1,0 +1,179 @@
+#region using
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using ValmeRel;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+
+#endregion
+
+namespace Main;
+
+/// <summary>
+///     预设条件
+/// </summary>
+internal class Ydgf
+{
+    /// <summary>
+    /// Builds the settings descriptor: a UI hook that adds three footer links, plus getter, saver,
+    /// factory and storage path. All of these closures share one handler.
+    /// </summary>
+    internal static Xliw<Ttdw> A()
+    {
+        Cda<Ttdw> handler = new Cda<Ttdw>();
+        Func<Ttdw> create = () => new Ttdw(Peo.Ty);
+        // Ind.C is replaced only after the handler reports a successful write, so a failed save
+        // leaves the live settings as they were.
+        Func<Ttdw, bool> upConfig = p =>
+        {
+            if (handler.Upone(p))
+            {
+                Ind.C = p;
+                return true;
+            }
+
+            return false;
+        };
+        return new Xliw<Ttdw>
+        {
+            // 系统左下角快捷链接
+            Ui = form =>
+            {
+                // Vertical position depends on the Yaeh.B() layout: 609 in one, 489 in the other.
+                // Bottom-left anchoring keeps the links at that edge when the window resizes.
+                int py = Yaeh.B() ? 609 : 489;
+                var px = 160;
+                // 恢复默认设置
+                LinkLabel linkDefault = new LinkLabel
+                {
+                    Anchor = AnchorStyles.Bottom | AnchorStyles.Left,
+                    AutoSize = true,
+                    Location = new Point(px, py),
+                    Text = Cthh.Xt
+                };
+                linkDefault.Click += (s, e) =>
+                {
+                    // Reset starts from a fresh create() object and overrides only the fields
+                    // listed here. Every other field keeps the value the factory gives it.
+                    var config = create();
+                    config.B1 = 3;
+                    config.B7 = true;
+                    config.G2 = config.G3 = config.G4 = config.G5 = config.G6 = false;
+                    config.G7 = config.G8 = config.G9 = config.G10 = config.G11 = config.G12 = false;
+                    config.A9 = config.A17 = 5;
+                    config.J8 = false;
+                    config.Z1 = true;
+                    if (upConfig(config))
+                    {
+                        // The form is refreshed only after a successful save. On failure the old
+                        // values stay on screen and an alert is shown.
+                        form.Rf(config);
+                        Oen.Success(form.T, Xvyv.Tk);
+                        return;
+                    }
+
+                    Oen.Alert(form.T, Wiza.L);
+                };
+                form.P.Controls.Add(linkDefault);
+
+                // 导出配置
+                int px2 = px + 120;
+                LinkLabel linkExport = new LinkLabel
+                {
+                    Anchor = AnchorStyles.Bottom | AnchorStyles.Left,
+                    AutoSize = true,
+                    Location = new Point(px2, py),
+                    Size = new Size(53, 12),
+                    Text = Rmwd.M
+                };
+                linkExport.Click += (s, e) =>
+                {
+                    using var sfd = new SaveFileDialog();
+                    sfd.DefaultExt = Ofzm.V;
+                    sfd.OverwritePrompt = true;
+                    sfd.InitialDirectory = E.D5.ToFullPath();
+                    sfd.Filter = Oxro.Px;
+                    // The default file name embeds the current time, so repeated exports get
+                    // distinct names. OverwritePrompt still asks before replacing an existing
+                    // file.
+                    sfd.FileName = string.Format(Vbuu.Zy, DateTime.Now.ToString(Rggm.Pu));
+                    if (sfd.ShowDialog() == DialogResult.OK)
+                    {
+                        var fileName = sfd.FileName;
+                        var data = handler.Get();
+                        if (FileHelper.TxtWrite(fileName, Thhk.Tos(data), true))
+                        {
+                            Oen.Success(form.T, Vnwa.G2);
+                        }
+                        else
+                        {
+                            Oen.Alert(form.T, Miwa.T3);
+                        }
+                    }
+                };
+                form.P.Controls.Add(linkExport);
+
+                // 导入配置
+                LinkLabel linkImport = new LinkLabel
+                {
+                    Anchor = AnchorStyles.Bottom | AnchorStyles.Left,
+                    AutoSize = true,
+                    Location = new Point(px2 + 59, py),
+                    Size = new Size(53, 12),
+                    Text = Nbm.Z
+                };
+                Oen.File(linkImport, E.D5, ph =>
+                {
+                    // Import is refused with a 2-second message unless P() holds.
+                    if (!P())
+                    {
+                        Oen.Message(form.T, Jempk.O, 2000);
+                        return;
+                    }
+
+                    if (FileHelper.TxtRead(ph, out var txt, true))
+                    {
+                        // A read failure, a null parse result and a failed save all end in the
+                        // same alert below.
+                        var config = Thhk.Tod<Ttdw>(txt);
+                        if (config != null && upConfig(config))
+                        {
+                            // After success, form.R runs when the 500 ms notice closes. R may be
+                            // null.
+                            Oen.Success(form.T, Jdxq.X, 500, new Topx
+                            {
+                                Close = () => { form.R?.Invoke(); }
+                            });
+                            return;
+                        }
+                    }
+
+                    Oen.Alert(form.T, Wnw.U);
+                }, Oxro.Px, null);
+                form.P.Controls.Add(linkImport);
+            },
+            // 取值
+            A = () => handler.Get(),
+            B = upConfig,
+            C = Cmxe.Y1,
+            D = create,
+            E = string.Format(Tw.Fg, E.D5).CreateDirByFilePath()
+        };
+    }
+
+    /// <summary>
+    /// True only when Vklr.Up has a non-null element at index Lmqz.M that is longer than Fiyh.G. A
+    /// null list or a short list gives false rather than an exception.
+    /// </summary>
+    internal static bool P()
+    {
+        var splits = Vklr.Up;
+        var index = Lmqz.M;
+        return splits is not null && splits.Count > index && splits[index] is not null &&
+               splits[index].Length > Fiyh.G;
+    }
+}
