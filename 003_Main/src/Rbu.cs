@@ -130,7 +130,10 @@ namespace Main
             base.WndProc(ref m);
             if(m.Msg == 15 || m.Msg == 307)
             {
-                var nptrWnd = Mjb.GetWindowDC(m.HWnd);
+                System.IntPtr nptrWnd;
+                // Mono has no user32 window DC; there the plain border of Paint is all there is.
+                try { nptrWnd = Mjb.GetWindowDC(m.HWnd); }
+                catch (System.Exception e) when (e is System.EntryPointNotFoundException || e is System.DllNotFoundException) { return; }
                 // A zero handle leaves the edge undrawn for this message.
                 if (nptrWnd.ToInt32() == 0)
                 {

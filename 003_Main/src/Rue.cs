@@ -30,7 +30,7 @@ namespace Main
             self.a.TextChanged += (s, e) => MatchTest(self);
             self.q.TextChanged += (s, e) => MatchTest(self);
 
-            //RadioButton - CheckedChanged
+            //CheckBox - CheckedChanged
             self.d.CheckedChanged += (s, e) => MatchTest(self);
             self.o.CheckedChanged += (s, e) => MatchTest(self);
             self.n.CheckedChanged += (s, e) => MatchTest(self);
@@ -223,7 +223,8 @@ namespace Main
                     }
                     self.r.b.Select(p.Key, p.Value);
                     self.r.b.SelectionBackColor = Color.FromArgb(255, 87, 34);
-                    self.r.b.SelectionColor = Color.White;
+                    // Mono's RichTextBox paints no back colour, so there the match keeps the colour as text.
+                    self.r.b.SelectionColor = Type.GetType("Mono.Runtime") == null ? Color.White : Color.FromArgb(255, 87, 34);
                 }
                 if (e.ProgressPercentage == 20)
                 {

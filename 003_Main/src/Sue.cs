@@ -37,6 +37,9 @@ namespace Main
                     self.m.Text = tip;
                     self.c.Text = string.Format(noListTLine, Nz.Gq, Nz.Tx);
                     break;
+                default:
+                    self.m.Text = tip = string.Format(tip, "");
+                    break;
             }
 
             //校验构造方式

@@ -97,6 +97,7 @@ namespace Main
         {
             self.oo.CheckedChanged += (s, e) =>
             {
+                if (!self.oo.Checked) return;
                 self.ff.Visible = true;
                 self.x.Visible = false;
                 self.gg.Checked = true;
@@ -105,9 +106,10 @@ namespace Main
 
             self.nn.CheckedChanged += (s, e) =>
             {
+                if (!self.nn.Checked) return;
                 self.ff.Visible = false;
                 self.x.Visible = true;
-                // This clears the custom-characters inputs whenever nn is toggled. Each change
+                // This clears the custom-characters inputs whenever nn is chosen. Each change
                 // that happens fires SetCode.
                 foreach (Control c in self.x.Controls)
                 {
@@ -402,7 +404,7 @@ namespace Main
             foreach (DataGridViewRow row in self.b.Rows)
             {
                 var m = (Gvm)row.Tag;
-                if (m.Guid == selected.Guid)
+                if (m.Guid == selected?.Guid)
                 {
                     row.Selected = true;
                     break;
@@ -681,7 +683,8 @@ namespace Main
                 t = self.q.Text.Trim();
                 if (t.IsWhiteSpace())
                 {
-                    self.q.Focus();
+                    // While the minimum is being typed, focus stays there.
+                    if (!self.i.Focused) self.q.Focus();
                     msg = Nz.Kl;
                     return null;
                 }

@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>
+    /// Fills combo boxes with their fixed choices.
+    /// </summary>
+    internal static partial class Cbe
+    {
+        /// <summary>
+        /// The anchors of the composed pattern: 0 none, 1 start, 2 end, 3 both.
+        /// </summary>
+        internal static void SetReg(ComboBox m)
+        {
+            m.DropDownStyle = ComboBoxStyle.DropDownList;
+            m.DisplayMember = "T";
+            m.ValueMember = "V";
+            m.DataSource = new[]
+            {
+                new { T = "No anchors", V = 0 },
+                new { T = "Start " + Nz.Jx, V = 1 },
+                new { T = "End " + Nz.Bg, V = 2 },
+                new { T = "Both " + Nz.Jx + " " + Nz.Bg, V = 3 },
+            };
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>
+    /// The regex builder's part of Oet: dialog titles and the rule code of Srg.
+    /// </summary>
+    internal static partial class Oet
+    {
+        /// <summary>
+        /// Names the dialog and its OK button after what it does: adding a new part or editing
+        /// Md.Model.
+        /// </summary>
+        internal static void SetTitle(Form f, Tmd t)
+        {
+            var add = t.Md?.Model == null;
+            f.Text = (add ? "Add: " : "Edit: ") + f.Text;
+            t.Btn.Text = add ? "Add" : "Save";
+        }
+
+        /// <summary>
+        /// Checks the quoted, comma-separated codes ('a','b') and builds the rule: one code as it
+        /// is, several as alternatives. mc keeps the rule case-sensitive even when the test
+        /// ignores case.
+        /// </summary>
+        internal static bool Acode(string codes, bool conv, bool mc, Gvt type, int count, out string msg, out string code)
+        {
+            msg = code = null;
+            var s = codes ?? "";
+            var items = s.Length >= 2 && s[0] == '\'' && s[s.Length - 1] == '\''
+                ? s.Substring(1, s.Length - 2).Split(new[] { "','" }, StringSplitOptions.None).ToList()
+                : new List<string>();
+            if (count <= 0 || items.Count != count)
+            {
+                msg = "Write one code per line.";
+                return false;
+            }
+            foreach (var p in items)
+            {
+                if (p.Length == 0)
+                {
+                    msg = "A line holds no code.";
+                    return false;
+                }
+                try
+                {
+                    new Regex(p);
+                }
+                catch (ArgumentException)
+                {
+                    msg = string.Format("\"{0}\" is not a valid code.", p);
+                    return false;
+                }
+            }
+            code = count == 1 ? items[0] : string.Format("(?:{0})", string.Join("|", items));
+            if (mc) code = string.Format("(?-i:{0})", code);
+            return true;
+        }
+
+        /// <summary>
+        /// Describes codes that the known-code store does not describe.
+        /// </summary>
+        internal static string Adesc(string codes, bool conv, bool mc)
+        {
+            return (conv ? "The text " : "One of ") + codes + (mc ? Nz.Ym : "");
+        }
+    }
+}

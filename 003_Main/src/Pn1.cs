@@ -1,0 +1,7 @@
+namespace Main
+{
+    internal class Pn1
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Main
+{
+    internal class Tmd
+    {
+        public Button Btn { get; set; }
+        public Tep Md { get; set; }
+    }
+}
