@@ -76,7 +76,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="cookie">cookie字符串</param>
         /// <returns></returns>
-        private static List<KeyValue> ParseCookie(String cookie) {
+        internal static List<KeyValue> ParseCookie(String cookie) {
             if (String.IsNullOrWhiteSpace(cookie))
                 return new List<KeyValue>();
 

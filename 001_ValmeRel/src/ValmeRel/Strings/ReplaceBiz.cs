@@ -62,7 +62,8 @@ namespace ValmeRel.Strings
             List<ValmeRel.Agorithm.PositionKeywordModel<string>> pos = tt.GetPosition(Input);
 
             var sb = new StringBuilder(Input);
-            foreach (var model in pos)
+            // Back to front, so a value of another length does not shift the later positions.
+            foreach (var model in pos.OrderByDescending(p => p.Position))
             {
                 // The keyword at its found position is swapped for its mapped value.
                 sb.Remove(model.Position, model.Keyword.Length);
