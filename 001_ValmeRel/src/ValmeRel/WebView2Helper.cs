@@ -19,7 +19,8 @@ namespace ValmeRel
             try
             {
                 var t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(EnvType, false)).FirstOrDefault(p => p != null)
-                    ?? new[] { "Microsoft.Web.WebView2.Core", "Microsoft.Web.WebView2.WinForms" }.Select(Load).Select(a => a?.GetType(EnvType, false)).FirstOrDefault(p => p != null);
+                    ?? typeof(WebView2Helper).Assembly.GetReferencedAssemblies().Where(p => p.Name.StartsWith("Microsoft.Web.WebView2"))
+                        .Select(Load).Select(a => a?.GetType(EnvType, false)).FirstOrDefault(p => p != null);
                 var m = t?.GetMethod("GetAvailableBrowserVersionString", new Type[0]) ?? t?.GetMethod("GetAvailableBrowserVersionString", new[] { typeof(string) });
                 if (m == null)
                 {
@@ -34,7 +35,7 @@ namespace ValmeRel
             }
         }
 
-        private static Assembly Load(string name)
+        private static Assembly Load(AssemblyName name)
         {
             try
             {
