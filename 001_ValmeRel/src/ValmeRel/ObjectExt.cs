@@ -87,7 +87,9 @@ namespace ValmeRel
         /// </summary>
         public static Uri ToUri(this string s)
         {
-            return Uri.TryCreate(s?.Trim(), UriKind.Absolute, out var u) ? u : null;
+            // Mono reads "/a/b" as an absolute file URI; only a written "file:" scheme gives one here.
+            var t = s?.Trim();
+            return Uri.TryCreate(t, UriKind.Absolute, out var u) && (!u.IsFile || t.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) ? u : null;
         }
 
         /// <summary>

@@ -22,17 +22,17 @@ namespace ValmeRel.ManageBases
 
         protected LiteDbStore(string file)
         {
-            File = file;
+            DbFile = file;
         }
 
         /// <summary>
-        /// 数据文件路径
+        /// 数据文件路径（每次操作时读取，子类可按当前状态重写）
         /// </summary>
-        protected virtual string File { get; }
+        protected virtual string DbFile { get; }
 
         protected TR Db<TR>(Func<LiteDatabase, TR> act)
         {
-            var path = Path.GetFullPath(File.CreateDirByFilePath());
+            var path = Path.GetFullPath(DbFile.CreateDirByFilePath());
             lock (Locks.GetOrAdd(path, p => new object()))
             {
                 using (var db = new LiteDatabase(new ConnectionString { Filename = path, Connection = ConnectionType.Direct }, Mapper))
