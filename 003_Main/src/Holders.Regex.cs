@@ -1,7 +1,6 @@
-namespace Main
+// Values read by the regex tester and builder (Rue.cs, uil.cs, Sue.cs, Drts).
+namespace Tool.Common
 {
-    // Values read by the regex tester and builder (Rue.cs, uil.cs, Sue.cs, Drts).
-
     internal static partial class Nz
     {
         // Rue: tester messages
@@ -74,7 +73,10 @@ namespace Main
         internal static string Uq { get; } = ">>";
         internal static string Pd { get; } = "First {0} matches highlighted";
     }
+}
 
+namespace Main
+{
     internal static class Air { internal static string Cy { get; } = "{0}{1}"; }
     internal static class Camdi { internal static string Q { get; } = "{0}{1}"; }
     internal static class Iujbp { internal static string H1 { get; } = "{0}{1}"; }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Main;
+using Tool.Common;
 using Xunit;
 
 namespace Main.Tests
