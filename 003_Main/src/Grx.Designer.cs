@@ -47,7 +47,7 @@ namespace Main
             // t: pattern and options
             // 
             t.Dock = DockStyle.Top;
-            t.Height = 66;
+            t.Size = new Size(1000, 66);
             t.Controls.AddRange(new Control[] { l, a, p, d, o, n, m });
             l.AutoSize = true;
             l.Location = new Point(8, 11);

@@ -52,7 +52,6 @@ namespace Main
             // 
             b.BorderStyle = BorderStyle.None;
             b.Dock = DockStyle.Fill;
-            b.HideSelection = false;
             // 
             // Lrt
             // 
