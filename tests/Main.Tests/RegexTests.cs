@@ -164,6 +164,19 @@ namespace Main.Tests
             f.d.PerformClick();
             Assert.Equal(@"a\.b", got.Code);
             Assert.True(got.Estr.Conv);
+
+            // A code picked through Rmrg becomes a line, known with its description.
+            f = new Srg(new Tep { Type = Gvt.Ux, Action = v => got = v });
+            f.Show();
+            var pick = Open<Rmrg>(f.n);
+            pick.nn.Checked = true;
+            pick.cc.Checked = true;
+            pick.a.PerformClick();
+            Assert.Equal("[A-Z]", f.tbxRegexs.Text);
+            Assert.False(f.l.Checked);
+            Assert.Equal("[A-Z]", f.g.Text);
+            Assert.Contains(Rdd.Get("[A-Z]").Char, f.e.Text);
+            f.Close();
         }
 
         [Fact]
