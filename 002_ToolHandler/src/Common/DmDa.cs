@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace Tool.Common
+{
+    /// <summary>The failed fetches (Eum) of the site being copied.</summary>
+    internal class DmDa : LiteDs
+    {
+        internal DmDa() : base(Path.Combine(E.D5, Ind.B ?? "", "error.db"))
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Common
+{
+    internal static partial class Gv
+    {
+        /// <summary>The folder of the program's own databases.</summary>
+        internal static string Dr => E.D5 + "db/";
+        internal static bool A19 { get; set; }
+    }
+}

@@ -1,0 +1,432 @@
+// Holders of the engine's plain values and state (the names the code reads).
+using System;
+using System.Collections.Generic;
+using Tool.Models;
+
+namespace Tool.Common
+{
+    internal static partial class Agv
+    {
+        internal static string W { get; } = "kw";
+    }
+
+    internal static partial class Apig
+    {
+        internal static string Y { get; } = "_";
+    }
+
+    internal static partial class Bcg
+    {
+        internal static string Cc { get; } = "/";
+    }
+
+    internal static partial class Bp
+    {
+        internal static string Cp { get; } = "> ";
+        internal static string Gf { get; } = "Stylesheet paths checked";
+    }
+
+    internal static partial class Byh
+    {
+        internal static string K1 { get; } = "_{0}";
+    }
+
+    internal static partial class Bysc
+    {
+        internal static string Lt { get; } = "\r\n";
+    }
+
+    internal static partial class Ck
+    {
+        internal static string Uy { get; } = ".css";
+    }
+
+    internal static partial class Dlybu
+    {
+        internal static string Ya { get; } = "Prepared";
+    }
+
+    internal static partial class Eb
+    {
+        internal static string Si { get; } = "page";
+    }
+
+    internal static partial class Epj
+    {
+        internal static string Zx { get; } = "";
+    }
+
+    internal static partial class Vsev
+    {
+        internal static string T { get; } = "";
+    }
+
+    internal static partial class Yglc
+    {
+        internal static string B { get; } = "";
+    }
+
+    internal static partial class Zxkhm
+    {
+        internal static string Np { get; } = "";
+    }
+
+    internal static partial class Eypk
+    {
+        internal static string T { get; } = "Waiting for the batch to be saved {0}";
+    }
+
+    internal static partial class Fkjf
+    {
+        internal static string Bh { get; } = "www.";
+    }
+
+    internal static partial class Go
+    {
+        internal static string Xy { get; } = "utf-8";
+    }
+
+    internal static partial class Grp
+    {
+        internal static string S7 { get; } = "Downloading files";
+    }
+
+    internal static partial class Hdnm
+    {
+        internal static string Xy { get; } = "{0}{1}/{2}";
+    }
+
+    internal static partial class Hlf
+    {
+        internal static string S { get; } = "html";
+    }
+
+    internal static partial class Ypbbr
+    {
+        internal static string M { get; } = "css";
+    }
+
+    internal static partial class Ius
+    {
+        internal static string A { get; } = "{0}{1}";
+    }
+
+    internal static partial class Jqex
+    {
+        internal static string Y5 { get; } = "utf-8";
+    }
+
+    internal static partial class Kuk
+    {
+        internal static string Z { get; } = "{0}{1}";
+    }
+
+    internal static partial class Ltv
+    {
+        internal static string Ei { get; } = "Reading files";
+    }
+
+    internal static partial class Vfih
+    {
+        internal static string M { get; } = "Reusing downloaded files";
+    }
+
+    internal static partial class Mwk
+    {
+        internal static string M { get; } = "Finding the site's hosts";
+    }
+
+    internal static partial class Lobxj
+    {
+        internal static char A { get; } = ';';
+    }
+
+    internal static partial class Mybi
+    {
+        internal static char Qv { get; } = '=';
+    }
+
+    internal static partial class Fqyc
+    {
+        internal static char A { get; } = ' ';
+    }
+
+    internal static partial class Osn
+    {
+        internal static char Tx { get; } = '_';
+    }
+
+    internal static partial class Myvw
+    {
+        internal static string Kq { get; } = "{0}{1}/encoding.json";
+    }
+
+    internal static partial class Nz
+    {
+        internal static string Cr { get; } = "Detecting the encoding";
+        internal static string Em { get; } = "Writing URL list {0} of {1} ({2}-{3})";
+        internal static string Fg { get; } = "Writing the URL list";
+        internal static string Nn { get; } = "{0}/urls_{1}.txt";
+        internal static string Pi { get; } = "{0}/urls.txt";
+    }
+
+    internal static partial class Qejb
+    {
+        internal static string S { get; } = "{0}favicon.ico";
+    }
+
+    internal static partial class Qk
+    {
+        internal static string Ed { get; } = "Flash";
+        internal static string Fl { get; } = "scripts";
+        internal static string Lp { get; } = "a";
+        internal static string Pa { get; } = "pictures";
+        internal static string Rx { get; } = "background images";
+        internal static string So { get; } = "index.html";
+        internal static string Yh { get; } = "fonts";
+    }
+
+    internal static partial class Rpi
+    {
+        internal static string K5 { get; } = "://";
+    }
+
+    internal static partial class Rwt
+    {
+        internal static string T { get; } = "{0}{1} {2} done, {3} running, of {4}: {5}";
+    }
+
+    internal static partial class Sg
+    {
+        internal static string Bn { get; } = "Extra selectors are off";
+        internal static string Dr { get; } = "The licence token was refused";
+    }
+
+    internal static partial class Srwx
+    {
+        internal static string Pj { get; } = "utf-8-bom";
+    }
+
+    internal static partial class Ss
+    {
+        internal static string Yi { get; } = "a[target]";
+        internal static string Er { get; } = "target";
+        internal static string Yv { get; } = "_self";
+    }
+
+    internal static partial class Tgi
+    {
+        internal static string U5 { get; } = "pic";
+    }
+
+    internal static partial class Vjge
+    {
+        internal static string Bq { get; } = "page";
+    }
+
+    internal static partial class Tqzw
+    {
+        internal static string K { get; } = "Saving ({0})";
+    }
+
+    internal static partial class Tw
+    {
+        internal static string Jf { get; } = "Picture results not recorded ({0})";
+        internal static string Xx { get; } = "Downloading {0}: {1} of {2} done";
+    }
+
+    internal static partial class Tz
+    {
+        internal static string En { get; } = "google-analytics";
+        internal static string Vk { get; } = "Building the lookups";
+    }
+
+    internal static partial class Wa
+    {
+        internal static string Aa { get; } = "Downloading ";
+        internal static string Vx { get; } = "Reading ";
+    }
+
+    internal static partial class Xdvhs
+    {
+        internal static string S { get; } = "Preparing {0}";
+    }
+
+    internal static partial class Yecf
+    {
+        internal static string I { get; } = "{0}|{1}";
+    }
+
+    internal static partial class Zz
+    {
+        internal static string Hx { get; } = "No response from the start page";
+        internal static string Le { get; } = "The start page is not a page: {0}";
+        internal static string Lq { get; } = "unknown error";
+    }
+
+    internal static partial class Vms
+    {
+        internal static string Ww { get; } = "img";
+        internal static string Ja { get; } = "data-src";
+        internal static string Dt { get; } = "data-original";
+    }
+
+    internal static partial class Knc
+    {
+        internal static string B { get; } = "";
+    }
+
+    internal static partial class Dll
+    {
+        internal static string A3() => "a3";
+        internal static string A4() => "a4";
+    }
+
+    internal static partial class Ysx
+    {
+        internal static string A3 => E.D5 + "a3.db";
+    }
+
+    internal static partial class Sxv
+    {
+        internal static string A4 => E.D5 + "a4.db";
+    }
+
+    internal static partial class Oxt
+    {
+        internal static string A6 { get; } = null;
+    }
+
+    internal static partial class Hpsg
+    {
+        internal static string G { get; } = null;
+    }
+
+    internal static partial class Yixu
+    {
+        internal static string A7 { get; } = "";
+    }
+
+    internal static partial class Yzu
+    {
+        internal static string Ff { get; } = "";
+    }
+
+    internal static partial class Uei
+    {
+        internal static int B { get; } = 0;
+    }
+
+    internal static partial class Ftoe
+    {
+        internal static int G4 { get; } = 0;
+    }
+
+    internal static partial class Bdyk
+    {
+        internal static HashSet<int> C { get; } = new HashSet<int>();
+    }
+
+    internal static partial class Lix
+    {
+        internal static bool A15 { get; } = false;
+    }
+
+    internal static partial class Itsm
+    {
+        internal static DateTime A11 => DateTime.Now;
+    }
+
+    internal static partial class Kvs
+    {
+        internal static string[] A8 => Sojc.A1 ?? new string[0];
+    }
+
+    internal static partial class Kys
+    {
+        internal static List<Kls> A9 => Qmva.Zs ?? new List<Kls>();
+    }
+
+    internal static partial class Vrhie
+    {
+        internal static string[] Fa { get; } = new string[0];
+    }
+
+    internal static partial class Jxgs
+    {
+        internal static char[] Z { get; } = new char[0];
+    }
+
+    internal static partial class Yzsao
+    {
+        internal static string[] Bj { get; } = new string[0];
+    }
+
+    internal static partial class Htjh
+    {
+        internal static char[] W { get; } = new char[0];
+    }
+
+    internal static partial class Vkfiq
+    {
+        internal static string[] T { get; } = new string[0];
+    }
+
+    internal static partial class Zdm
+    {
+        internal static char[] B { get; } = new char[0];
+    }
+
+    internal static partial class Ykre
+    {
+        internal static bool M { get; set; }
+    }
+
+    internal static partial class Jfei
+    {
+        internal static Dictionary<string, Xid> Ds { get; set; }
+    }
+
+    internal static partial class Sojc
+    {
+        internal static string[] A1 { get; set; }
+    }
+
+    internal static partial class Qmva
+    {
+        internal static List<Kls> Zs { get; set; }
+    }
+
+    internal static partial class Ins
+    {
+        internal static string[] X { get; set; }
+    }
+
+    internal static partial class Wbqv
+    {
+        internal static int A { get; set; }
+    }
+}
+
+namespace Tool.Models
+{
+    internal static partial class Oxv
+    {
+        internal static string[] Ml { get; } = new string[0];
+    }
+
+    internal static partial class Lufgh
+    {
+        internal static char[] D7 { get; } = new char[0];
+    }
+
+    internal static partial class Ynip
+    {
+        internal static List<string> Li { get; } = new List<string>();
+    }
+
+    internal static partial class Hhnu
+    {
+        internal static string B { get; } = "";
+    }
+}

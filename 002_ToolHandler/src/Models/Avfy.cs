@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Tool.Models
+{
+    /// <summary>The shared state of the path step: the sink and the download records by URL.</summary>
+    public class Avfy
+    {
+        public Rpt Rpt { get; set; }
+        public Dictionary<string, D60> Rs { get; set; }
+        /// <summary>Local paths already given out, so no two objects get the same file.</summary>
+        public HashSet<string> Us { get; set; } = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using LiteDB;
+
+namespace Tool.Models
+{
+    /// <summary>page index row</summary>
+    public class D21 : IDu
+    {
+        [BsonId] public int _id { get; set; }
+        public Guid PageGuid { get; set; }
+    }
+}
