@@ -1,9 +1,10 @@
 using System.IO;
+using ValmeRel.ManageBases;
 
 namespace Tool.Common
 {
     /// <summary>The URL database of the site being copied: references, objects and pages.</summary>
-    internal class DuDa : LiteDs
+    internal class DuDa : LiteDbsBase
     {
         internal DuDa() : base(Path.Combine(E.D5, Ind.B ?? "", "url.db"))
         {

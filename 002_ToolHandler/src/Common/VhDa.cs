@@ -1,9 +1,11 @@
+using ValmeRel.ManageBases;
+
 namespace Tool.Common
 {
     /// <summary>The hosts recorded by the browser.</summary>
-    internal class VhDa : LiteDa<Jzr>
+    internal class VhDa : LiteDbBase<Jzr>
     {
-        internal VhDa(string dir) : base(dir, "host.db")
+        internal VhDa(string dir) : base(System.IO.Path.Combine(dir ?? "", "host.db"))
         {
         }
     }
