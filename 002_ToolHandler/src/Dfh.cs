@@ -24,6 +24,7 @@ namespace Tool.Handler
                         FlashUrlGuid = System.Guid.NewGuid(),
                         ObjectUrl = c,
                         PageUrl = p.Value.PageUrl,
+                        LinkFrom = p.Value.LinkFrom,
                         Qy = Kahf.A(c)
                     };
                 })

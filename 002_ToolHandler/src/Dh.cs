@@ -65,7 +65,7 @@ namespace Tool.Handler
                 return null;
             List<Jdlm> result = null;
             //页面
-            if (E.G9 == De.Next) p.Pte?.Invoke();
+            if (E.G9 == De.Next) { if (p.Pte != null) await p.Pte(); }
             else if (p.Oth != null)
                 result = await p.Oth();
             await Dlb.Wt(dym);

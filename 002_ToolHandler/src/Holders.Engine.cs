@@ -297,11 +297,6 @@ namespace Tool.Common
         internal static string A6 { get; } = null;
     }
 
-    internal static partial class Hpsg
-    {
-        internal static string G { get; } = null;
-    }
-
     internal static partial class Yixu
     {
         internal static string A7 { get; } = "";

@@ -29,9 +29,9 @@ namespace Tool.Handler
             try
             {
 
-                // Opened through a disk service with a null mapper and the Oxt.A6 setting; only
+                // Opened with the Oxt.A6 password (a 4.x file is upgraded); only
                 // the first record is used.
-                using (var db = new LiteDatabase(new FileDiskService(Ysx.A3, false), null, Oxt.A6))
+                using (var db = new LiteDatabase(new ConnectionString { Filename = Ysx.A3, Password = Oxt.A6, Upgrade = true }))
                 {
                     var aw = db.GetCollection<Nkih>(Dll.A3()).FindAll().FirstOrDefault();
                     if (string.IsNullOrWhiteSpace(aw?.S))

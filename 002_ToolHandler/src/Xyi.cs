@@ -43,7 +43,7 @@ namespace Tool.Handler
             {
 
                 // Opened with Kvs.A8[Ns.P]; any error, such as a wrong value, gives null.
-                using (var db = new LiteDatabase(new FileDiskService(Sxv.A4, false), null, Kvs.A8[Ns.P]))
+                using (var db = new LiteDatabase(new ConnectionString { Filename = Sxv.A4, Password = Kvs.A8[Ns.P], Upgrade = true }))
                 {
 
                     var ar = db.GetCollection<Kls>(Dll.A4()).FindAll();

@@ -64,7 +64,7 @@ namespace Tool.Handler
                 return;
             }
 
-            if (dict.A8ObjectUrl.TryGetValue(r.A, out D6 a))
+            if (dict.A8ObjectUrl.TryGetValue(Hxlib.D(r.A), out D6 a))
             {
                 r.B = a.FilePath + a.FileName;
             }
@@ -257,7 +257,7 @@ namespace Tool.Handler
                                 var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Image);
                                 m.Add(new KeyValue(info1.BgImgHref, newRef));
                             }
-                            else if (Gel.Hp(info1.BgImgHref))
+                            else if (Gel.CheckNullAbsUrl(info1.BgImgHref))
                             {
                                 string newRef = null;
                                 if (Scq.E(url1, ref newRef))
@@ -278,7 +278,7 @@ namespace Tool.Handler
                                 var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Font);
                                 m.Add(new KeyValue(info1.FontHref, newRef));
                             }
-                            else if (Gel.Hp(info1.FontHref))
+                            else if (Gel.CheckNullAbsUrl(info1.FontHref))
                             {
                                 string newRef = null;
                                 if (Scq.G(url1, ref newRef))
@@ -297,10 +297,10 @@ namespace Tool.Handler
                             var url1 = info1.LinkUrl;
                             if (dict.A9ObjectUrl.TryGetValue(url1, out D9 d1) && d1?.FilePath != null && d1.FileName != null)
                             {
-                                var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Image);
+                                var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Sd);
                                 m.Add(new KeyValue(info1.LinkHref, newRef));
                             }
-                            else if (Gel.Hp(info1.LinkHref))
+                            else if (Gel.CheckNullAbsUrl(info1.LinkHref))
                             {
                                 string newRef = null;
                                 if (Scq.C(url1, ref newRef))
@@ -372,14 +372,13 @@ namespace Tool.Handler
 
         internal static void A(string a, ref string b)
         {
-            // Each replacement writes kvp.Obj at kvp.Position, one match after another. The
-            // positions stay valid only while each replacement has the same length as the keyword
-            // it replaces.
+            // Each replacement writes kvp.Obj at kvp.Position, from the last match back to the
+            // first, so the positions still to come are not moved by a length change.
             var aj = new ValmeRel.Agorithm.TrieTreeBiz<string>(new Dictionary<string, string> { { Yglc.B, Zxkhm.Np }, { Epj.Zx, Vsev.T } }, true);
             var l1 = aj.GetPosition(b);
 
             var sb = new System.Text.StringBuilder(b);
-            foreach (var kvp in l1)
+            foreach (var kvp in l1.OrderByDescending(p => p.Position))
             {
                 sb.Remove(kvp.Position, kvp.Keyword.Length);
                 sb.Insert(kvp.Position, kvp.Obj);

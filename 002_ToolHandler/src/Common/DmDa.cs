@@ -6,8 +6,11 @@ namespace Tool.Common
     /// <summary>The failed fetches (Eum) of the site being copied.</summary>
     internal class DmDa : LiteDbsBase
     {
-        internal DmDa() : base(Path.Combine(E.D5, Ind.B ?? "", "error.db"))
+        internal DmDa() : base(null)
         {
         }
+
+        /// <summary>In the work folder of the current run, so one instance serves every run.</summary>
+        protected override string File => Path.Combine(E.D5, Ind.B ?? "", "error.db");
     }
 }

@@ -6,8 +6,11 @@ namespace Tool.Common
     /// <summary>The download records (D60) of the site being copied.</summary>
     internal class DtDa : LiteDbsBase
     {
-        internal DtDa() : base(Path.Combine(E.D5, Ind.B ?? "", "down.db"))
+        internal DtDa() : base(null)
         {
         }
+
+        /// <summary>In the work folder of the current run, so one instance serves every run.</summary>
+        protected override string File => Path.Combine(E.D5, Ind.B ?? "", "down.db");
     }
 }

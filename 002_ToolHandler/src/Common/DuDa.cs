@@ -6,8 +6,11 @@ namespace Tool.Common
     /// <summary>The URL database of the site being copied: references, objects and pages.</summary>
     internal class DuDa : LiteDbsBase
     {
-        internal DuDa() : base(Path.Combine(E.D5, Ind.B ?? "", "url.db"))
+        internal DuDa() : base(null)
         {
         }
+
+        /// <summary>In the work folder of the current run, so one instance serves every run.</summary>
+        protected override string File => Path.Combine(E.D5, Ind.B ?? "", "url.db");
     }
 }

@@ -9,5 +9,7 @@ namespace Tool.Models
         public Dictionary<string, D60> Rs { get; set; }
         /// <summary>Local paths already given out, so no two objects get the same file.</summary>
         public HashSet<string> Us { get; set; } = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+        /// <summary>The extension given to a file whose URL names none.</summary>
+        public string Ext { get; set; }
     }
 }

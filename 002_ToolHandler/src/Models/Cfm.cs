@@ -23,7 +23,7 @@ namespace Tool.Models
         public int A17B { get; set; }
         public string A19 { get; set; }
         public De A30 { get; set; }
-        public int A31 { get; set; }
+        public Tms A31 { get; set; }
         public string A34 { get; set; }
         public int A36 { get; set; }
         public int A37 { get; set; }

@@ -17,7 +17,7 @@ namespace Tool.Models
         public int B3 { get; set; }
         public bool B4 { get; set; }
         public bool B5 { get; set; }
-        public int B6 { get; set; }
+        public Tms B6 { get; set; }
         public string B7 { get; set; }
         public string B8 { get; set; }
         public int B9 { get; set; }

@@ -1,0 +1,44 @@
+using System;
+using HtmlAgilityPack;
+using ValmeRel;
+
+namespace Tool.Common
+{
+    internal static partial class Cpe
+    {
+        /// <summary>The title of the page at url, or null when it cannot be fetched.</summary>
+        internal static string Sd(string url, bool b)
+        {
+            try
+            {
+                var res = new DwrRestSharp.HttpRequestClient().GetHttpRequestAsync(url).Result;
+                return res.IsSuccessful ? res.Content.GetHtmlTitle() : null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>The page's text as saved; no rule of the configuration changes it here.</summary>
+        internal static string Rjd(string s)
+        {
+            return s;
+        }
+
+        /// <summary>True for a node that the page rules remove; none is named here.</summary>
+        internal static bool Ipl(HtmlNode node)
+        {
+            return false;
+        }
+
+        /// <summary>Opens the output folder of the last run with act.</summary>
+        internal static void A(Action<string> act)
+        {
+            if (Ind.Sd.HasValue())
+            {
+                act(Ind.Sd);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Bbtr
+    {
+        internal static void E(Ttdw md)
+        {
+        }
+    }
+}

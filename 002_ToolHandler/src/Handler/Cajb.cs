@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Cajb
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string B(string s, bool b)
+        {
+            return s;
+        }
+    }
+}

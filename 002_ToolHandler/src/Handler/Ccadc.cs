@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Ccadc
+    {
+        internal static void Y(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static partial class Cth
+    {
+        internal static void In()
+        {
+        }
+    }
+}

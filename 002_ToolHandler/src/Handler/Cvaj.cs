@@ -1,0 +1,11 @@
+using HtmlAgilityPack;
+
+namespace Tool.Handler
+{
+    internal static partial class Cvaj
+    {
+        internal static void Rbt(ref HtmlDocument doc)
+        {
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Threading.Tasks;
+using RestSharp;
+using ValmeRel;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    /// <summary>Fetches a URL with the run's User-Agent and cookies.</summary>
+    internal static class Cyqy
+    {
+        private static readonly RestClient Client = new RestClient(new RestClientOptions
+        {
+            Timeout = TimeSpan.FromSeconds(60),
+            ThrowOnAnyError = false,
+            FollowRedirects = true,
+        });
+
+        /// <summary>The response, or null when the request could not be made.</summary>
+        internal static async Task<RestResponse> Gpr(string url, string ua, string cookies, Rpt rpt, Cts cts, string referer = null)
+        {
+            var u = url.ToUri();
+            if (u == null)
+            {
+                return null;
+            }
+            var req = new RestRequest(u, Method.Get);
+            if (ua.HasValue())
+            {
+                req.AddOrUpdateHeader("User-Agent", ua);
+            }
+            if (referer.HasValue())
+            {
+                req.AddOrUpdateHeader("Referer", referer);
+            }
+            foreach (var c in (cookies ?? "").Split(new[] { Lobxj.A }, Co.Ree))
+            {
+                var k = c.IndexOf(Mybi.Qv);
+                if (k > 0)
+                {
+                    req.AddCookie(c.Substring(0, k).Trim(), c.Substring(k + 1).Trim(), "/", u.Host);
+                }
+            }
+            try
+            {
+                return await Client.ExecuteAsync(req, cts?.M.Token ?? default);
+            }
+            catch (Exception ex) when (!(ex is OperationCanceledException))
+            {
+                Loh.Log(url, ex);
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+    internal static partial class Dbu
+    {
+        internal static string Gp(string s)
+        {
+            return s;
+        }
+    }
+}

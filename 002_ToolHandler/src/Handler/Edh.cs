@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Edh
+    {
+        internal static void A(Ttdw md, string url)
+        {
+        }
+
+        internal static string B(string s, string url)
+        {
+            return s;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Edmv
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string C(string s, string url)
+        {
+            return s;
+        }
+
+        internal static string H(string s, string url)
+        {
+            return s;
+        }
+    }
+}

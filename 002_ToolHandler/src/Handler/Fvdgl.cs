@@ -1,0 +1,15 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Fvdgl
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static void B(ref string s)
+        {
+        }
+    }
+}

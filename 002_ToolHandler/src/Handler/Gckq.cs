@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Gckq
+    {
+        internal static void A(Ttdw md, List<string> urls)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Gdiip
+    {
+        internal static void C(Ttdw md)
+        {
+        }
+    }
+}

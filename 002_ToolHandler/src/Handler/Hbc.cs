@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+    internal static partial class Hbc
+    {
+        internal static string B(string s, bool b)
+        {
+            return s;
+        }
+    }
+}

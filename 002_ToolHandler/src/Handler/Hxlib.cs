@@ -1,0 +1,23 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static class Hxlib
+    {
+        internal static void A(Ttdw md, bool incremental)
+        {
+        }
+
+        /// <summary>The key of a page URL: without its fragment.</summary>
+        internal static string D(string url)
+        {
+            var i = url?.IndexOf('#') ?? -1;
+            return i < 0 ? url : url.Substring(0, i);
+        }
+
+        internal static string Dt(string s)
+        {
+            return s;
+        }
+    }
+}

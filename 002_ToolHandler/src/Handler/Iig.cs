@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static partial class Iig
+    {
+        internal static void Q1()
+        {
+        }
+    }
+}

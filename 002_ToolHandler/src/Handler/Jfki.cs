@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Jfki
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static bool B(string url)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Jtsw
+    {
+        internal static void J(Ttdw md, List<string> us, string url)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Kgoq
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string C(string s)
+        {
+            return s;
+        }
+    }
+}

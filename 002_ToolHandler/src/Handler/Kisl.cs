@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Kisl
+    {
+        internal static void X(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.IO;
+using System.Linq;
+using ValmeRel;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static class Mlbi
+    {
+        /// <summary>
+        /// Copies each fetched object that has a local path into the output folder. Pages and
+        /// stylesheets are written later, rewritten.
+        /// </summary>
+        internal static void A(Rpt rpt)
+        {
+            var list = new DtDa().GetList<D60>()
+                .Where(p => p.HttpStatusCode == 200 && p.FileName != null && p.FileCustomType != 1 && p.FileCustomType != 3 && File.Exists(Obe.Tmp(p)))
+                .ToList();
+            Obe.Msg(rpt, string.Format("Copying {0} files", list.Count));
+            foreach (var p in list)
+            {
+                File.Copy(Obe.Tmp(p), Cec.Lp(p).CreateDirByFilePath(), true);
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Modo
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string Ar(string s)
+        {
+            return s;
+        }
+    }
+}

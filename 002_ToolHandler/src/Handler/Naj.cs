@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static class Naj
+    {
+        internal static void Xf()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Ngaof
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string D(string s, string url)
+        {
+            return s;
+        }
+    }
+}

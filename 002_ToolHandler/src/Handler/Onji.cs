@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static partial class Onji
+    {
+        internal static void Fc()
+        {
+        }
+    }
+}

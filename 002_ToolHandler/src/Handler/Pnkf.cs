@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Pnkf
+    {
+        internal static void Zb(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static class Qmwo
+    {
+        internal static void D()
+        {
+        }
+    }
+}

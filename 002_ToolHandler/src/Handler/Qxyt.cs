@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Qxyt
+    {
+        internal static void I1(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+    internal static partial class Rrv
+    {
+        internal static bool R()
+        {
+            return false;
+        }
+    }
+}

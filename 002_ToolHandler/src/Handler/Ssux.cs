@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Ssux
+    {
+        internal static void N(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static partial class Tfpk
+    {
+        internal static void C()
+        {
+        }
+    }
+}

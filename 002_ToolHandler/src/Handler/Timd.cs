@@ -1,0 +1,16 @@
+using HtmlAgilityPack;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Timd
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static void B(ref HtmlDocument doc)
+        {
+        }
+    }
+}

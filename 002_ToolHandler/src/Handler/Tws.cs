@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Tws
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string Rp(string s)
+        {
+            return s;
+        }
+    }
+}

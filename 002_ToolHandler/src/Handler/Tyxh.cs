@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Tyxh
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string B(string s)
+        {
+            return s;
+        }
+    }
+}

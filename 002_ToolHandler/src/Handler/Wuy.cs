@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Wuy
+    {
+        internal static void B9(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Wvla
+    {
+        internal static void B(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Wvq
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static string Dc(string s)
+        {
+            return s;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tool.Handler
+{
+    internal static partial class Wzjh
+    {
+        internal static bool G()
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Xhgw
+    {
+        internal static void Nr(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Ygyq
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static partial class Yivv
+    {
+        internal static void Q()
+        {
+        }
+    }
+}

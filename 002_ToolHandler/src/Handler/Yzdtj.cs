@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static class Yzdtj
+    {
+        internal static void H()
+        {
+        }
+    }
+}

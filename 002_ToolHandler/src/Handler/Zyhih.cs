@@ -1,0 +1,16 @@
+using HtmlAgilityPack;
+using Tool.Models;
+
+namespace Tool.Handler
+{
+    internal static partial class Zyhih
+    {
+        internal static void A(Ttdw md)
+        {
+        }
+
+        internal static void B(ref HtmlDocument doc)
+        {
+        }
+    }
+}
