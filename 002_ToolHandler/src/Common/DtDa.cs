@@ -1,0 +1,16 @@
+using System.IO;
+using ValmeRel.ManageBases;
+
+namespace Tool.Common
+{
+    /// <summary>The download records (D60) of the site being copied.</summary>
+    internal class DtDa : LiteDbsBase
+    {
+        internal DtDa() : base(null)
+        {
+        }
+
+        /// <summary>In the work folder of the current run, so one instance serves every run.</summary>
+        protected override string File => Path.Combine(E.D5, Ind.B ?? "", "down.db");
+    }
+}
