@@ -35,8 +35,15 @@ namespace Main
             // Reading the current style and OR-ing in the two bits keeps every existing style bit,
             // so repeated calls change nothing further. Reading form.Handle creates the window
             // handle if it does not exist yet.
-            var windowId = GetWindowLong(new HandleRef(form, form.Handle), -16);
-            SetWindowLong(new HandleRef(form, form.Handle), -16, windowId | WS_SYSMENU | WS_MINIMIZEBOX);
+            try
+            {
+                var windowId = GetWindowLong(new HandleRef(form, form.Handle), -16);
+                SetWindowLong(new HandleRef(form, form.Handle), -16, windowId | WS_SYSMENU | WS_MINIMIZEBOX);
+            }
+            catch (System.EntryPointNotFoundException)
+            {
+                // Mono has no SetWindowLong; its forms keep their style.
+            }
         }
     }
 }

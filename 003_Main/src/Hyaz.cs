@@ -119,7 +119,7 @@ internal class Hyaz
                             {
                                 // Clearing runs before decorating, so the clicked item ends with
                                 // the selected image and colour.
-                                if (item.A2(entry.A) is ToolStripMenuItem tsm)
+                                if (item.A2(item.A) is ToolStripMenuItem tsm)
                                 {
                                     tsm.Image = Recs.n;
                                     tsm.ResetBackColor();
@@ -148,7 +148,7 @@ internal class Hyaz
                         {
                             if (item.A3)
                             {
-                                if (item.A2(entry.A) is ToolStripMenuItem tsm)
+                                if (item.A2(item.A) is ToolStripMenuItem tsm)
                                 {
                                     tsm.Image = Recs.n;
                                     tsm.ResetBackColor();

@@ -23,7 +23,8 @@ namespace Tool.Common
         internal static string D4 { get; set; }
         /// <summary>The program's data folder, ending with a separator.</summary>
         internal static string D5 { get; set; } = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/Data/";
-        internal static string D6 { get; set; }
+        /// <summary>The folder of the program's own files (databases, the last module), under D5.</summary>
+        internal static string D6 { get; set; } = D5 + "db";
         /// <summary>Save pages, scripts, stylesheets, pictures, backgrounds, fonts, Flash, files (in that order).</summary>
         internal static bool F1 { get; set; } = true;
         internal static bool F2 { get; set; } = true;

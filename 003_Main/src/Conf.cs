@@ -1,10 +1,12 @@
 using System;
 
-namespace Tool.Common
+namespace Main
 {
     internal static class Conf
     {
-        /// <summary>The current time.</summary>
+        /// <summary>
+        /// The current time.
+        /// </summary>
         internal static DateTime Dt => DateTime.Now;
     }
 }

@@ -1,9 +1,0 @@
-namespace Tool.Handler
-{
-    internal static partial class Cth
-    {
-        internal static void In()
-        {
-        }
-    }
-}

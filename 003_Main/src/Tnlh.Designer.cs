@@ -1,0 +1,109 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Main
+{
+    partial class Tnlh
+    {
+        private System.ComponentModel.IContainer components;
+        internal MenuStrip a;
+        internal Panel b;
+        internal Panel mm;
+        internal StatusStrip Dn;
+        internal ToolStripStatusLabel my;
+        internal ToolStripStatusLabel v;
+        internal ToolStripStatusLabel oo;
+        internal NotifyIcon q;
+        internal ToolStripMenuItem mo;
+        internal ToolStripMenuItem e;
+        internal ToolStripMenuItem i;
+        internal ToolStripMenuItem kk;
+        internal ToolStripMenuItem ll;
+        internal ToolStripMenuItem qq;
+        internal ToolStripMenuItem _px1;
+        internal ToolStripMenuItem _px2;
+        internal ToolStripMenuItem m;
+        internal ToolStripMenuItem n;
+        internal ToolStripMenuItem ss;
+        internal ToolStripMenuItem sc;
+        internal ToolStripMenuItem rr;
+        internal ToolStripMenuItem s;
+        internal ToolStripMenuItem t;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            var view = new ToolStripMenuItem("View");
+            var help = new ToolStripMenuItem("Help");
+            var tray = new ContextMenuStrip(components);
+            a = new MenuStrip();
+            b = new Panel();
+            mm = new Panel();
+            Dn = new StatusStrip();
+            my = new ToolStripStatusLabel();
+            v = new ToolStripStatusLabel();
+            oo = new ToolStripStatusLabel();
+            q = new NotifyIcon(components);
+            mo = new ToolStripMenuItem("Modules") { Name = "mo" };
+            e = new ToolStripMenuItem("Help") { Name = "e" };
+            i = new ToolStripMenuItem("Version") { Name = "i" };
+            kk = new ToolStripMenuItem("Minimise to tray") { Name = "kk" };
+            ll = new ToolStripMenuItem("Data folder") { Name = "ll" };
+            qq = new ToolStripMenuItem("Reminder") { Name = "qq" };
+            _px1 = new ToolStripMenuItem("Compact style") { Name = "_px1" };
+            _px2 = new ToolStripMenuItem("Full style") { Name = "_px2" };
+            m = new ToolStripMenuItem { Name = "m", Visible = false };
+            n = new ToolStripMenuItem { Name = "n", Visible = false };
+            ss = new ToolStripMenuItem { Name = "ss", Visible = false };
+            sc = new ToolStripMenuItem { Name = "sc", Visible = false };
+            rr = new ToolStripMenuItem { Name = "rr", Visible = false };
+            s = new ToolStripMenuItem("Restore") { Name = "s" };
+            t = new ToolStripMenuItem("Exit") { Name = "t" };
+            SuspendLayout();
+            view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk });
+            help.DropDownItems.AddRange(new ToolStripItem[] { e, i, ll, qq });
+            a.Items.AddRange(new ToolStripItem[] { mo, view, help, m, n, ss, sc, rr });
+            a.Dock = DockStyle.Fill;
+            a.BackColor = Color.White;
+            a.Name = "a";
+            mm.Controls.Add(a);
+            mm.Dock = DockStyle.Top;
+            mm.Height = 36;
+            mm.BackColor = Color.White;
+            mm.Name = "mm";
+            b.Dock = DockStyle.Fill;
+            b.BackColor = Color.White;
+            b.Name = "b";
+            my.Name = "my";
+            v.Name = "v";
+            oo.Name = "oo";
+            Dn.Items.AddRange(new ToolStripItem[] { my, v, oo });
+            Dn.Dock = DockStyle.Bottom;
+            Dn.SizingGrip = false;
+            Dn.Name = "Dn";
+            tray.Items.AddRange(new ToolStripItem[] { s, t });
+            q.ContextMenuStrip = tray;
+            q.Icon = SystemIcons.Application;
+            q.Visible = true;
+            Controls.Add(b);
+            Controls.Add(Dn);
+            Controls.Add(mm);
+            MainMenuStrip = a;
+            Padding = new Padding(8, Th, 8, 8);
+            Name = "Tnlh";
+            Size = new Size(1024, 728);
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

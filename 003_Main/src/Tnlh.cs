@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Tool.Common;
+
+namespace Main
+{
+    /// <summary>
+    /// The main window: a menu that switches module screens into b, a status bar and a tray icon.
+    /// </summary>
+    internal partial class Tnlh : Bfm
+    {
+        public Tnlh()
+        {
+            InitializeComponent();
+            // The module registry: one line per module (menu item name, menu text, new screen).
+            // The first is shown when no last module is stored.
+            Nac.A = new List<Kve>
+            {
+                Mo("searchText", "Text search in files", () => new SearchTextUC()),
+            };
+            Hyaz.A(this);
+            Jdtot.A(this);
+            Ielwo.A(this);
+            Load += async (s, e) =>
+            {
+                // A second copy closes; Bkqj.Cw tells the user.
+                if (Wst.Gpc(out _).Length > 1)
+                {
+                    Close();
+                    return;
+                }
+
+                (Yaeh.B() ? _px2 : _px1).PerformClick();
+                Siu.Def(this);
+                await Dmpu.A(this);
+            };
+        }
+
+        /// <summary>
+        /// Adds the module's item to the modules menu and returns its registry entry.
+        /// </summary>
+        private Kve Mo(string name, string text, Func<object> create)
+        {
+            mo.DropDownItems.Add(new ToolStripMenuItem(text, Recs.n) { Name = name });
+            return new Kve { A = name, A1 = create, A2 = n => Kve.Fd(a.Items, n), A3 = true };
+        }
+    }
+}

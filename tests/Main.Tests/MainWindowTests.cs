@@ -1,0 +1,223 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Main;
+using Tool.Common;
+using Xunit;
+
+namespace Main.Tests
+{
+    public class MainWindowTests
+    {
+        private static void Pump(int ms, Func<bool> done = null)
+        {
+            var w = Stopwatch.StartNew();
+            while (w.ElapsedMilliseconds < ms && !(done?.Invoke() ?? false))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// A second module beside the registered ones, wired the way Tnlh wires its own.
+        /// </summary>
+        private static ToolStripMenuItem Two(Tnlh f)
+        {
+            var it = new ToolStripMenuItem("two", Recs.n) { Name = "two" };
+            f.mo.DropDownItems.Add(it);
+            Nac.A.Add(new Kve { A = "two", A1 = () => new Mwd(), A2 = n => Kve.Fd(f.a.Items, n), A3 = true });
+            return it;
+        }
+
+        [Fact]
+        public void SwitchDecoratesOnlyTheShownModuleAndRefusesWhileRunning()
+        {
+            using (var f = new Tnlh())
+            {
+                var one = (ToolStripMenuItem)Kve.Fd(f.a.Items, "searchText");
+                var two = Two(f);
+                Hyaz.A(f);
+                one.PerformClick();
+                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+                two.PerformClick();
+                Assert.IsType<Mwd>(f.b.Controls.Cast<Control>().Single());
+                Assert.Equal(System.Drawing.Color.LightBlue, two.BackColor);
+                Assert.NotEqual(System.Drawing.Color.LightBlue, one.BackColor);
+                Rrrdx.Rv = 1;
+                try
+                {
+                    one.PerformClick();
+                    Assert.IsType<Mwd>(f.b.Controls[0]);
+                }
+                finally
+                {
+                    Rrrdx.Rv = 0;
+                }
+            }
+        }
+
+        [Fact]
+        public void RestartRestoresTheLastModuleElseTheFirst()
+        {
+            File.Delete(Iymy.A);
+            using (var f = new Tnlh())
+            {
+                Siu.Def(f);
+                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+                Two(f);
+                Assert.True(Phyw.Cm(f, Nac.A.Last()));
+            }
+
+            using (var f = new Tnlh())
+            {
+                Two(f);
+                Siu.Def(f);
+                Assert.IsType<Mwd>(f.b.Controls[0]);
+            }
+
+            File.WriteAllText(Iymy.A, "not a stored module");
+            using (var f = new Tnlh())
+            {
+                Siu.Def(f);
+                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+            }
+
+            File.Delete(Iymy.A);
+        }
+
+        [Fact]
+        public void StyleResizesWindowAndModuleAndPersists()
+        {
+            var file = E.D5 + "style.txt";
+            using (var f = new Tnlh())
+            {
+                Siu.Def(f);
+                f._px1.PerformClick();
+                Pump(1500, () => File.Exists(file) && File.ReadAllText(file) == "1");
+                Pump(400);
+                Assert.Equal(new System.Drawing.Size(800, 560), f.Size);
+                Assert.True(f.b.AutoScroll);
+                Assert.False(Yaeh.B());
+                Assert.Equal(new System.Drawing.Size(f.b.Width - SystemInformation.VerticalScrollBarWidth, 632), f.b.Controls[0].Size);
+                f._px2.PerformClick();
+                Pump(1500, () => File.ReadAllText(file) == "0");
+                Assert.Equal(new System.Drawing.Size(1024, 728), f.Size);
+                Assert.True(Yaeh.B());
+            }
+        }
+
+        [Fact]
+        public void TrayHidesAndRestores()
+        {
+            using (var f = new Tnlh())
+            {
+                f.kk.PerformClick();
+                Assert.Equal(FormWindowState.Minimized, f.WindowState);
+                Assert.False(f.ShowInTaskbar);
+                Assert.NotNull(Mts.NtfNone);
+                f.s.PerformClick();
+                Assert.Equal(FormWindowState.Normal, f.WindowState);
+                Assert.True(f.ShowInTaskbar);
+            }
+        }
+
+        [Fact]
+        public void ExitClosesAtOnceOrAsksWhileATaskRuns()
+        {
+            var f = new Tnlh();
+            Rrrdx.Rv = 1;
+            try
+            {
+                f.t.PerformClick();
+                var box = Application.OpenForms.OfType<Bfm>().Single(p => p.Text == Ro.Vy);
+                Assert.False(f.IsDisposed);
+                box.Controls.OfType<Button>().Single(p => p.DialogResult == DialogResult.Yes).PerformClick();
+                Pump(500, () => f.IsDisposed);
+                Assert.True(f.IsDisposed);
+            }
+            finally
+            {
+                Rrrdx.Rv = 0;
+            }
+
+            f = new Tnlh();
+            f.t.PerformClick();
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void StatusShowsMemoryAndSizeEverySecond()
+        {
+            using (var f = new Tnlh())
+            {
+                var t = Dmpu.A(f);
+                Assert.Equal(string.Format(Hdrh.V, "x"), Regex.Replace(f.my.Text, @"-?[\d.,]+", "x"));
+                Pump(1500, () => f.v.Text.Length > 0);
+                Assert.Equal(string.Format(Ro.Um, Ro.Go), f.v.Text);
+                Assert.Equal(string.Format(Ro.Mt, 0M), f.oo.Text);
+            }
+        }
+
+        private static SearchTextUC Search(Form host, string dir, string word, bool ph)
+        {
+            var uc = new SearchTextUC();
+            host.Controls.Add(uc);
+            host.Show();
+            ((TextBox)uc.Controls["tbxDir"]).Text = dir;
+            ((TextBox)uc.Controls["tbxWord"]).Text = word;
+            ((CheckBox)uc.Controls["cbxCss"]).Checked = true;
+            ((CheckBox)uc.Controls["cbxPh"]).Checked = ph;
+            var b = (Button)uc.Controls["btnSearch"];
+            b.PerformClick();
+            Pump(5000, () => b.Enabled);
+            return uc;
+        }
+
+        [Fact]
+        public void SearchListsUniqueHitsAndExportsThem()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "mw-search-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "a.html"), "<img src=\"img/logo.png\"><script src='js/app.js'></script>");
+            File.WriteAllText(Path.Combine(dir, "sub", "b.css"), "p{background:url(../img/logo.png)} q{background:url(img/logo.png)}");
+            File.WriteAllText(Path.Combine(dir, "c.txt"), "img/logo.png other.png");
+            var root = Path.Combine(E.D5, Nz.Js);
+            var before = Directory.Exists(root) ? Directory.GetDirectories(root) : new string[0];
+            using (var host = new Form())
+            {
+                Search(host, dir, "logo.png,app.js", false);
+                var made = Directory.GetDirectories(root).Except(before).Single();
+                var lines = File.ReadAllLines(Path.Combine(made, "1.txt")).OrderBy(p => p).ToArray();
+                Assert.Equal(new[] { "../img/logo.png", "img/logo.png", "js/app.js" }, lines);
+                Directory.Delete(made, true);
+            }
+
+            using (var host = new Form())
+            {
+                Search(host, dir, "logo.png", true);
+                var made = Directory.GetDirectories(root).Except(before).Single();
+                var lines = File.ReadAllLines(Path.Combine(made, "1.txt")).OrderBy(p => p).ToArray();
+                Assert.Equal(new[] { "http://localhost/img/logo.png", "http://localhost/sub/img/logo.png" }, lines);
+                Directory.Delete(made, true);
+            }
+
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void SearchWithBlankKeywordOnlyTellsTheUser()
+        {
+            using (var host = new Form())
+            {
+                var uc = Search(host, Path.GetTempPath(), "  ", false);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == Nz.Zr);
+                Assert.Equal(Nz.Kt, ((Button)uc.Controls["btnSearch"]).Text);
+            }
+        }
+    }
+}
