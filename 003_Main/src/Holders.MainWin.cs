@@ -90,7 +90,7 @@ namespace Tool.Common
 
     internal static partial class Zfxax
     {
-        internal static string Ge => string.Join(Path.DirectorySeparatorChar.ToString(), "{0}", "{1}", "{2}");
+        internal static string Ge => "{0}{1}" + Path.DirectorySeparatorChar + "{2}";
     }
 
     internal static partial class Xgfa
