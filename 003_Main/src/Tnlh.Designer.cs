@@ -94,7 +94,6 @@ namespace Main
             tray.Items.AddRange(new ToolStripItem[] { s, t });
             q.ContextMenuStrip = tray;
             q.Icon = SystemIcons.Application;
-            q.Visible = true;
             Controls.Add(b);
             Controls.Add(Dn);
             Controls.Add(mm);

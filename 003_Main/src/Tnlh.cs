@@ -24,6 +24,7 @@ namespace Main
             Ielwo.A(this);
             Load += async (s, e) =>
             {
+                q.Visible = true;
                 // A second copy closes; Bkqj.Cw tells the user.
                 if (Wst.Gpc(out _).Length > 1)
                 {

@@ -13,6 +13,9 @@ namespace Main.Tests
 {
     public class MainWindowTests
     {
+        // Each main window keeps a pool thread for its status loop (Ielwo), so the pool may not wait to grow.
+        static MainWindowTests() => ThreadPool.SetMinThreads(32, 32);
+
         private static void Pump(int ms, Func<bool> done = null)
         {
             var w = Stopwatch.StartNew();
@@ -157,7 +160,7 @@ namespace Main.Tests
             {
                 var t = Dmpu.A(f);
                 Assert.Equal(string.Format(Hdrh.V, "x"), Regex.Replace(f.my.Text, @"-?[\d.,]+", "x"));
-                Pump(1500, () => f.v.Text.Length > 0);
+                Pump(5000, () => f.v.Text.Length > 0);
                 Assert.Equal(string.Format(Ro.Um, Ro.Go), f.v.Text);
                 Assert.Equal(string.Format(Ro.Mt, 0M), f.oo.Text);
             }
