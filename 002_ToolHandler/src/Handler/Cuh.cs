@@ -23,7 +23,7 @@ namespace Tool.Handler
                     HttpStatusCode = p.HttpStatusCode,
                     IsDown = p.IsDown,
                     LinkFrom = p.LinkFrom,
-                    FileCustomType = t == Tem.H ? 1 : t == Tem.Sd ? 3 : (int)t,
+                    FileCustomType = t == Tem.H ? 1 : t == Tem.Sd ? 3 : 10 + (int)t,
                     FileHeaderName = (p as D20)?.FileHeaderName,
                 };
                 if (old.TryGetValue(p.ObjectUrl, out int id))

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Tool.Common;
+using Tool.Handler;
+using Tool.Models;
+using Xunit;
+
+namespace Main.Tests
+{
+    public class EngineTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "eng" + Guid.NewGuid().ToString("N"));
+        private readonly HttpListener http = new HttpListener();
+        private readonly string root;
+        private Action<string> onRequest;
+
+        public EngineTests()
+        {
+            var port = new Random().Next(20000, 60000);
+            root = "http://127.0.0.1:" + port;
+            http.Prefixes.Add(root + "/");
+            http.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+            E.D5 = Path.Combine(dir, "data") + "/";
+            Ind.C = new Ttdw(true);
+        }
+
+        public void Dispose()
+        {
+            http.Close();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private void Serve()
+        {
+            var site = new Dictionary<string, (string, string)>
+            {
+                ["/"] = ("text/html", "<html><head><link rel=\"stylesheet\" href=\"" + root + "/css/site.css\"><script src=\"/js/app.js\"></script></head>"
+                    + "<body><a href=\"/about.html#team\">About</a> <a href=\"/missing.html\">Gone</a><img src=\"/img/logo.png\"></body></html>"),
+                ["/about.html"] = ("text/html", "<html><body><a href=\"" + root + "/\">Home</a></body></html>"),
+                ["/css/site.css"] = ("text/css", "body{background:url('/img/bg.png')}\n@font-face{font-family:f;src:url(\"" + root + "/fonts/f.woff\")}"),
+                ["/js/app.js"] = ("application/javascript", "var a = 1;"),
+                ["/img/logo.png"] = ("image/png", "PNG1"),
+                ["/img/bg.png"] = ("image/png", "PNG2"),
+                ["/fonts/f.woff"] = ("font/woff", "WOFF"),
+            };
+            while (http.IsListening)
+            {
+                HttpListenerContext c;
+                try { c = http.GetContext(); } catch (Exception) { return; }
+                onRequest?.Invoke(c.Request.Url.AbsolutePath);
+                var found = site.TryGetValue(c.Request.Url.AbsolutePath, out var f);
+                var body = Encoding.UTF8.GetBytes(found ? f.Item2 : "no");
+                c.Response.StatusCode = found ? 200 : 404;
+                c.Response.ContentType = found ? f.Item1 + (f.Item1.StartsWith("text") ? "; charset=utf-8" : "") : "text/plain";
+                try { c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } catch (Exception) { }
+            }
+        }
+
+        private bool Run(Cts cts, List<string> msgs)
+        {
+            var set = Gram.GetEcho(new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out") }, De.Copy);
+            return Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts);
+        }
+
+        private string Out(string p) => File.ReadAllText(Path.Combine(dir, "out", p));
+
+        [Fact]
+        public void CopiesTheSiteWithLocalLinks()
+        {
+            var msgs = new List<string>();
+            Assert.True(Run(new Cts(), msgs));
+
+            var index = Out("index.html");
+            Assert.Contains("href=\"about.html#team\"", index);
+            Assert.Contains("href=\"css/site.css\"", index);
+            Assert.Contains("src=\"js/app.js\"", index);
+            Assert.Contains("href=\"index.html\"", Out("about.html"));
+            var css = Out("css/site.css");
+            Assert.Contains("url('../img/bg.png')", css);
+            Assert.Contains("url(\"../fonts/f.woff\")", css);
+            Assert.Equal("PNG2", Out("img/bg.png"));
+            Assert.Equal("WOFF", Out("fonts/f.woff"));
+            Assert.Equal("var a = 1;", Out("js/app.js"));
+            Assert.Contains(msgs, p => p.StartsWith("404 " + root + "/missing.html"));
+            Assert.Contains(root + "/about.html", Out("urls.txt"));
+        }
+
+        [Fact]
+        public void CancelledRunStops()
+        {
+            var cts = new Cts();
+            onRequest = p => { if (p == "/about.html") cts.M.Cancel(); };
+            Assert.False(Run(cts, new List<string>()));
+            Assert.False(File.Exists(Path.Combine(dir, "out", "index.html")));
+        }
+
+        [Fact]
+        public void PageReferenceFindsThePageByItsKey()
+        {
+            Ind.B = "k";
+            var r = new Rlte { A = "http://x/a.html#top" };
+            var d1 = new D1();
+            d1.A8.Add(new D6 { ObjectUrl = "http://x/a.html", FilePath = "/", FileName = "a.html" });
+            Bndf.A(d1, new Rpt(), new Trww { Pm = new Imeih { R1 = r } });
+            Assert.Equal("/a.html", r.B);
+        }
+
+        [Fact]
+        public void CachedEncodingKeepsNoEarlierResponse()
+        {
+            Ind.B = "k";
+            var f = string.Format(Myvw.Kq, E.D5, Ind.B);
+            Directory.CreateDirectory(Path.GetDirectoryName(f));
+            File.WriteAllText(f, "{\"Encoding\":\"UTF-8\"}");
+            Jfei.Ds = new Dictionary<string, Xid> { ["http://other/"] = new Xid() };
+            Assert.True(Pajw.DetectEncoding(new Zepk { A1 = root + "/", Cts = new Cts() }, 0, out int n, out string cd));
+            Assert.Equal("utf-8", cd);
+            Assert.Null(Jfei.Ds);
+        }
+    }
+}
