@@ -92,7 +92,8 @@ namespace Tool.Common
         /// <summary>
         /// Gives an object its local path: the folders of its URL path (under the host's name for
         /// other hosts), or the kind's folder when flag is set; the file name from the URL, or the
-        /// server's name with Cfu; an object already placed keeps its path.
+        /// server's name with Cfu (a page's name ends in .html, a query adds its hash); an object
+        /// already placed keeps its path.
         /// </summary>
         internal static void Spn(IOb item, bool flag, Tem t, Fze fz, string asValue, bool clls, Avfy pm)
         {
@@ -126,9 +127,13 @@ namespace Tool.Common
             {
                 name = Path.GetFileNameWithoutExtension(name) + "_" + u.Query.ToMd5().Substring(0, 8).ToLower() + ext;
             }
-            if (ext.Length == 0)
+            if (t == Tem.Ed && !ext.IsEquals(".html") && !ext.IsEquals(".htm"))
             {
-                name += t == Tem.Ed ? ".html" : pm.Ext ?? "";
+                name = Path.GetFileNameWithoutExtension(name) + ".html";
+            }
+            else if (ext.Length == 0)
+            {
+                name += pm.Ext ?? "";
             }
             var host = Ind.Hts.FirstOrDefault();
             if (host == null || !u.Host.IsEquals(host))
