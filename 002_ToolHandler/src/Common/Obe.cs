@@ -26,13 +26,13 @@ namespace Tool.Common
         {
             switch (t)
             {
-                case Tem.H: return "pages";
-                case Tem.Sd: return "stylesheets";
-                case Tem.Js: return Qk.Fl;
-                case Tem.D: return Qk.Pa;
-                case Tem.T: return Qk.Rx;
-                case Tem.F: return Qk.Yh;
-                case Tem.G: return Qk.Ed;
+                case Tem.H: case Tem.Ed: return "pages";
+                case Tem.Sd: case Tem.Avtm: return "stylesheets";
+                case Tem.Js: case Tem.Avgr: return Qk.Fl;
+                case Tem.D: case Tem.Avql: return Qk.Pa;
+                case Tem.T: case Tem.Avbh: return Qk.Rx;
+                case Tem.F: case Tem.Avbz: return Qk.Yh;
+                case Tem.G: case Tem.Avci: return Qk.Ed;
                 default: return "files";
             }
         }
