@@ -64,7 +64,7 @@ namespace Main.Tests
 
         private bool Run(Cts cts, List<string> msgs)
         {
-            var set = Gram.GetEcho(new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out") }, De.Copy);
+            var set = Gram.GetEcho(new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true }, De.Copy);
             return Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts);
         }
 
@@ -80,6 +80,8 @@ namespace Main.Tests
             Assert.Contains("href=\"about.html#team\"", index);
             Assert.Contains("href=\"css/site.css\"", index);
             Assert.Contains("src=\"js/app.js\"", index);
+            Assert.Contains("src=\"/img/logo.png\"", index); // pictures (F4) are not saved
+            Assert.False(File.Exists(Path.Combine(dir, "out", "img", "logo.png")));
             Assert.Contains("href=\"index.html\"", Out("about.html"));
             var css = Out("css/site.css");
             Assert.Contains("url('../img/bg.png')", css);

@@ -24,7 +24,7 @@ namespace Tool.Common
         /// <summary>The program's data folder, ending with a separator.</summary>
         internal static string D5 { get; set; } = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/Data/";
         internal static string D6 { get; set; }
-        /// <summary>Save pages, scripts, stylesheets, pictures, backgrounds, fonts, Flash, files (in that order).</summary>
+        /// <summary>Which kinds are saved: pages, scripts, stylesheets, pictures, backgrounds, fonts, Flash, files.</summary>
         internal static bool F1 { get; set; } = true;
         internal static bool F2 { get; set; } = true;
         internal static bool F3 { get; set; } = true;

@@ -90,14 +90,14 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Gives an object its local path: the folders of its URL path (under the host's name for
-        /// other hosts), or the kind's folder when flag is set; the file name from the URL, or the
-        /// server's name with Cfu (a page's name ends in .html, a query adds its hash); an object
-        /// already placed keeps its path.
+        /// Gives an object its local path when its kind is saved (flag): the folders of its URL
+        /// path (under the host's name for other hosts); the file name from the URL, or the
+        /// server's name with Cfu (a page's name ends in .html, a query adds its hash). An object
+        /// already placed keeps its path; one of a kind not saved keeps its link.
         /// </summary>
         internal static void Spn(IOb item, bool flag, Tem t, Fze fz, string asValue, bool clls, Avfy pm)
         {
-            if (item.FileName != null && item.FilePath != null)
+            if (!flag || item.FileName != null && item.FilePath != null)
             {
                 return;
             }
@@ -140,7 +140,7 @@ namespace Tool.Common
             {
                 seg.Insert(0, Sfn(u.Authority));
             }
-            var path = flag ? "/" + Ttp(t) + "/" : "/" + string.Concat(seg.Select(p => p + "/"));
+            var path = "/" + string.Concat(seg.Select(p => p + "/"));
             var full = path + name;
             for (var i = 1; !pm.Us.Add(full); i++)
             {
