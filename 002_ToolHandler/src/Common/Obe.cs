@@ -26,13 +26,13 @@ namespace Tool.Common
         {
             switch (t)
             {
-                case Tem.H: return "pages";
-                case Tem.Sd: return "stylesheets";
-                case Tem.Js: return Qk.Fl;
-                case Tem.D: return Qk.Pa;
-                case Tem.T: return Qk.Rx;
-                case Tem.F: return Qk.Yh;
-                case Tem.G: return Qk.Ed;
+                case Tem.H: case Tem.Ed: return "pages";
+                case Tem.Sd: case Tem.Avtm: return "stylesheets";
+                case Tem.Js: case Tem.Avgr: return Qk.Fl;
+                case Tem.D: case Tem.Avql: return Qk.Pa;
+                case Tem.T: case Tem.Avbh: return Qk.Rx;
+                case Tem.F: case Tem.Avbz: return Qk.Yh;
+                case Tem.G: case Tem.Avci: return Qk.Ed;
                 default: return "files";
             }
         }
@@ -90,13 +90,14 @@ namespace Tool.Common
         }
 
         /// <summary>
-        /// Gives an object its local path: the folders of its URL path (under the host's name for
-        /// other hosts), or the kind's folder when flag is set; the file name from the URL, or the
-        /// server's name with Cfu; an object already placed keeps its path.
+        /// Gives an object its local path when its kind is saved (flag): the folders of its URL
+        /// path (under the host's name for other hosts); the file name from the URL, or the
+        /// server's name with Cfu (a page's name ends in .html, a query adds its hash). An object
+        /// already placed keeps its path; one of a kind not saved keeps its link.
         /// </summary>
         internal static void Spn(IOb item, bool flag, Tem t, Fze fz, string asValue, bool clls, Avfy pm)
         {
-            if (item.FileName != null && item.FilePath != null)
+            if (!flag || item.FileName != null && item.FilePath != null)
             {
                 return;
             }
@@ -126,16 +127,20 @@ namespace Tool.Common
             {
                 name = Path.GetFileNameWithoutExtension(name) + "_" + u.Query.ToMd5().Substring(0, 8).ToLower() + ext;
             }
-            if (ext.Length == 0)
+            if (t == Tem.Ed && !ext.IsEquals(".html") && !ext.IsEquals(".htm"))
             {
-                name += t == Tem.Ed ? ".html" : pm.Ext ?? "";
+                name = Path.GetFileNameWithoutExtension(name) + ".html";
+            }
+            else if (ext.Length == 0)
+            {
+                name += pm.Ext ?? "";
             }
             var host = Ind.Hts.FirstOrDefault();
             if (host == null || !u.Host.IsEquals(host))
             {
                 seg.Insert(0, Sfn(u.Authority));
             }
-            var path = flag ? "/" + Ttp(t) + "/" : "/" + string.Concat(seg.Select(p => p + "/"));
+            var path = "/" + string.Concat(seg.Select(p => p + "/"));
             var full = path + name;
             for (var i = 1; !pm.Us.Add(full); i++)
             {
