@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 
 namespace Main
 {
@@ -15,7 +14,7 @@ namespace Main
         {
             current = Process.GetCurrentProcess();
             var all = Process.GetProcessesByName(current.ProcessName);
-            var exe = Path.GetFileName(Assembly.GetEntryAssembly()?.Location ?? "");
+            var exe = Path.GetFileName(typeof(Wst).Assembly.Location);
             if (Type.GetType("Mono.Runtime") == null || exe.Length == 0)
             {
                 return all;
