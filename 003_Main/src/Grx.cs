@@ -8,7 +8,7 @@ namespace Main
     /// Regex module: the parts builder above, the tester below.
     /// </summary>
     [ToolboxItem(false)]
-    internal partial class Grx : UserControl
+    internal partial class Grx : Ehwr
     {
         internal List<Gvm> Gvms { get; } = new List<Gvm>();
 

@@ -18,6 +18,7 @@ namespace Main
             Nac.A = new List<Kve>
             {
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
+                Mo("regex", "Regex tester and builder", () => new Grx()),
             };
             Hyaz.A(this);
             Jdtot.A(this);

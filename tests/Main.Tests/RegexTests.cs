@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Main;
 using Tool.Common;
@@ -15,13 +17,24 @@ namespace Main.Tests
     /// </summary>
     public class RegexTests
     {
+        /// <summary>
+        /// Keeps the highlight worker's reports on the test thread: Mono posts WinForms callbacks to
+        /// the first thread that used WinForms, which may be another test's.
+        /// </summary>
+        class Ctx : SynchronizationContext
+        {
+            internal readonly ConcurrentQueue<Action> Q = new ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object state) => Q.Enqueue(() => d(state));
+        }
+
         static void Pump(Func<bool> done, int ms = 3000)
         {
             var sw = Stopwatch.StartNew();
             while (!done() && sw.ElapsedMilliseconds < ms)
             {
+                while ((SynchronizationContext.Current as Ctx)?.Q.TryDequeue(out var a) == true) a();
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
         }
 
@@ -55,6 +68,8 @@ namespace Main.Tests
             var g = Module(out var host);
             try
             {
+                var old = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new Ctx());
                 g.q.Text = "a1 b22 c333";
                 g.a.Text = @"\d+";
                 Assert.Equal("1) 1\r\n2) 22\r\n3) 333", g.w.Text);
@@ -65,6 +80,7 @@ namespace Main.Tests
                 // Under Mono the back colour is not painted, so the text itself must show the match.
                 if (Type.GetType("Mono.Runtime") != null) Assert.Equal(orange.ToArgb(), g.r.b.SelectionColor.ToArgb());
                 else Assert.Equal(orange.ToArgb(), g.r.b.SelectionBackColor.ToArgb());
+                SynchronizationContext.SetSynchronizationContext(old);
 
                 g.d.Checked = true;
                 g.a.Text = "B";
