@@ -15,6 +15,8 @@ namespace Main
         {
             InitializeComponent();
             b.TextChanged += (s, e) => OnTextChanged(e);
+            // Mono leaves the focus on the module when the box is clicked right after a module switch.
+            b.MouseDown += (s, e) => { if (!b.Focused) b.Focus(); };
         }
 
         public string Title { get => h.Text; set => h.Text = value; }
