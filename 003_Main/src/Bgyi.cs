@@ -1,0 +1,11 @@
+using System.IO;
+using Tool.Models;
+
+namespace Main
+{
+    internal class Bgyi
+    {
+        /// <summary>Requests are hooked only when the data folder exists.</summary>
+        internal static bool A() => Directory.Exists(Gv.Dr);
+    }
+}

@@ -1,0 +1,21 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>Tells that the WebView2 runtime must be installed before the page editor can open.</summary>
+    internal class Pls : Form
+    {
+        internal Pls()
+        {
+            ClientSize = new Size(420, 110);
+            Text = "WebView2";
+            Controls.Add(new Label
+            {
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                Text = "Install the Microsoft Edge WebView2 runtime, then open the page editor again."
+            });
+        }
+    }
+}
