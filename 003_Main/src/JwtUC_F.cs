@@ -81,9 +81,9 @@ namespace Main
             };
 
             t.BtnCheck.Click += (s, e) => {
-                if (Tkdd.E(t.TbxToken.Text.Trim()))
+                if (Ardj.A(t.TbxToken.Text.Trim()))
                 {
-                    // The button text changes only when Tkdd.E accepts the token.
+                    // The button text changes only when the copy succeeds.
                     t.BtnCheck.Text = Rs.D();
                 }
             };

@@ -1,0 +1,81 @@
+using System;
+using System.Threading.Tasks;
+using Tool.Common;
+using Tool.Models;
+
+// Start-up steps that the first commit calls (Aac, Bhlrx, Lqg, Ubat, Yetx, Kxe, Nwszv, Qjo, ND, Ijkr)
+// and does not hold. Where nothing in the code shows what a step does beyond being called, it gets the
+// plainest body that lets its caller go on; the values behind the licence branch of Yetx stay false.
+namespace Main
+{
+    // Aac.Ivp
+    internal static class Srpg { internal static object Cd { get; set; } }
+    internal static class Ccb { internal static object A { get; set; } = new object(); }
+    internal static class Odn { internal static void Hq() { } }
+
+    // Bhlrx.A
+    internal static class Ykyu { internal static void Dk() { } }
+
+    // Lqg.A: the loop's work
+    internal static class Hdeq { internal static bool Rk() => false; }
+    internal static class Fpib { internal static void Sf() { } }
+
+    // Ubat.A
+    internal static class Lpfz { internal static void Xl() { } }
+
+    // Yetx.A
+    internal static class Alh { internal static void A() { } }
+    internal static class Auc { internal static bool R => false; }
+    internal static class Yqgn { internal static bool R() => false; }
+    internal static class Frsd { internal static void W(Tnlh form) { } }
+    internal static class Fvn { internal static int A25 => 0; }
+    internal static class Iqw { internal static int T { get; set; } }
+    internal static class Lhlz { internal static bool N { get; set; } }
+    internal static class Qpl { internal static Task Er { get; set; } }
+    internal static class Fqe { internal static string[] A => new string[0]; }
+    internal static class Ynca { internal static char[] M => new char[0]; }
+
+    // Kxe.A
+    internal static class Bbzs { internal static void F() { } }
+    internal static class Nmpx { internal static void G9(Tnlh form) { } }
+    internal static class Exut { internal static void R(Tnlh form) { } }
+    internal static class Ftp { internal static bool B() => false; }
+    internal static class Kxud { internal static void N1() { } }
+
+    // Nwszv.A
+    internal static class Nga { internal static void M3() { } }
+    internal static class Sroel { internal static void Lb() { } }
+    internal static class Emr { internal static void Y(Tnlh form) { } }
+
+    // Qjo.Vet (Kmdth.En fills Leyx.A: see Leyx.cs)
+    internal static class Epis { internal static void Kf(Tnlh form) { } }
+    internal static class Bmhj { internal static bool Sq(Tnlh form) => true; }
+
+    // Ehvq.A (ND.cs)
+    internal static class Clyt { internal static void G(Tnlh form) { } }
+    internal static class Sztk { internal static void Q(Tnlh form) { } }
+    internal static class Paj { internal static void Ua(Tnlh form) { } }
+    internal static class Znzc { internal static void Wm(Tnlh form) { } }
+    internal static class Tqz { internal static void Ui(Tnlh form) { } }
+    internal static class Qwzs { internal static void Qg(Tnlh form) { } }
+    internal static class Zmsl { internal static object Y { get; set; } }
+
+    // Ijkr.A: the status link rr
+    internal static class Kylxg { internal static bool W0 => false; }
+    internal static class Jqki { internal static void W() { } }
+}
+
+namespace Tool.Handler
+{
+    internal static class Rqcy { internal static void O() { } }
+    internal static class Qmwo { internal static void D() { } }
+    internal static class Naj { internal static void Xf() { } }
+    // Interval in ms of the background loop that Lqg starts.
+    internal static class Xkf { internal static int X => 60000; }
+    internal static class Yzdtj { internal static void H() { } }
+}
+
+namespace Tool.Common
+{
+    internal static class Xbbe { internal static void T() { } }
+}

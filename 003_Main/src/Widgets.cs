@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+// The grid Ftbe and its row adapters' base (Sadr, Soar), the item events (Iche, Ichr) and the user32
+// calls of Sls: only the members their own code calls. No screen of this build hosts them yet.
+namespace Main
+{
+    /// <summary>Owner-drawn grid whose rows a Batr adapter paints.</summary>
+    internal class Ftbe : Control
+    {
+        public Cbse CellBorderStyle { get; set; }
+        public List<Tcun> Columns { get; } = new List<Tcun>();
+    }
+
+    /// <summary>A column of Ftbe.</summary>
+    internal class Tcun
+    {
+        public bool Visible { get; set; } = true;
+        public Point Location { get; set; }
+        public int Width { get; set; }
+        public Color ForeColor { get; set; } = Color.Black;
+        public HorizontalAlignment TextAlign { get; set; }
+        public string BindingData { get; set; }
+        public Font Font { get; set; } = Control.DefaultFont;
+    }
+
+    /// <summary>State of one painted row.</summary>
+    internal class Vher
+    {
+        public object UserData { get; set; }
+        public Rectangle bounds;
+        public bool isMouseMove;
+        public bool isMouseClick;
+    }
+
+    /// <summary>Row adapter: paints item <c>position</c> of <c>items</c> into a row of <c>owner</c>.</summary>
+    internal abstract class Batr<T>
+    {
+        protected object owner;
+        protected List<T> items = new List<T>();
+
+        public abstract void GetView(int position, Vher holder, Graphics g);
+        public abstract int GetRowHeight(int position);
+    }
+
+    /// <summary>Arguments of the grid's item events (Iche, Ichr).</summary>
+    internal class Icea : EventArgs
+    {
+        public object Item { get; set; }
+    }
+
+    internal static partial class Mjb
+    {
+        [DllImport("user32.dll")]
+        internal static extern IntPtr SendMessage(HandleRef hWnd, int msg, int wParam, ref Pft lParam);
+    }
+
+    /// <summary>PARAFORMAT: the fields that Sls sets.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct Pft
+    {
+        public int cbSize;
+        public uint dwMask;
+        public short wNumbering;
+        public short wReserved;
+        public int dxStartIndent;
+        public int dxRightIndent;
+        public int dxOffset;
+        public short wAlignment;
+        public short cTabCount;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public int[] rgxTabs;
+        public int dySpaceBefore;
+        public int dySpaceAfter;
+        public int dyLineSpacing;
+        public short sStyle;
+        public byte bLineSpacingRule;
+        public byte bOutlineLevel;
+        public short wShadingWeight;
+        public short wShadingStyle;
+        public short wNumberingStart;
+        public short wNumberingStyle;
+        public short wNumberingTab;
+        public short wBorderSpace;
+        public short wBorderWidth;
+        public short wBorders;
+    }
+}

@@ -1,0 +1,42 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>
+    /// The reminder window of the main menu (Hyaz, item qq).
+    /// </summary>
+    internal class Wsr : Bfm
+    {
+        internal Wsr()
+        {
+            Text = "弹出提醒";
+            ClientSize = new Size(360, 640);
+            Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(20), Text = "暂无提醒" });
+        }
+    }
+
+    /// <summary>
+    /// Start-up notice (Yetx, step 80).
+    /// </summary>
+    internal class Gxm : Bfm
+    {
+        internal Gxm(bool a)
+        {
+            Text = "提示";
+            ClientSize = new Size(360, 200);
+        }
+    }
+
+    /// <summary>
+    /// Window that follows the start-up confirmation (Kxe).
+    /// </summary>
+    internal class Crd : Bfm
+    {
+        internal Crd(int a)
+        {
+            Text = "提示";
+            ClientSize = new Size(360, 200);
+        }
+    }
+}
