@@ -270,7 +270,7 @@ namespace Main
 
             var a1 = Scqv.Gul(m.A2);
 
-            Dknt.U = a1.ToUri().Host;
+            Dknt.U = a1?.ToUri().Host;
 
             if (m.A3 != null)
             {
@@ -373,7 +373,7 @@ namespace Main
             if (m.A8 != null)
             {
                 // 学信网打印高清
-                if (Ind.C.Z1)
+                if (Ind.C?.Z1 == true)
                 {
                     m.A8.SelectedValue = 1;
                 }
@@ -393,7 +393,7 @@ namespace Main
 
             if (m.A9 != null)
             {
-                if (Ind.C.Z1)
+                if (Ind.C?.Z1 == true)
                 {
                     m.A9.SelectedIndex = 0;
                 }
@@ -425,7 +425,7 @@ namespace Main
             {
                 if (dte == De.QrWatermark || dte == De.QrLaser)
                 {
-                    m.B2.Text = m.E.A1; // 默认职位
+                    m.B2.Text = m.E?.A1; // 默认职位
                 }
 
                 m.B2.Tip(Ja.Gl);
@@ -532,7 +532,7 @@ namespace Main
                 // TextChanged handler is attached, so each assignment also syncs the B3 selection.
                 if (dte == De.QrWatermark || dte == De.QrLaser)
                 {
-                    m.B4.Text = m.E.A2; // 默认姓名
+                    m.B4.Text = m.E?.A2; // 默认姓名
                 }
 
                 m.B4.Tip(Ja.Jm);
@@ -903,7 +903,7 @@ namespace Main
                         // CancelAsync only raises CancellationPending; the running work stops only
                         // when code given bgw checks it. The buttons are reset right away, and the
                         // completion handler sets them again when the worker ends.
-                        pts.P.Cancel(false);
+                        pts?.P.Cancel(false);
                         Dph.Ca();
                         bgw.CancelAsync();
                         m.C9.Ea(false);
