@@ -1,5 +1,5 @@
 using System.IO;
-using Tool.Models;
+using Tool.Common;
 
 namespace Main
 {

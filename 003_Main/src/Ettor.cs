@@ -135,8 +135,8 @@ namespace Main
                             return;
                         }
 
-                        // Not awaited, so saving continues after the handler returns.
-                        _ = Wll.A(pm, pv, dr, e.Request, res);
+                        // Saved here, before the handler returns.
+                        Wll.A(pm, pv, dr, e.Request, res);
                     }
                 }
 

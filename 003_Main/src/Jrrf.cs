@@ -7,6 +7,7 @@ namespace Main
     using System.Threading;
     using System.Windows.Forms;
     using ValmeRel;
+    using Tool.Common;
 
     internal class Jrrf
     {

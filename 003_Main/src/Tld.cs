@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using Tool.Models;
+using Tool.Common;
 using ValmeRel;
 
 namespace Main

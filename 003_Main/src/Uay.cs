@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Tool.Handler;
 using Tool.Models;
+using Tool.Common;
 
 namespace Main
 {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Tool.Models;
+using Tool.Common;
 
 namespace Main
 {

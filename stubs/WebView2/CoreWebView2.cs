@@ -30,6 +30,13 @@ namespace Microsoft.Web.WebView2.Core
     internal class Jar
     {
         internal CookieContainer C = new CookieContainer();
+
+        /// <summary>Answers after the caller's turn, as the runtime's calls do.</summary>
+        internal static async Task<T> Later<T>(T v)
+        {
+            await Task.Yield();
+            return v;
+        }
     }
 
     public class CoreWebView2Environment
@@ -102,7 +109,7 @@ namespace Microsoft.Web.WebView2.Core
         public Task ClearBrowsingDataAsync()
         {
             j.C = new CookieContainer();
-            return Task.CompletedTask;
+            return Jar.Later(0);
         }
     }
 
@@ -129,7 +136,7 @@ namespace Microsoft.Web.WebView2.Core
             if (Uri.TryCreate(uri, UriKind.Absolute, out var u))
                 foreach (Cookie c in j.C.GetCookies(u))
                     l.Add(new CoreWebView2Cookie(c));
-            return Task.FromResult(l);
+            return Jar.Later(l);
         }
 
         public void DeleteAllCookies() => j.C = new CookieContainer();
@@ -185,10 +192,10 @@ namespace Microsoft.Web.WebView2.Core
             filters.Add(new Regex("^" + Regex.Escape(uri).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase));
         }
 
-        public Task<string> AddScriptToExecuteOnDocumentCreatedAsync(string javaScript) => Task.FromResult((++scripts).ToString());
+        public Task<string> AddScriptToExecuteOnDocumentCreatedAsync(string javaScript) => Jar.Later((++scripts).ToString());
 
         /// <summary>No script engine: every script answers JSON null.</summary>
-        public Task<string> ExecuteScriptAsync(string javaScript) => Task.FromResult("null");
+        public Task<string> ExecuteScriptAsync(string javaScript) => Jar.Later("null");
 
         /// <summary>Navigates with the given method, body and headers (a form submission, for example).</summary>
         public void NavigateWithWebResourceRequest(CoreWebView2WebResourceRequest Request) => owner.Go(Request);

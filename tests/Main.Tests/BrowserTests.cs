@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Main;
+using Microsoft.Web.WebView2.WinForms;
+using Tool.Common;
+using ValmeRel;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The browser window (Uoi) on the WebView2 stand-in, against a small site on 127.0.0.1.</summary>
+    public class BrowserTests : IDisposable
+    {
+        private readonly HttpListener site = new HttpListener();
+        private readonly string root;
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "bt" + Guid.NewGuid().ToString("N"));
+        private Uoi f;
+        private Fpph closed;
+
+        static BrowserTests()
+        {
+            Application.ThreadException += (s, e) => Console.Error.WriteLine("TE " + e.Exception);
+        }
+
+        public BrowserTests()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            root = "http://127.0.0.1:" + port + "/";
+            site.Prefixes.Add(root);
+            site.Prefixes.Add("http://localhost:" + port + "/");
+            site.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+            E.D5 = dir + "/";
+            Gv.Dr.CreateDir();
+        }
+
+        /// <summary>Opens the window on the site. Its async handlers resume on its own message loop, which Until
+        /// pumps, rather than on the test's context.</summary>
+        private void Open()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            f = new Uoi(new Atpvo { U = root, B = new Uri(root), A = h => closed = h });
+            Nav(f.Show);
+        }
+
+        private void Serve()
+        {
+            while (site.IsListening)
+            {
+                HttpListenerContext c;
+                try { c = site.GetContext(); } catch (Exception) { return; }
+                var body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                var path = c.Request.Url.AbsolutePath;
+                var html = "<html><head><title>" + path + "</title></head><body><a href=\"/a\">a</a>" + body + "</body></html>";
+                c.Response.AppendCookie(new Cookie("s", path.Trim('/') + "x", "/"));
+                c.Response.ContentType = "text/html; charset=utf-8";
+                var b = Encoding.UTF8.GetBytes(html);
+                c.Response.OutputStream.Write(b, 0, b.Length);
+                c.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed)
+                f.Dispose();
+            site.Close();
+            try { Directory.Delete(dir, true); } catch (Exception) { }
+        }
+
+        private static void Until(Func<bool> ok, int ms = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!ok())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private WebView2 V => (WebView2)f.tc.TabPages[0].Controls[0];
+
+        /// <summary>Runs act and waits until the browser has finished the navigation it starts.</summary>
+        private void Nav(Action act)
+        {
+            var done = false;
+            EventHandler<Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs> h = (s, e) => done = true;
+            V.NavigationCompleted += h;
+            act();
+            Until(() => done);
+            V.NavigationCompleted -= h;
+        }
+
+        private void Go(string text) => Nav(() =>
+        {
+            f.a.Text = text;
+            f.b.PerformClick();
+        });
+
+        private void Record()
+        {
+            f.b1.PerformClick();
+            Until(() => f.b2.Enabled && new VdDa(Gv.Dr).GetList().Any(p => p.Url == f.a.Text));
+        }
+
+        private string[] Files() => Directory.Exists(Gv.Dr + "sk") ? Directory.GetFiles(Gv.Dr + "sk") : new string[0];
+
+        [Fact]
+        public void Opens_on_the_start_address_and_creates_its_settings()
+        {
+            Open();
+            Assert.Equal(new Uri(root), V.Source);
+            var h = new VcDa(Gv.Dr).GetList().Single();
+            Assert.False(h.C2);
+            Assert.Equal(new[] { "127.0.0.1" }, h.B1);
+        }
+
+        [Fact]
+        public void Navigates_back_forward_and_home()
+        {
+            Open();
+            Go(root.Substring("http://".Length) + "a");
+            Assert.Equal(root + "a", f.a.Text);
+            Nav(f.l.PerformClick);
+            Assert.Equal(root, f.a.Text);
+            Nav(f.m.PerformClick);
+            Assert.Equal(root + "a", f.a.Text);
+            Nav(f.o.PerformClick);
+            Assert.Equal(root, f.a.Text);
+        }
+
+        [Fact]
+        public void Records_a_get_and_a_form_post_then_resets()
+        {
+            Open();
+            f.p.PerformClick();
+            Go(root + "a");
+            Assert.Empty(Files());
+            Record();
+            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Url == root + "a"));
+            var env = V.CoreWebView2.Environment;
+            V.CoreWebView2.NavigateWithWebResourceRequest(env.CreateWebResourceRequest(root + "form", "POST",
+                new MemoryStream(Encoding.UTF8.GetBytes("q=1&p=2")), "Content-Type: application/x-www-form-urlencoded"));
+            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Payload == "p=2&q=1"));
+            var rows = new VdDa(Gv.Dr).GetList();
+            Assert.Equal(1, rows.Single(p => p.Url == root + "a").FileType);
+            Assert.Equal(rows.Count, Files().Length);
+            Assert.Contains("p=2", File.ReadAllText(Files().Single(p => p.EndsWith(rows.Last().FileMd5Len))));
+            Assert.Equal(string.Format(Cpx.L, rows.Count), f.b3.Text);
+            Assert.Contains(new VhDa(Gv.Dr).GetList(), p => p.B == "127.0.0.1");
+
+            f.b5.PerformClick();
+            Until(() => f.b4.Text == Osil.F, 15000);
+            Assert.Empty(new VdDa(Gv.Dr).GetList());
+            Assert.Empty(Files());
+            Assert.Equal(string.Format(Cpx.L, 0), f.b3.Text);
+        }
+
+        [Fact]
+        public void A_navigation_outside_the_rules_is_not_recorded()
+        {
+            Open();
+            Record();
+            var n = new VdDa(Gv.Dr).GetList().Count;
+            Go(root.Replace("127.0.0.1", "localhost") + "a");
+            Assert.Equal(n, new VdDa(Gv.Dr).GetList().Count);
+        }
+
+        [Fact]
+        public void Close_hands_over_and_keeps_the_cookies_and_settings()
+        {
+            Open();
+            Go(root + "a");
+            f.d2.PerformClick();
+            Until(() => closed != null);
+            Assert.Equal("s=ax", closed.A1);
+            Assert.Equal("s=ax", new VcDa(Gv.Dr).GetList().Single().A1);
+        }
+    }
+}
