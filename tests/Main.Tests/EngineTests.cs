@@ -125,5 +125,21 @@ namespace Main.Tests
             Assert.Equal("utf-8", cd);
             Assert.Null(Jfei.Ds);
         }
+
+        [Fact]
+        public void DownloadStepsFinishAndKeepTheLinkSource()
+        {
+            Ind.B = "k";
+            E.G9 = De.Next;
+            var db = new DuDa();
+            db.InsertBulk(new List<D12> { new D12 { BgImgUrl = root + "/img/bg.png", LinkFrom = 5 } });
+            db.InsertBulk(new List<D14> { new D14 { FlashUrl = root + "/img/logo.png", LinkFrom = 20 } });
+            var dym = new Dym();
+            Dh.B(dym, new Cts()).Wait();
+            Assert.Single(db.GetList<D13>()); // the Next steps are awaited
+            Dfh.A(dym, new Cts()).Wait();
+            Dlb.Wt(dym).Wait();
+            Assert.Equal(20, db.GetList<D15>().Single().LinkFrom);
+        }
     }
 }
