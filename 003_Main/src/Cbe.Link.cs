@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace Main
+{
+    internal static partial class Cbe
+    {
+        /// <summary>
+        /// Fills the link selector: value 1 takes the default, value 2 (AesUC_F.Text) a custom value.
+        /// </summary>
+        internal static void SetLink(ComboBox cbx)
+        {
+            cbx.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbx.DisplayMember = "Text";
+            cbx.ValueMember = "Value";
+            cbx.DataSource = new[] { new { Text = "Default", Value = 1 }, new { Text = "Custom", Value = 2 } };
+        }
+    }
+}
