@@ -43,7 +43,7 @@ namespace Main.Tests
         [Fact]
         public void Check_moves_assets_rewrites_references_and_prunes_configs()
         {
-            foreach (var f in new[] { "a.png", "b.js", "c.css", "d.js" }) Put(f, f);
+            foreach (var f in new[] { "a.png", "b.js", "c.css", "d.js" }) Put(f, "x");
             Put("index.html", "<link href=\"c.css\"><script src=\"b.js\"></script><script src=\"lib/d.js\"></script><img src=\"a.png\">");
             Put("style/site.css", "body{background:url(../a.png)} @import \"../c.css\"; /* ../b.js */");
             Configs("{ \"lib\\/d.js\": \"d.js\" }", "[\r\n  \"d.js\",\r\n  \"e.js\"\r\n]", "{\r\n  \"d\": \"d.js\",\r\n  \"e\": \"e.js\"\r\n}");
@@ -72,7 +72,7 @@ namespace Main.Tests
         [Fact]
         public void Check_skips_keywords_failing_boundaries_or_with_20_hits()
         {
-            foreach (var f in new[] { "a.png", "b.js", "c.css" }) Put(f, f);
+            foreach (var f in new[] { "a.png", "b.js", "c.css" }) Put(f, "x");
             Configs();
             // a.png: the second hit stands inside "xa.png", so LeftIsOk fails and neither hit is rewritten.
             Put("p1.html", "<img src=\"a.png\"><img src=\"xa.png\"><link href=\"c.css?v=1\">");
