@@ -12,7 +12,7 @@ namespace Main
     /// the progress that Jbsk.Check reports.
     /// </summary>
     [ToolboxItem(false)]
-    partial class JbskUC : UserControl
+    partial class JbskUC : Ehwr
     {
         internal JbskUC()
         {
