@@ -39,7 +39,7 @@ namespace Main
             a.AutoSize = true;
             a.Location = new System.Drawing.Point(20, 23);
             a.Name = "a";
-            a.Text = "Folder:";
+            a.Text = "Folder";
             // 
             // b
             // 
@@ -54,14 +54,14 @@ namespace Main
             c.Name = "c";
             c.Size = new System.Drawing.Size(80, 25);
             c.TabIndex = 1;
-            c.Text = "Browse…";
+            c.Text = "Browse...";
             // 
             // d
             // 
             d.AutoSize = true;
             d.Location = new System.Drawing.Point(20, 58);
             d.Name = "d";
-            d.Text = "Encoding:";
+            d.Text = "Encoding";
             // 
             // e
             // 
