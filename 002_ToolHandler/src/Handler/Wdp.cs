@@ -41,6 +41,7 @@ namespace Tool.Handler
                 item.TempFilePath = string.Format(Ius.A, Ind.B, "/" + filePath);
                 item.TempFileName = Guid.NewGuid().ToString("N") + (ext.Length < 10 ? ext : "");
                 File.WriteAllBytes(Obe.Tmp(item).CreateDirByFilePath(), res.RawBytes);
+                System.Threading.Interlocked.Add(ref Cth.Bt, res.RawBytes.Length);
                 if (item is D20 f && res.ContentHeaders != null)
                 {
                     foreach (var h in res.ContentHeaders)
