@@ -1,20 +1,24 @@
-using LiteDB;
-using ValmeRel;
+using System;
+using Tool.Common;
+using ValmeRel.ManageBases;
 
 namespace Main
 {
     /// <summary>
-    /// Store of one settings record of type T (the settings file Tw.Fg under E.D5).
+    /// Store of the one settings record of type T, in the settings file Tw.Fg under E.D5.
     /// </summary>
-    internal class Cda<T> where T : class, new()
+    internal class Cda<T> : LiteDbBase<T> where T : class, new()
     {
-        private static string P => string.Format(Tw.Fg, Tool.Common.E.D5).CreateDirByFilePath();
+        internal Cda() : base(string.Format(Tw.Fg, E.D5))
+        {
+        }
 
         /// <summary>The stored record, or null when none is stored.</summary>
         internal T Get()
         {
-            using var db = new LiteDatabase(P);
-            return db.GetCollection<T>(typeof(T).Name).FindById(1);
+            T m = null;
+            Excute(c => m = c.FindById(1));
+            return m;
         }
 
         /// <summary>Writes the record over the stored one; false when the write fails.</summary>
@@ -22,11 +26,10 @@ namespace Main
         {
             try
             {
-                using var db = new LiteDatabase(P);
-                db.GetCollection<T>(typeof(T).Name).Upsert(1, m);
+                Excute(c => c.Upsert(1, m));
                 return true;
             }
-            catch (System.Exception)
+            catch (Exception)
             {
                 return false;
             }

@@ -24,7 +24,7 @@ namespace Main
 
         internal Cmxe()
         {
-            Name = "常规设置";
+            Name = "General";
             Controls.Add(G);
         }
     }

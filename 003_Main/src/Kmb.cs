@@ -30,7 +30,7 @@ namespace Main
         {
             return Svth.G()
                 ? new KeyValue<bool, string>(true, "")
-                : new KeyValue<bool, string>(false, "注册码无效");
+                : new KeyValue<bool, string>(false, "The registration code is not valid");
         }
     }
 
@@ -42,8 +42,8 @@ namespace Main
 
     internal static class Rs
     {
-        internal static string C() => "注册成功";
-        internal static string D() => "已复制";
+        internal static string C() => "Registered";
+        internal static string D() => "Copied";
     }
 
     /// <summary>Steps after an accepted registration (never reached here).</summary>

@@ -10,9 +10,9 @@ namespace Main
     {
         internal Wsr()
         {
-            Text = "弹出提醒";
+            Text = "Reminder";
             ClientSize = new Size(360, 640);
-            Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(20), Text = "暂无提醒" });
+            Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(20), Text = "No reminders" });
         }
     }
 
@@ -23,7 +23,7 @@ namespace Main
     {
         internal Gxm(bool a)
         {
-            Text = "提示";
+            Text = "Notice";
             ClientSize = new Size(360, 200);
         }
     }
@@ -35,7 +35,7 @@ namespace Main
     {
         internal Crd(int a)
         {
-            Text = "提示";
+            Text = "Notice";
             ClientSize = new Size(360, 200);
         }
     }

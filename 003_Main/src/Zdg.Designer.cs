@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Main
 {
-    partial class Zdg<T>
+    partial class Zdg<TM>
     {
         private Panel a;
         private TabControl b;
@@ -27,11 +27,11 @@ namespace Main
             c.Location = new System.Drawing.Point(20, 502);
             c.Name = "c";
             c.Size = new System.Drawing.Size(100, 28);
-            c.Text = "保存";
+            c.Text = "Save";
             ClientSize = new System.Drawing.Size(760, 540);
             Controls.Add(a);
             Name = "Zdg";
-            Text = "预设条件";
+            Text = "Preset conditions";
             a.ResumeLayout(false);
             ResumeLayout(false);
         }

@@ -9,13 +9,13 @@ namespace Main
     /// <summary>
     /// Settings window: shows the pages of an Xliw&lt;T&gt; over the stored settings and saves them.
     /// </summary>
-    internal partial class Zdg<T> : Bfm where T : class, new()
+    internal partial class Zdg<TM> : Bfm where TM : class, new()
     {
-        private readonly Xliw<T> _x;
-        private readonly List<IU<T>> _pages;
-        private T _m;
+        private readonly Xliw<TM> _x;
+        private readonly List<IU<TM>> _pages;
+        private TM _m;
 
-        internal Zdg(Xliw<T> x)
+        internal Zdg(Xliw<TM> x)
         {
             InitializeComponent();
             _x = x;
@@ -26,7 +26,7 @@ namespace Main
                 Size = x.F.Value;
             }
             DragSize = x.G;
-            _pages = x.C?.Invoke() ?? new List<IU<T>>();
+            _pages = x.C?.Invoke() ?? new List<IU<TM>>();
             foreach (var page in _pages)
             {
                 var tab = new TabPage(page.Name);
@@ -55,7 +55,7 @@ namespace Main
         internal bool DragSize { get; set; }
 
         /// <summary>Shows the given settings on every page.</summary>
-        internal void Rf(T m)
+        internal void Rf(TM m)
         {
             _m = m;
             foreach (var page in _pages)
@@ -74,10 +74,10 @@ namespace Main
             }
             if (_x.B(_m))
             {
-                Oen.Success(this, "保存成功");
+                Oen.Success(this, "Settings saved");
                 return;
             }
-            Oen.Alert(this, "保存失败");
+            Oen.Alert(this, "Could not save the settings");
         }
     }
 }
