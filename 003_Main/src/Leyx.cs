@@ -32,29 +32,12 @@ namespace Main
     {
         internal static void En(Tnlh form)
         {
-            Func<string, object> find = name => F(form.a.Items, name);
+            Func<string, object> find = name => Kve.Fd(form.a.Items, name);
             Leyx.A = new List<Lye>
             {
                 new Lye { A = nameof(Tnlh.wset), A1 = find, A2 = () => new Zdg<Ttdw>(Ydgf.A()) },
                 new Lye { A = nameof(Tnlh.wreg), A1 = find, A2 = () => new Yqn() },
             };
-        }
-
-        // Items.Find does not look into drop-downs under Mono, so the search walks them itself.
-        private static ToolStripItem F(ToolStripItemCollection items, string name)
-        {
-            foreach (ToolStripItem it in items)
-            {
-                if (it.Name == name)
-                {
-                    return it;
-                }
-                if (it is ToolStripDropDownItem dd && F(dd.DropDownItems, name) is ToolStripItem r)
-                {
-                    return r;
-                }
-            }
-            return null;
         }
     }
 }

@@ -10,6 +10,12 @@ namespace Main
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Process-wide start-up steps, before any window.
+            if (!(Aac.Ivp() && Bhlrx.A() && Lqg.A() && Ubat.A()))
+            {
+                return;
+            }
+
             Application.Run(new Tnlh());
         }
     }

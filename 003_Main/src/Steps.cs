@@ -63,19 +63,14 @@ namespace Main
     // Ijkr.A: the status link rr
     internal static class Kylxg { internal static bool W0 => false; }
     internal static class Jqki { internal static void W() { } }
-}
 
-namespace Tool.Handler
-{
-    internal static class Rqcy { internal static void O() { } }
-    internal static class Qmwo { internal static void D() { } }
-    internal static class Naj { internal static void Xf() { } }
-    // Interval in ms of the background loop that Lqg starts.
-    internal static class Xkf { internal static int X => 60000; }
-    internal static class Yzdtj { internal static void H() { } }
+    // Ijkr.A, Yetx.A: the key handed to Obe.Wt
+    internal static class Axc { internal static object A12 => null; }
 }
 
 namespace Tool.Common
 {
     internal static class Xbbe { internal static void T() { } }
+
+    internal static partial class Obe { internal static void Wt(object key, object arg) { } }
 }

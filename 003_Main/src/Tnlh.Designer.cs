@@ -29,6 +29,8 @@ namespace Main
         internal ToolStripMenuItem rr;
         internal ToolStripMenuItem s;
         internal ToolStripMenuItem t;
+        internal ToolStripMenuItem wset;
+        internal ToolStripMenuItem wreg;
 
         protected override void Dispose(bool disposing)
         {
@@ -69,9 +71,11 @@ namespace Main
             rr = new ToolStripMenuItem { Name = "rr", Visible = false };
             s = new ToolStripMenuItem("Restore") { Name = "s" };
             t = new ToolStripMenuItem("Exit") { Name = "t" };
+            wset = new ToolStripMenuItem("Settings") { Name = "wset" };
+            wreg = new ToolStripMenuItem("Registration") { Name = "wreg" };
             SuspendLayout();
-            view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk });
-            help.DropDownItems.AddRange(new ToolStripItem[] { e, i, ll, qq });
+            view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk, wset });
+            help.DropDownItems.AddRange(new ToolStripItem[] { e, i, ll, qq, wreg });
             a.Items.AddRange(new ToolStripItem[] { mo, view, help, m, n, ss, sc, rr });
             a.Dock = DockStyle.Fill;
             a.BackColor = Color.White;

@@ -19,7 +19,12 @@ namespace Main
             {
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
             };
+            Podl.A(this);
+            Zqki.A(this);
+            Ijkr.A(this);
             Hyaz.A(this);
+            Jav.A(this);
+            Qjo.Vet(this);
             Jdtot.A(this);
             Ielwo.A(this);
             Load += async (s, e) =>
@@ -33,6 +38,8 @@ namespace Main
 
                 (Yaeh.B() ? _px2 : _px1).PerformClick();
                 Siu.Def(this);
+                Yetx.A(this);
+                Nwszv.A(this);
                 await Dmpu.A(this);
             };
         }

@@ -84,8 +84,8 @@ internal class Yetx
                 Lhlz.N = true;
             }
         };
-        // DoWork sets Result to true or false on every normal exit.
-        bgw.RunWorkerCompleted += (s, e) => { Iqw.T = e.Result == null ? 1 : 2; };
+        // 1 when DoWork threw, 2 when it ran through.
+        bgw.RunWorkerCompleted += (s, e) => { Iqw.T = e.Error != null ? 1 : 2; };
         bgw.RunWorkerAsync();
         return true;
     }

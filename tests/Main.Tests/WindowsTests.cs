@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Main;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+// Windows Forms under Mono keeps one message loop per thread: the test classes that make windows run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Main.Tests
+{
+    public class WindowsTests
+    {
+        // Every main window keeps a pool thread busy (the status loop of Ielwo), so the pool needs
+        // room for the word list's background task.
+        public WindowsTests() => System.Threading.ThreadPool.SetMinThreads(64, 64);
+
+        private static void Click(Control c) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void Settings_save_and_restore_defaults()
+        {
+            var x = Ydgf.A();
+            var changed = x.D();
+            changed.B1 = 9;
+            changed.G2 = true;
+            Assert.True(x.B(changed));
+            Assert.Equal(9, x.A().B1);
+            using (var f = new Zdg<Ttdw>(x))
+            {
+                Click(f.P.Controls.OfType<LinkLabel>().First(p => p.Text == Cthh.Xt));
+                var stored = x.A();
+                Assert.Equal(3, stored.B1);
+                Assert.False(stored.G2);
+                Assert.Equal(3, Ind.C.B1);
+            }
+        }
+
+        [Fact]
+        public void Licence_refuses_a_made_up_code_and_a_blank_code_runs_nothing()
+        {
+            new Kmb().AddReg("eyJhbGciOiJIUzI1NiJ9.eyJNY0lkIjoieCJ9.c2ln");
+            Assert.False(Svth.G());
+            var r = Oe.ToStirng(null);
+            Assert.False(r.Key);
+            Assert.False(string.IsNullOrEmpty(r.Value));
+            using (var y = new Yqn())
+            {
+                Assert.Equal(string.Format(Ro.Fa, Conf.Dt).Substring(0, 10), y.C.Lbl.Text.Substring(0, 10));
+                y.C.TbxInput.Text = "  ";
+                y.C.BtnParse.PerformClick();
+                Assert.True(y.C.BtnParse.Enabled);
+                Assert.False(y.C.Worked);
+            }
+        }
+
+        [Fact]
+        public void Menu_search_keeps_matching_entries()
+        {
+            var top = new ToolStripMenuItem("Tools");
+            var a = new ToolStripMenuItem("Regex tester");
+            var b = new ToolStripMenuItem("Text search");
+            top.DropDownItems.AddRange(new ToolStripItem[] { a, b });
+            var clicked = false;
+            b.Click += (s, e) => clicked = true;
+            Oet.Smn(new System.Collections.Generic.List<ToolStripMenuItem> { top });
+            var box = (ToolStripTextBox)top.DropDownItems[0];
+            box.Text = "SEARCH";
+            Assert.False(a.Available);
+            Assert.True(b.Available);
+            typeof(ToolStripControlHost).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.True(clicked);
+        }
+
+        [Fact]
+        public void Word_search_indexes_words_by_pinyin_initial()
+        {
+            var ds = Ovdq.A().Result;
+            Assert.Contains("正则表达式", ds["z"]);
+            Assert.Contains("regex", ds["r"]);
+        }
+
+        [Fact]
+        public void Word_search_box_suggests_and_refuses_a_bad_character()
+        {
+            // As in the running program, the suggestions come back on the window's thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var f = new Tnlh())
+            {
+                var box = f.mm.Controls.OfType<Nghml>().Single();
+                var list = f.Controls.OfType<ListBox>().Single();
+                // Typed again until the word list, built in the background, has answered.
+                Pump(3000, () =>
+                {
+                    box.Text = "";
+                    box.Text = "z";
+                    return list.Items.Count > 0;
+                });
+                Assert.Contains("正则表达式", list.Items.Cast<string>());
+                box.Text = "a<b";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == Wxge.M);
+                Assert.Equal("a<b", box.Text);
+            }
+        }
+
+        [Fact]
+        public void Settings_and_licence_windows_open_from_the_menu()
+        {
+            using (var f = new Tnlh())
+            {
+                f.wset.PerformClick();
+                f.wreg.PerformClick();
+                var open = Application.OpenForms.Cast<Form>().ToList();
+                Assert.Contains(open, p => p is Zdg<Ttdw>);
+                Assert.Contains(open, p => p is Yqn);
+                open.Where(p => p is Zdg<Ttdw> || p is Yqn).ToList().ForEach(p => p.Close());
+            }
+        }
+
+        private static void Pump(int ms, Func<bool> done)
+        {
+            var w = System.Diagnostics.Stopwatch.StartNew();
+            while (w.ElapsedMilliseconds < ms && !done())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+    }
+}
