@@ -19,12 +19,8 @@ namespace Main
             a.Controls.Add(c);
             a.Dock = DockStyle.Fill;
             a.Name = "a";
-            b.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             b.Location = new System.Drawing.Point(10, 10);
             b.Name = "b";
-            b.Size = new System.Drawing.Size(740, 485);
-            c.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            c.Location = new System.Drawing.Point(20, 502);
             c.Name = "c";
             c.Size = new System.Drawing.Size(100, 28);
             c.Text = "Save";

@@ -21,6 +21,11 @@ namespace Main
             _x = x;
             // The footer links of Xliw.Ui sit at y 609 or 489, so the window follows the layout.
             ClientSize = new System.Drawing.Size(760, Yaeh.B() ? 660 : 540);
+            PerformLayout();
+            b.Size = new System.Drawing.Size(a.ClientSize.Width - 20, a.ClientSize.Height - 70);
+            c.Location = new System.Drawing.Point(20, a.ClientSize.Height - 42);
+            b.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            c.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             if (x.F.HasValue)
             {
                 Size = x.F.Value;
