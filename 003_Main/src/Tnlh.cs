@@ -18,6 +18,7 @@ namespace Main
             Nac.A = new List<Kve>
             {
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
+                Mo("jbsk", "Organise a saved site's assets", () => new JbskUC()),
             };
             Podl.A(this);
             Zqki.A(this);
@@ -29,6 +30,7 @@ namespace Main
             Ielwo.A(this);
             Load += async (s, e) =>
             {
+                q.Visible = true;
                 // A second copy closes; Bkqj.Cw tells the user.
                 if (Wst.Gpc(out _).Length > 1)
                 {
