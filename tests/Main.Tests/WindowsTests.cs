@@ -44,18 +44,21 @@ namespace Main.Tests
         [Fact]
         public void Licence_refuses_a_made_up_code_and_a_blank_code_runs_nothing()
         {
-            new Kmb().AddReg("eyJhbGciOiJIUzI1NiJ9.eyJNY0lkIjoieCJ9.c2ln");
-            Assert.False(Svth.G());
-            var r = Oe.ToStirng(null);
-            Assert.False(r.Key);
-            Assert.False(string.IsNullOrEmpty(r.Value));
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var y = new Yqn())
             {
-                Assert.Equal(string.Format(Ro.Fa, Conf.Dt).Substring(0, 10), y.C.Lbl.Text.Substring(0, 10));
+                y.Show();
+                Assert.Equal(string.Format(Ro.Fa, Conf.Dt), y.C.Lbl.Text);
                 y.C.TbxInput.Text = "  ";
                 y.C.BtnParse.PerformClick();
-                Assert.True(y.C.BtnParse.Enabled);
                 Assert.False(y.C.Worked);
+                y.C.TbxInput.Text = "eyJhbGciOiJIUzI1NiJ9.eyJNY0lkIjoieCJ9.c2ln";
+                y.C.BtnParse.PerformClick();
+                var refused = Oe.ToStirng(null).Value;
+                Assert.NotEmpty(refused);
+                Pump(3000, () => Application.OpenForms.Cast<Form>().Any(p => p.Text == refused));
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == refused);
+                Assert.False(Svth.G());
             }
         }
 
