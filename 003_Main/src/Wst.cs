@@ -14,27 +14,27 @@ namespace Main
         {
             current = Process.GetCurrentProcess();
             var all = Process.GetProcessesByName(current.ProcessName);
-            var exe = Path.GetFileName(typeof(Wst).Assembly.Location);
-            if (Type.GetType("Mono.Runtime") == null || exe.Length == 0)
+            var exe = typeof(Wst).Assembly.Location;
+            if (Type.GetType("Mono.Runtime") == null)
             {
                 return all;
             }
 
-            // Mono names the other copies after the runtime: they are told by the program file in
-            // their command line.
+            // Mono names the other copies after the runtime: they are told by this program's file
+            // among the files they have mapped.
             var id = current.Id;
-            return all.Concat(Process.GetProcesses().Where(p => p.Id != id && Cmd(p.Id).Any(a => Path.GetFileName(a) == exe))).ToArray();
+            return all.Concat(Process.GetProcesses().Where(p => p.Id != id && Maps(p.Id).Contains(exe))).ToArray();
         }
 
-        private static string[] Cmd(int id)
+        private static string Maps(int id)
         {
             try
             {
-                return File.ReadAllText("/proc/" + id + "/cmdline").Split('\0');
+                return File.ReadAllText("/proc/" + id + "/maps");
             }
             catch (Exception)
             {
-                return new string[0];
+                return "";
             }
         }
     }
