@@ -12,6 +12,8 @@ namespace Tool.Handler
             var list = db.GetList<D9>();
             Dwz.A(ref list, Gpc.B, Tem.Avtm, p => Obe.Cte(p.ContentType), pm, cts);
             db.Upserts(list);
+            // Any fetched stylesheet still without a path gets another pass.
+            Itq.HandleErrorAPi(pm, cts);
         }
     }
 }
