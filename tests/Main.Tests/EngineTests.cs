@@ -18,6 +18,7 @@ namespace Main.Tests
         private readonly HttpListener http = new HttpListener();
         private readonly string root;
         private Action<string> onRequest;
+        private readonly string d5 = E.D5;
 
         public EngineTests()
         {
@@ -33,6 +34,8 @@ namespace Main.Tests
         public void Dispose()
         {
             http.Close();
+            E.D5 = d5; // the settings are the program's, shared with the other tests
+            E.G9 = default;
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
