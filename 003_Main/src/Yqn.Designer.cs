@@ -37,7 +37,7 @@ namespace Main
             a.SuspendLayout();
             SuspendLayout();
             a.Controls.AddRange(new Control[] { g, c, e, j, d, f, h, i, k, l, b, m });
-            a.Location = new Point(12, 12);
+            a.Location = new Point(12, Th + 12);
             a.Size = new Size(536, 300);
             g.AutoSize = true;
             g.Location = new Point(15, 25);
@@ -46,7 +46,7 @@ namespace Main
             c.Size = new Size(400, 23);
             e.Location = new Point(425, 46);
             e.Size = new Size(95, 27);
-            e.Text = "复制";
+            e.Text = "Copy";
             j.AutoSize = true;
             j.Location = new Point(15, 85);
             d.Location = new Point(15, 108);
@@ -54,7 +54,7 @@ namespace Main
             d.Size = new Size(400, 90);
             f.Location = new Point(425, 106);
             f.Size = new Size(95, 27);
-            f.Text = "注册";
+            f.Text = "Register";
             h.AutoSize = true;
             h.Location = new Point(15, 210);
             i.Location = new Point(15, 235);
@@ -68,7 +68,7 @@ namespace Main
             b.Location = new Point(15, 272);
             m.Location = new Point(488, 250);
             m.Size = new Size(32, 32);
-            ClientSize = new Size(560, 325);
+            ClientSize = new Size(560, Th + 325);
             Controls.Add(a);
             Name = "Yqn";
             a.ResumeLayout(false);

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Main
 {
-    partial class Zdg<T>
+    partial class Zdg<TM>
     {
         private Panel a;
         private TabControl b;
@@ -19,19 +19,15 @@ namespace Main
             a.Controls.Add(c);
             a.Dock = DockStyle.Fill;
             a.Name = "a";
-            b.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             b.Location = new System.Drawing.Point(10, 10);
             b.Name = "b";
-            b.Size = new System.Drawing.Size(740, 485);
-            c.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            c.Location = new System.Drawing.Point(20, 502);
             c.Name = "c";
             c.Size = new System.Drawing.Size(100, 28);
-            c.Text = "保存";
+            c.Text = "Save";
             ClientSize = new System.Drawing.Size(760, 540);
             Controls.Add(a);
             Name = "Zdg";
-            Text = "预设条件";
+            Text = "Preset conditions";
             a.ResumeLayout(false);
             ResumeLayout(false);
         }
