@@ -11,6 +11,6 @@ namespace Tool.Common
         }
 
         /// <summary>In the work folder of the current run, so one instance serves every run.</summary>
-        protected override string File => Path.Combine(E.D5, Ind.B ?? "", "error.db");
+        protected override string DbFile => Path.Combine(E.D5, Ind.B ?? "", "error.db");
     }
 }
