@@ -38,11 +38,11 @@ namespace Main
 
     internal static partial class Ja
     {
-        internal static string Ir { get; } = "Number of pages fetched at once";
-        internal static string Ms { get; } = "Link depth";
+        internal static string Ir { get; } = "Limit of the job";
+        internal static string Ms { get; } = "Limit of the job";
         internal static string Gl { get; } = "Cookie sent with every request";
         internal static string Jm { get; } = "User agent sent with every request";
-        internal static string Ik { get; } = "Encoding of the pages";
+        internal static string Ik { get; } = "Encoding of the saved files";
     }
 
     internal static partial class Cof

@@ -60,6 +60,8 @@ namespace Main
                 C5 = m.C5?.Text.ToInt() ?? 0,
                 C6 = m.C6?.Checked == true,
                 C7 = (m.D5?.Tag as KeyValue<string, List<string>>)?.Key,
+                // The screens have no control for the pages themselves: they are always saved.
+                F1 = true,
                 F2 = m.F2?.Checked == true,
                 F3 = m.F3?.Checked == true,
                 F4 = m.F4?.Checked == true,
