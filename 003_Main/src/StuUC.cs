@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ValmeRel;
 using Tool.Common;
+using Tool.Handler;
 using Tool.Models;
 
 namespace Main
@@ -16,12 +18,10 @@ namespace Main
     internal partial class StuUC : Ehwr, IFc
     {
         /// <summary>
-        /// The job kinds that have a screen (a module of the main window each).
+        /// The job kinds that have a screen (a module of the main window each): every kind but the
+        /// browser's (K, L).
         /// </summary>
-        internal static readonly De[] Ks =
-        {
-            De.Print, De.Copy, De.CopyMuch, De.Image, De.Blank, De.QrCode, De.Header, De.QrWatermark, De.QrLaser,
-        };
+        internal static readonly De[] Ks = ((De[])Enum.GetValues(typeof(De))).Where(p => p != De.K && p != De.L).ToArray();
 
         internal De K { get; }
 
@@ -40,31 +40,55 @@ namespace Main
         }
 
         /// <summary>
-        /// One module entry per job kind, found in the menu by find.
+        /// One module entry per job kind, with its item in a sub-menu of f's modules menu.
         /// </summary>
-        internal static IEnumerable<Kve> Kves(Func<string, object> find)
+        internal static List<Kve> Kves(Tnlh f)
         {
-            return Ks.Select(k => new Kve { A = "job" + (int)k, A1 = () => new StuUC(k), A2 = find, A3 = true });
+            var jm = new ToolStripMenuItem("Copy a site") { Name = "jobs" };
+            f.mo.DropDownItems.Add(jm);
+            return Ks.Select(k =>
+            {
+                var name = "job" + (int)k;
+                jm.DropDownItems.Add(new ToolStripMenuItem(k.ToString(), Recs.n) { Name = name });
+                return new Kve { A = name, A1 = () => new StuUC(k), A2 = n => Kve.Fd(f.a.Items, n), A3 = true };
+            }).ToList();
         }
 
+        /// <summary>
+        /// Runs the engine on the URLs of the screen and of the URL-list file; the result is the
+        /// summary, or the last message when the copy did not come through.
+        /// </summary>
         public void Dw(BackgroundWorker bgw, Cfm set, Pts pts, DoWorkEventArgs e)
         {
-            var us = (d5.Tag as KeyValue<string, List<string>>)?.Value ?? new List<string>();
-            // TODO engine sequence
+            var n = 0;
+            string last = null;
+            var rpt = new Rpt
+            {
+                A = s =>
+                {
+                    last = s;
+                    n++;
+                    // The number of steps is not known ahead, so the bar nears 100 as they come.
+                    bgw.ReportProgress(100 * n / (n + 50), s);
+                },
+            };
+            var ok = Wkr.A(set, (d5.Tag as KeyValue<string, List<string>>)?.Value, rpt, pts);
+            e.Result = ok && Directory.Exists(Ind.Sd)
+                ? string.Format("{0} files saved in {1}", Directory.GetFiles(Ind.Sd, "*", SearchOption.AllDirectories).Length, Ind.Sd)
+                : last;
         }
 
         public void Pc(ProgressChangedEventArgs e)
         {
-            d6.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
-            if (e.UserState is string s)
-            {
-                d7t.Text = s;
-            }
+            d6.Value = e.ProgressPercentage;
+            d7.Value = (d7.Value + 10) % 110;
+            d7t.Text = e.UserState as string;
         }
 
         public void Rc(RunWorkerCompletedEventArgs e)
         {
             d4.Text = e.Result as string;
+            d4.Tag = Ind.Sd;
         }
     }
 }
