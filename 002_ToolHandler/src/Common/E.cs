@@ -25,7 +25,7 @@ namespace Tool.Common
         internal static string D5 { get; set; } = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/Data/";
         /// <summary>The folder of the program's own files (databases, the last module), under D5.</summary>
         internal static string D6 { get; set; } = D5 + "db";
-        /// <summary>Save pages, scripts, stylesheets, pictures, backgrounds, fonts, Flash, files (in that order).</summary>
+        /// <summary>Which kinds are saved: pages, scripts, stylesheets, pictures, backgrounds, fonts, Flash, files.</summary>
         internal static bool F1 { get; set; } = true;
         internal static bool F2 { get; set; } = true;
         internal static bool F3 { get; set; } = true;
