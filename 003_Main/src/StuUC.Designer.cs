@@ -17,7 +17,7 @@ namespace Main
         private void InitializeComponent()
         {
             SuspendLayout();
-            g = new GroupBox { Location = new Point(8, 4), Size = new Size(990, 420), Name = "g" };
+            g = new GroupBox { Location = new Point(8, 4), Size = new Size(990, 310), Name = "g" };
             Controls.Add(g);
 
             Label L(string text, int x, int y) => Add(new Label { Text = text, AutoSize = true }, x, y + 4, 0, 0);
@@ -68,13 +68,13 @@ namespace Main
             b7 = Tb("b7", 120, 270, 740);
             c8 = Add(new Button { Name = "c8", Text = "..." }, 870, 269, 100, 26);
 
-            d1 = new Button { Name = "d1", Text = "Start", Location = new Point(16, 434), Size = new Size(120, 32) };
-            c9 = new Button { Name = "c9", Text = "Cancel", Location = new Point(146, 434), Size = new Size(120, 32) };
-            d8 = new Label { Name = "d8", Location = new Point(280, 442), Size = new Size(100, 20) };
-            d7t = new Label { Name = "d7t", Location = new Point(390, 442), Size = new Size(600, 20) };
-            d6 = new ProgressBar { Name = "d6", Location = new Point(16, 476), Size = new Size(980, 18) };
-            d7 = new ProgressBar { Name = "d7", Location = new Point(16, 500), Size = new Size(980, 18) };
-            d4 = new Label { Name = "d4", Location = new Point(16, 526), Size = new Size(980, 90) };
+            d1 = new Button { Name = "d1", Text = "Start", Location = new Point(16, 324), Size = new Size(120, 32) };
+            c9 = new Button { Name = "c9", Text = "Cancel", Location = new Point(146, 324), Size = new Size(120, 32) };
+            d8 = new Label { Name = "d8", Location = new Point(280, 332), Size = new Size(100, 20) };
+            d7t = new Label { Name = "d7t", Location = new Point(390, 332), Size = new Size(600, 20) };
+            d6 = new ProgressBar { Name = "d6", Location = new Point(16, 366), Size = new Size(980, 18) };
+            d7 = new ProgressBar { Name = "d7", Location = new Point(16, 390), Size = new Size(980, 18) };
+            d4 = new Label { Name = "d4", Location = new Point(16, 416), Size = new Size(980, 90) };
             Controls.AddRange(new Control[] { d1, c9, d8, d7t, d6, d7, d4 });
             Name = "StuUC";
             Size = new Size(1008, 632);
