@@ -18,6 +18,7 @@ namespace Main
             Nac.A = new List<Kve>
             {
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
+                Mo("jbsk", "Organise a saved site's assets", () => new JbskUC()),
             };
             Podl.A(this);
             Zqki.A(this);
