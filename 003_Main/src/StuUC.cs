@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ValmeRel;
 using Tool.Common;
@@ -67,9 +68,9 @@ namespace Main
                 A = s =>
                 {
                     last = s;
-                    n++;
+                    var i = Interlocked.Increment(ref n);
                     // The number of steps is not known ahead, so the bar nears 100 as they come.
-                    bgw.ReportProgress(100 * n / (n + 50), s);
+                    bgw.ReportProgress(100 * i / (i + 50), s);
                 },
             };
             var ok = Wkr.A(set, (d5.Tag as KeyValue<string, List<string>>)?.Value, rpt, pts);
