@@ -120,7 +120,7 @@ namespace Main
                     var content = Oop.Gp(e.Request, eh1); /*兼容Post请求*/
                     var q = Oop.C(e.Request, true, out var url);
                     var res = eh1 ? q.PostHttpRequestAsync<string>(url, content).Result : q.GetHttpRequestAsync(url).Result;
-                    var headers = res.Headers != null ? res.Headers.Select(p => string.Format(Snbta.U7, p.Name, p.Value)).ToStr(Eurk.L) : string.Empty;
+                    var headers = res.Headers != null ? res.Headers.Concat(res.ContentHeaders ?? Enumerable.Empty<HeaderParameter>()).Select(p => string.Format(Snbta.U7, p.Name, p.Value)).ToStr(Eurk.L) : string.Empty;
                     var body = res.RawBytes != null ? new MemoryStream(res.RawBytes) : new MemoryStream();
                     var statusCode = (int)res.StatusCode;
                     // The reason phrase is the enum name, for example "NotFound" for 404.

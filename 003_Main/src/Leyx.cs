@@ -37,6 +37,7 @@ namespace Main
             {
                 new Lye { A = nameof(Tnlh.wset), A1 = find, A2 = () => new Zdg<Ttdw>(Ydgf.A()) },
                 new Lye { A = nameof(Tnlh.wreg), A1 = find, A2 = () => new Yqn() },
+                new Lye { A = nameof(Tnlh.wweb), A1 = find, A2 = () => new Uoi(new Atpvo { U = "about:blank", B = new Uri("about:blank") }) },
             };
         }
     }

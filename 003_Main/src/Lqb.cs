@@ -87,7 +87,7 @@ namespace Main
             var lis1 = lis.Where(p => !p.C).ToList();
             Llpm.B(pm, lis.Count - lis1.Count, lis.Count);
             // Ordering by depth B means a shallower link is always visited before a deeper one.
-            var md = lis1.Where(p => p.A.NotEquals(wv.Source.ToString())).OrderBy(p => p.B).FirstOrDefault();
+            var md = wv == null ? null : lis1.Where(p => p.A.NotEquals(wv.Source.ToString())).OrderBy(p => p.B).FirstOrDefault();
             if (md == null || wv == null)
             {
                 pm.S1.Text = "队列中的链接已空";

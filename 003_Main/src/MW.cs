@@ -104,7 +104,7 @@ namespace Main
 
                 // Only entries whose Value.A is false are kept, and those whose B is already
                 // stored are dropped.
-                var ps = pv.Uls.Where(p=>!p.Value.A).Select(p => new Wnew
+                var ps = (pv.Uls ?? new System.Collections.Concurrent.ConcurrentDictionary<string, Ptp>()).Where(p=>!p.Value.A).Select(p => new Wnew
                 {
                     A = p.Value.F ,B = p.Key
                 }).ToList();

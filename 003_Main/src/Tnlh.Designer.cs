@@ -31,6 +31,7 @@ namespace Main
         internal ToolStripMenuItem t;
         internal ToolStripMenuItem wset;
         internal ToolStripMenuItem wreg;
+        internal ToolStripMenuItem wweb;
 
         protected override void Dispose(bool disposing)
         {
@@ -73,8 +74,9 @@ namespace Main
             t = new ToolStripMenuItem("Exit") { Name = "t" };
             wset = new ToolStripMenuItem("Settings") { Name = "wset" };
             wreg = new ToolStripMenuItem("Registration") { Name = "wreg" };
+            wweb = new ToolStripMenuItem("Browser") { Name = "wweb" };
             SuspendLayout();
-            view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk, wset });
+            view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk, wset, wweb });
             help.DropDownItems.AddRange(new ToolStripItem[] { e, i, ll, qq, wreg });
             a.Items.AddRange(new ToolStripItem[] { mo, view, help, m, n, ss, sc, rr });
             a.Dock = DockStyle.Fill;

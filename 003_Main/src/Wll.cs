@@ -372,7 +372,7 @@ namespace Main
             }
             // Both outputs start empty, and a later header of the same name overwrites an earlier
             // one.
-            foreach (HeaderParameter header in res2.Headers)
+            foreach (HeaderParameter header in res2.Headers.Concat(res2.ContentHeaders ?? Enumerable.Empty<HeaderParameter>()))
             {
                 if (header.Name.IsEquals(Vex.Qx))
                 {

@@ -214,7 +214,8 @@ namespace Microsoft.Web.WebView2.Core
             var id = ++nav;
             owner.OnStarting(new CoreWebView2NavigationStartingEventArgs(req.Uri));
             CoreWebView2WebResourceResponseView view = null;
-            for (var hop = 0; hop < 10; hop++)
+            var web = req.Uri.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || req.Uri.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
+            for (var hop = 0; web && hop < 10; hop++)
             {
                 if (!req.Headers.Any(h => h.Key.Equals("User-Agent", StringComparison.OrdinalIgnoreCase)))
                     foreach (var h in Request(req.Uri, req.Method, null).Headers)
@@ -251,7 +252,8 @@ namespace Microsoft.Web.WebView2.Core
             if (id != nav)
                 return;
             owner.OnCommitted(new Uri(req.Uri));
-            var done = new CoreWebView2NavigationCompletedEventArgs(view != null && view.StatusCode > 0 && view.StatusCode < 400);
+            // Only about:blank loads without a request.
+            var done = new CoreWebView2NavigationCompletedEventArgs(web ? view != null && view.StatusCode > 0 && view.StatusCode < 400 : req.Uri == "about:blank");
             owner.OnCompleted(done);
             NavigationCompleted?.Invoke(this, done);
         }

@@ -113,6 +113,14 @@ namespace Main.Tests
             Until(() => f.b2.Enabled && new VdDa(Gv.Dr).GetList().Any(p => p.Url == f.a.Text));
         }
 
+        /// <summary>Answers yes to the confirmation the window shows with text msg.</summary>
+        private void Yes(string msg)
+        {
+            Form c = null;
+            Until(() => (c = f.OwnedForms.FirstOrDefault(p => p.Text == msg)) != null);
+            c.Controls.OfType<Button>().First(p => p.DialogResult == DialogResult.Yes).PerformClick();
+        }
+
         private string[] Files() => Directory.Exists(Gv.Dr + "sk") ? Directory.GetFiles(Gv.Dr + "sk") : new string[0];
 
         [Fact]
@@ -120,6 +128,7 @@ namespace Main.Tests
         {
             Open();
             Assert.Equal(new Uri(root), V.Source);
+            Assert.Contains(f.OwnedForms, p => p.Text == Oelaf.Ry);
             var h = new VcDa(Gv.Dr).GetList().Single();
             Assert.False(h.C2);
             Assert.Equal(new[] { "127.0.0.1" }, h.B1);
@@ -160,6 +169,7 @@ namespace Main.Tests
             Assert.Contains(new VhDa(Gv.Dr).GetList(), p => p.B == "127.0.0.1");
 
             f.b5.PerformClick();
+            Yes(Wsvw.Tt);
             Until(() => f.b4.Text == Osil.F, 15000);
             Assert.Empty(new VdDa(Gv.Dr).GetList());
             Assert.Empty(Files());
@@ -167,13 +177,14 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void A_navigation_outside_the_rules_is_not_recorded()
+        public void A_navigation_outside_the_rules_gives_its_message()
         {
             Open();
             Record();
-            var n = new VdDa(Gv.Dr).GetList().Count;
+            Go(root + "a");
+            Assert.DoesNotContain(f.OwnedForms, p => p.Text == Sjbr.I);
             Go(root.Replace("127.0.0.1", "localhost") + "a");
-            Assert.Equal(n, new VdDa(Gv.Dr).GetList().Count);
+            Assert.Contains(f.OwnedForms, p => p.Text == Sjbr.I);
         }
 
         [Fact]
