@@ -187,6 +187,45 @@ namespace Main.Tests
             Assert.Contains(f.OwnedForms, p => p.Text == Sjbr.I);
         }
 
+        private static T Find<T>(Control c) where T : Control =>
+            c as T ?? c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(p => p != null);
+
+        [Fact]
+        public void Settings_dialog_saves_its_page()
+        {
+            Open();
+            f.d1.PerformClick();
+            Form z = null;
+            Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is Zdg<Fpph>)) != null);
+            Find<CheckBox>(z).Checked = true;
+            z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "Save").PerformClick();
+            Assert.True(new VcDa(Gv.Dr).GetList().Single().Is_Free);
+        }
+
+        [Fact]
+        public void Page_editor_fills_the_jobs_cookie_and_user_agent()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var uc = new UserControl();
+            var job = new Form();
+            job.Controls.Add(uc);
+            job.Show();
+            var url = new TextBox { Text = root };
+            TextBox ck = new TextBox(), ua = new TextBox { Text = "UA/1" };
+            var acted = false;
+            Saae.A(uc, url, ck, ua, () => acted = true);
+            Form t = null;
+            Until(() => (t = job.OwnedForms.FirstOrDefault(p => p is Tld)) != null);
+            var v = Find<WebView2>(t);
+            Until(() => v.Source != null && Find<TextBox>(t).Text == "s=x");
+            Assert.Equal("UA/1", v.CoreWebView2.Settings.UserAgent);
+            t.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "OK").PerformClick();
+            Assert.True(acted);
+            Assert.Equal("s=x", ck.Text);
+            Assert.Equal("UA/1", ua.Text);
+            job.Dispose();
+        }
+
         [Fact]
         public void Close_hands_over_and_keeps_the_cookies_and_settings()
         {
