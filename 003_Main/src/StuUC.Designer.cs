@@ -10,7 +10,7 @@ namespace Main
         internal TextBox a3, a6, a7, b2, b4, b7, b9, c1, c2, c3, c4, c5;
         internal ComboBox b3, b5;
         internal CheckBox f2, f3, f4, f5, f6, f7, f8;
-        internal Button c8, c9, d1, d5;
+        internal Button c7, c8, c9, d1, d5;
         internal Label d4, d7t, d8;
         internal ProgressBar d6, d7;
 
@@ -44,7 +44,8 @@ namespace Main
             b2 = Tb("b2", 120, 92, 850);
             L("User agent", 12, 127);
             b3 = Cb("b3", 120, 127, 150);
-            b4 = Tb("b4", 280, 127, 690);
+            b4 = Tb("b4", 280, 127, 570);
+            c7 = Add(new Button { Name = "c7", Text = "Capture" }, 860, 126, 110, 26);
             L("File encoding", 12, 162);
             b5 = Cb("b5", 120, 162, 160);
             L("Limits", 12, 197);

@@ -34,7 +34,7 @@ namespace Main
             Stu.Rd(this, kind, new Sts
             {
                 A1 = this, A2 = a2, A3 = a3, A6 = a6, A7 = a7, B2 = b2, B3 = b3, B4 = b4, B5 = b5, B7 = b7,
-                B9 = b9, C1 = c1, C2 = c2, C3 = c3, C4 = c4, C5 = c5, C8 = c8, C9 = c9,
+                B9 = b9, C1 = c1, C2 = c2, C3 = c3, C4 = c4, C5 = c5, C7 = c7, C8 = c8, C9 = c9,
                 D1 = d1, D4 = d4, D5 = d5, D6 = d6, D7 = d7, D7T = d7t, D8 = d8,
                 F2 = f2, F3 = f3, F4 = f4, F5 = f5, F6 = f6, F7 = f7, F8 = f8,
             });

@@ -20,6 +20,7 @@ namespace Main
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
                 Mo("jbsk", "Organise a saved site's assets", () => new JbskUC()),
             };
+            Nac.A.AddRange(StuUC.Kves(this));
             Podl.A(this);
             Zqki.A(this);
             Ijkr.A(this);

@@ -1,0 +1,208 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Tool.Common;
+using Tool.Models;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The job screens, driven as a user drives them, against a small site on 127.0.0.1.
+    /// </summary>
+    public class JobFormTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "job" + Guid.NewGuid().ToString("N"));
+        private readonly HttpListener http = new HttpListener();
+        private readonly string root;
+        private readonly Form form = new Form();
+        private int delay;
+
+        public JobFormTests()
+        {
+            root = "http://127.0.0.1:" + new Random().Next(20000, 60000) + "/";
+            http.Prefixes.Add(root);
+            http.Start();
+            new Thread(() =>
+            {
+                while (http.IsListening)
+                {
+                    HttpListenerContext c;
+                    try { c = http.GetContext(); } catch (Exception) { return; }
+                    Thread.Sleep(delay);
+                    var p = c.Request.Url.AbsolutePath;
+                    var body = Encoding.UTF8.GetBytes(p == "/" ? "<html><body><a href=\"/about.html\">About</a><img src=\"/logo.png\"></body></html>"
+                        : p == "/about.html" ? "<html><body><a href=\"" + root + "\">Home</a></body></html>" : "PNG");
+                    c.Response.ContentType = p == "/logo.png" ? "image/png" : "text/html; charset=utf-8";
+                    c.Response.KeepAlive = false;
+                    try { c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+            E.D5 = Path.Combine(dir, "data") + "/";
+            Ind.C = new Ttdw(true);
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            http.Close();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        private static void Pump(int ms, Func<bool> done)
+        {
+            var w = Stopwatch.StartNew();
+            while (w.ElapsedMilliseconds < ms && !done())
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private StuUC Open(De k)
+        {
+            form.Controls.Clear();
+            var uc = new StuUC(k);
+            form.Controls.Add(uc);
+            form.Show();
+            return uc;
+        }
+
+        /// <summary>Starts a copy of the site into out and waits for its end.</summary>
+        private void Copy(StuUC uc, string url = null)
+        {
+            uc.a2.Text = url ?? root;
+            uc.b7.Text = Path.Combine(dir, "out");
+            uc.d1.PerformClick();
+            Assert.False(uc.d1.Enabled);
+            Assert.True(uc.c9.Enabled);
+            Pump(60000, () => uc.d1.Enabled);
+        }
+
+        private static bool Notice(string text) => Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
+
+        [Fact]
+        public void EachJobKindOpensItsScreenFromTheMenu()
+        {
+            using (var f = new Tnlh())
+            {
+                ((ToolStripMenuItem)Kve.Fd(f.a.Items, "job" + (int)De.QrCode)).PerformClick();
+                Assert.Equal(De.QrCode, Assert.IsType<StuUC>(f.b.Controls[0]).K);
+                Assert.Null(Kve.Fd(f.a.Items, "job" + (int)De.K));
+            }
+        }
+
+        [Fact]
+        public void StartCopiesTheSiteAndShowsTheSummary()
+        {
+            var uc = Open(De.Copy);
+            var ran = false;
+            uc.d7t.TextChanged += (s, e) => ran |= Sta.IsRn;
+            Copy(uc);
+            Assert.True(ran);
+            Assert.False(Sta.IsRn);
+            Assert.Equal(100, uc.d6.Value);
+            // The picture may be left out: the unregistered edition skips it now and then (Dp).
+            Assert.Matches("^[34] files saved in " + Regex.Escape(Path.Combine(dir, "out")) + "$", uc.d4.Text);
+            var index = File.ReadAllText(Path.Combine(dir, "out", "index.html"));
+            Assert.Contains("href=\"about.html\"", index);
+            Assert.Contains("href=\"index.html\"", File.ReadAllText(Path.Combine(dir, "out", "about.html")));
+        }
+
+        [Fact]
+        public void CancelIsRefusedInThisEditionAndTheRunGoesOn()
+        {
+            delay = 300;
+            var uc = Open(De.CopyMuch);
+            uc.a2.Text = root;
+            uc.d1.PerformClick();
+            Pump(2000, () => Sta.IsRn);
+            uc.c9.PerformClick();
+            Assert.True(Notice(So.Bk));
+            Assert.True(uc.c9.Enabled);
+            Pump(60000, () => uc.d1.Enabled);
+            Assert.False(uc.c9.Enabled);
+            Assert.Contains(" files saved in ", uc.d4.Text);
+        }
+
+        [Fact]
+        public void ANewScreenRestoresTheSavedValues()
+        {
+            var uc = Open(De.Print);
+            uc.a3.Text = "127.0.0.1";
+            uc.b2.Text = "a=1";
+            uc.b3.SelectedIndex = 1;
+            uc.b5.SelectedIndex = 2;
+            uc.f4.Checked = false;
+            Copy(uc);
+            var ua = uc.b4.Text;
+
+            uc = Open(De.Print);
+            Assert.Equal("127.0.0.1", uc.a3.Text);
+            Assert.Equal("a=1", uc.b2.Text);
+            Assert.Equal(ua, uc.b4.Text);
+            Assert.Equal(1, uc.b3.SelectedIndex);
+            Assert.Equal(2, uc.b5.SelectedIndex);
+            Assert.False(uc.f4.Checked);
+            Assert.Equal(Path.Combine(dir, "out"), uc.b7.Text);
+            // The locked fields keep their fixed values whatever was saved.
+            Assert.True(uc.a6.ReadOnly);
+            Assert.Equal(Wa.Ql, uc.b9.Text);
+            Assert.Equal(Wa.Aw, uc.c1.Text);
+        }
+
+        [Fact]
+        public void UrlListFileIsRefusedInThisEdition()
+        {
+            var uc = Open(De.Header);
+            Assert.Equal(So.Fi, uc.d5.Text);
+            uc.d5.PerformClick();
+            Assert.Equal(Tz.Nk, uc.d5.Text);
+            Assert.False(uc.d5.Enabled);
+        }
+
+        [Fact]
+        public void HistoryOfTheUrlBoxPicksAndDeletes()
+        {
+            Copy(Open(De.Image));
+            var uc = Open(De.Image);
+            uc.a2.Text = "";
+            var lbx = uc.g.Controls.OfType<ListBox>().Single();
+            Click(uc.a2, 5, 5);
+            Assert.True(lbx.Visible);
+            Assert.Equal(new object[] { root }, lbx.Items.Cast<object>());
+            lbx.SelectedIndex = 0;
+            Assert.Equal(root, uc.a2.Text);
+            Assert.False(lbx.Visible);
+
+            var r = lbx.GetItemRectangle(0);
+            Click(lbx, r.Right - 20, r.Top + 10);
+            Assert.Empty(lbx.Items);
+            Assert.False(File.Exists(string.Format(Pfto.Lc, E.D5, (int)De.Image)));
+        }
+
+        private static void Click(Control c, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        [Fact]
+        public void EmptyUrlGivesTheMessageAndStartsNothing()
+        {
+            var uc = Open(De.Blank);
+            uc.a2.Text = " ";
+            uc.d1.PerformClick();
+            Assert.True(Notice(Nz.Zt));
+            Assert.True(uc.d1.Enabled);
+            Assert.False(uc.c9.Enabled);
+        }
+    }
+}
