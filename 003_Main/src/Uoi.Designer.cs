@@ -67,7 +67,7 @@ namespace Main
             m = Bt("m", "Forward");
             n = Bt("n", "Refresh");
             o = Bt("o", "Home");
-            a = new TextBox { Name = "a", Size = new Size(420, 23), Margin = new Padding(2, 4, 2, 2) };
+            a = new TextBox { Name = "a", Size = new Size(250, 23), Margin = new Padding(2, 4, 2, 2) };
             b = Bt("b", "Go");
             p = Bt("p", "Clear cookies", 90);
             s = Bt("s", "Reset UA", 70);
