@@ -42,6 +42,8 @@ namespace Main
                 Siu.Def(this);
                 Yetx.A(this);
                 Nwszv.A(this);
+                Kxe.A(this);
+                Ehvq.A(this);
                 await Dmpu.A(this);
             };
         }
