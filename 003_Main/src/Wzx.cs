@@ -45,7 +45,7 @@ namespace Main
             if (rp.HasValue())
             {
                 var url = wv.Source.ToString();
-                var lis = JsonConvert.DeserializeObject<List<string>>(rp.Replace(@"\""", "\"").Trim('\"'))
+                var lis = (JsonConvert.DeserializeObject<List<string>>(rp.Replace(@"\""", "\"").Trim('\"')) ?? new List<string>())
                     .Select(p =>
                     {
                         // Invalid links, links rejected by the rules and the current page's own

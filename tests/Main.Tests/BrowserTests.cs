@@ -23,9 +23,12 @@ namespace Main.Tests
         private Uoi f;
         private Fpph closed;
 
+        // A handler's exception would otherwise open Mono's modal error box and stop the run.
+        private static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
+
         static BrowserTests()
         {
-            Application.ThreadException += (s, e) => Console.Error.WriteLine("TE " + e.Exception);
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
         }
 
         public BrowserTests()
@@ -75,6 +78,7 @@ namespace Main.Tests
                 f.Dispose();
             site.Close();
             try { Directory.Delete(dir, true); } catch (Exception) { }
+            Assert.Empty(Errors);
         }
 
         private static void Until(Func<bool> ok, int ms = 10000)
@@ -224,6 +228,16 @@ namespace Main.Tests
             Assert.Equal("s=x", ck.Text);
             Assert.Equal("UA/1", ua.Text);
             job.Dispose();
+        }
+
+        [Fact]
+        public void Auto_visit_counts_down_and_finds_the_queue_empty_without_a_script_engine()
+        {
+            new VcDa(Gv.Dr).Add(new Fpph { C2 = true, D1 = true, D2 = 3, D3 = 100, D4 = 1 });
+            Open();
+            Until(() => f.c2.Text == "队列中的链接已空");
+            Assert.Equal("页面自动访问：1/1秒", f.c3.Text);
+            Assert.True(new VuDa(Gv.Dr).GetList().Single(p => p.A == root).C);
         }
 
         [Fact]
