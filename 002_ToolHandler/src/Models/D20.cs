@@ -5,18 +5,8 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>file (attachment) object to download</summary>
-    public class D20 : IOb, IDu
+    public class D20 : Dob, IDu
     {
-        public string ObjectUrl { get; set; }
-        public string PageUrl { get; set; }
-        public string TempFilePath { get; set; }
-        public string TempFileName { get; set; }
-        public string ContentType { get; set; }
-        public string FilePath { get; set; }
-        public string FileName { get; set; }
-        public bool IsDown { get; set; }
-        public int HttpStatusCode { get; set; }
-        public int LinkFrom { get; set; }
         [BsonId] public int _id { get; set; }
         public string FileExtensionName { get; set; }
         public string Md5Value { get; set; }

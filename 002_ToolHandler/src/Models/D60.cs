@@ -5,18 +5,8 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>download record: one fetched URL, its temp file and its local path</summary>
-    public class D60 : IOb
+    public class D60 : Dob
     {
-        public string ObjectUrl { get; set; }
-        public string PageUrl { get; set; }
-        public string TempFilePath { get; set; }
-        public string TempFileName { get; set; }
-        public string ContentType { get; set; }
-        public string FilePath { get; set; }
-        public string FileName { get; set; }
-        public bool IsDown { get; set; }
-        public int HttpStatusCode { get; set; }
-        public int LinkFrom { get; set; }
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }
         public string FileExtensionName { get; set; }
