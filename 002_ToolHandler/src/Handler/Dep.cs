@@ -5,12 +5,12 @@ using Tool.Models;
 
 namespace Tool.Handler
 {
-    /// <summary>Fetches a page of the site.</summary>
+    /// <summary>Fetches a page of the site, as Hsv fetches a resource.</summary>
     internal static class Dep
     {
         internal static Task<RestResponse> Grs<T>(T item, Dym dym, Cts cts) where T : IOb
         {
-            return Cyqy.Gpr(item.ObjectUrl, Ind.Rm?.UserAgent ?? E.C3, Ind.Rm?.Cookies ?? E.B2, dym, cts, item.PageUrl);
+            return Hsv.Grf(item, dym, cts);
         }
     }
 }
