@@ -19,8 +19,15 @@ namespace Main
             {
                 Mo("searchText", "Text search in files", () => new SearchTextUC()),
                 Mo("regex", "Regex tester and builder", () => new Grx()),
+                Mo("jbsk", "Organise a saved site's assets", () => new JbskUC()),
             };
+            Nac.A.AddRange(StuUC.Kves(this));
+            Podl.A(this);
+            Zqki.A(this);
+            Ijkr.A(this);
             Hyaz.A(this);
+            Jav.A(this);
+            Qjo.Vet(this);
             Jdtot.A(this);
             Ielwo.A(this);
             Load += async (s, e) =>
@@ -35,6 +42,10 @@ namespace Main
 
                 (Yaeh.B() ? _px2 : _px1).PerformClick();
                 Siu.Def(this);
+                Yetx.A(this);
+                Nwszv.A(this);
+                Kxe.A(this);
+                Ehvq.A(this);
                 await Dmpu.A(this);
             };
         }

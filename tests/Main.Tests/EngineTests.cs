@@ -18,6 +18,7 @@ namespace Main.Tests
         private readonly HttpListener http = new HttpListener();
         private readonly string root;
         private Action<string> onRequest;
+        private readonly string d5 = E.D5;
 
         public EngineTests()
         {
@@ -33,6 +34,8 @@ namespace Main.Tests
         public void Dispose()
         {
             http.Close();
+            E.D5 = d5; // the settings are the program's, shared with the other tests
+            E.G9 = default;
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
@@ -124,6 +127,22 @@ namespace Main.Tests
             Assert.True(Pajw.DetectEncoding(new Zepk { A1 = root + "/", Cts = new Cts() }, 0, out int n, out string cd));
             Assert.Equal("utf-8", cd);
             Assert.Null(Jfei.Ds);
+        }
+
+        [Fact]
+        public void DownloadStepsFinishAndKeepTheLinkSource()
+        {
+            Ind.B = "k";
+            E.G9 = De.Next;
+            var db = new DuDa();
+            db.InsertBulk(new List<D12> { new D12 { BgImgUrl = root + "/img/bg.png", LinkFrom = 5 } });
+            db.InsertBulk(new List<D14> { new D14 { FlashUrl = root + "/img/logo.png", LinkFrom = 20 } });
+            var dym = new Dym();
+            Dh.B(dym, new Cts()).Wait();
+            Assert.Single(db.GetList<D13>()); // the Next steps are awaited
+            Dfh.A(dym, new Cts()).Wait();
+            Dlb.Wt(dym).Wait();
+            Assert.Equal(20, db.GetList<D15>().Single().LinkFrom);
         }
     }
 }
