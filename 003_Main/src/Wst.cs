@@ -13,17 +13,16 @@ namespace Main
         internal static Process[] Gpc(out Process current)
         {
             current = Process.GetCurrentProcess();
-            var all = Process.GetProcessesByName(current.ProcessName);
             var exe = typeof(Wst).Assembly.Location;
             if (Type.GetType("Mono.Runtime") == null)
             {
-                return all;
+                return Process.GetProcessesByName(current.ProcessName);
             }
 
-            // Mono names the other copies after the runtime: they are told by this program's file
-            // among the files they have mapped.
+            // Mono names every process it runs after the runtime: the other copies are told by this
+            // program's file among the files they have mapped.
             var id = current.Id;
-            return all.Concat(Process.GetProcesses().Where(p => p.Id != id && Maps(p.Id).Contains(exe))).ToArray();
+            return new[] { current }.Concat(Process.GetProcesses().Where(p => p.Id != id && Maps(p.Id).Contains(exe))).ToArray();
         }
 
         private static string Maps(int id)
