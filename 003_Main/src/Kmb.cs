@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Security.Cryptography;
-using System.Text;
 using ValmeRel;
 
 namespace Main
@@ -57,17 +55,10 @@ namespace Main
         internal static string B2() => typeof(Veo).Assembly.GetName().Version.ToString();
     }
 
-    /// <summary>The machine code that the licence panel shows for copying.</summary>
+    /// <summary>The machine code that the licence panel shows for copying: how the maker derives it is
+    /// not known here, so it stays empty.</summary>
     internal static class Oegz
     {
-        internal static string J9
-        {
-            get
-            {
-                using var md5 = MD5.Create();
-                var h = md5.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + Environment.UserName));
-                return BitConverter.ToString(h).Replace("-", "");
-            }
-        }
+        internal static string J9 => "";
     }
 }

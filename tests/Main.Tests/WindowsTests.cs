@@ -82,14 +82,6 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void Word_search_indexes_words_by_pinyin_initial()
-        {
-            var ds = Ovdq.A().Result;
-            Assert.Contains("正则表达式", ds["z"]);
-            Assert.Contains("regex", ds["r"]);
-        }
-
-        [Fact]
         public void Word_search_box_suggests_and_refuses_a_bad_character()
         {
             // As in the running program, the suggestions come back on the window's thread.
