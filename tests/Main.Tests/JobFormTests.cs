@@ -56,16 +56,6 @@ namespace Main.Tests
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
-        private static void Pump(int ms, Func<bool> done)
-        {
-            var w = Stopwatch.StartNew();
-            while (w.ElapsedMilliseconds < ms && !done())
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         private StuUC Open(De k)
         {
             form.Controls.Clear();
@@ -83,7 +73,7 @@ namespace Main.Tests
             uc.d1.PerformClick();
             Assert.False(uc.d1.Enabled);
             Assert.True(uc.c9.Enabled);
-            Pump(60000, () => uc.d1.Enabled);
+            Ui.Pump(60000, () => uc.d1.Enabled);
         }
 
         private static bool Notice(string text) => Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
@@ -123,11 +113,11 @@ namespace Main.Tests
             var uc = Open(De.CopyMuch);
             uc.a2.Text = root;
             uc.d1.PerformClick();
-            Pump(2000, () => Sta.IsRn);
+            Ui.Pump(2000, () => Sta.IsRn);
             uc.c9.PerformClick();
             Assert.True(Notice(So.Bk));
             Assert.True(uc.c9.Enabled);
-            Pump(60000, () => uc.d1.Enabled);
+            Ui.Pump(60000, () => uc.d1.Enabled);
             Assert.False(uc.c9.Enabled);
             Assert.Contains(" files saved in ", uc.d4.Text);
         }

@@ -16,16 +16,6 @@ namespace Main.Tests
         // Each main window keeps a pool thread for its status loop (Ielwo), so the pool may not wait to grow.
         static MainWindowTests() => ThreadPool.SetMinThreads(32, 32);
 
-        private static void Pump(int ms, Func<bool> done = null)
-        {
-            var w = Stopwatch.StartNew();
-            while (w.ElapsedMilliseconds < ms && !(done?.Invoke() ?? false))
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         /// <summary>
         /// A second module beside the registered ones, wired the way Tnlh wires its own.
         /// </summary>
@@ -101,14 +91,14 @@ namespace Main.Tests
             {
                 Siu.Def(f);
                 f._px1.PerformClick();
-                Pump(1500, () => File.Exists(file) && File.ReadAllText(file) == "1");
-                Pump(400);
+                Ui.Pump(1500, () => File.Exists(file) && File.ReadAllText(file) == "1");
+                Ui.Pump(400);
                 Assert.Equal(new System.Drawing.Size(800, 560), f.Size);
                 Assert.True(f.b.AutoScroll);
                 Assert.False(Yaeh.B());
                 Assert.Equal(new System.Drawing.Size(f.b.Width - SystemInformation.VerticalScrollBarWidth, 632), f.b.Controls[0].Size);
                 f._px2.PerformClick();
-                Pump(1500, () => File.ReadAllText(file) == "0");
+                Ui.Pump(1500, () => File.ReadAllText(file) == "0");
                 Assert.Equal(new System.Drawing.Size(1024, 728), f.Size);
                 Assert.True(Yaeh.B());
             }
@@ -140,7 +130,7 @@ namespace Main.Tests
                 var box = Application.OpenForms.OfType<Bfm>().Single(p => p.Text == Ro.Vy);
                 Assert.False(f.IsDisposed);
                 box.Controls.OfType<Button>().Single(p => p.DialogResult == DialogResult.Yes).PerformClick();
-                Pump(500, () => f.IsDisposed);
+                Ui.Pump(500, () => f.IsDisposed);
                 Assert.True(f.IsDisposed);
             }
             finally
@@ -160,7 +150,7 @@ namespace Main.Tests
             {
                 var t = Dmpu.A(f);
                 Assert.Equal(string.Format(Hdrh.V, "x"), Regex.Replace(f.my.Text, @"-?[\d.,]+", "x"));
-                Pump(5000, () => f.v.Text.Length > 0);
+                Ui.Pump(5000, () => f.v.Text.Length > 0);
                 Assert.Equal(string.Format(Ro.Um, Ro.Go), f.v.Text);
                 Assert.Equal(string.Format(Ro.Mt, 0M), f.oo.Text);
             }
@@ -177,7 +167,7 @@ namespace Main.Tests
             ((CheckBox)uc.Controls["cbxPh"]).Checked = ph;
             var b = (Button)uc.Controls["btnSearch"];
             b.PerformClick();
-            Pump(5000, () => b.Enabled);
+            Ui.Pump(5000, () => b.Enabled);
             return uc;
         }
 

@@ -56,7 +56,7 @@ namespace Main.Tests
                 y.C.BtnParse.PerformClick();
                 var refused = Oe.ToStirng(null).Value;
                 Assert.NotEmpty(refused);
-                Pump(3000, () => Application.OpenForms.Cast<Form>().Any(p => p.Text == refused));
+                Ui.Pump(3000, () => Application.OpenForms.Cast<Form>().Any(p => p.Text == refused));
                 Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == refused);
                 Assert.False(Svth.G());
             }
@@ -91,7 +91,7 @@ namespace Main.Tests
                 var box = f.mm.Controls.OfType<Nghml>().Single();
                 var list = f.Controls.OfType<ListBox>().Single();
                 // Typed again until the word list, built in the background, has answered.
-                Pump(3000, () =>
+                Ui.Pump(3000, () =>
                 {
                     box.Text = "";
                     box.Text = "z";
@@ -117,16 +117,6 @@ namespace Main.Tests
                 Assert.Contains(open, p => p is Zdg<Ttdw>);
                 Assert.Contains(open, p => p is Yqn);
                 open.Where(p => p is Zdg<Ttdw> || p is Yqn).ToList().ForEach(p => p.Close());
-            }
-        }
-
-        private static void Pump(int ms, Func<bool> done)
-        {
-            var w = System.Diagnostics.Stopwatch.StartNew();
-            while (w.ElapsedMilliseconds < ms && !done())
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
             }
         }
     }
