@@ -250,7 +250,7 @@ namespace Tool.Handler
                         {
                             var url1 = info1.BgImgUrl;
                             // A local path is only produced when both FilePath and FileName are
-                            // known. Otherwise the href is rewritten only if Gel.Hp accepts it and
+                            // known. Otherwise the href is rewritten only if Gel.CheckNullAbsUrl accepts it and
                             // Scq returns a value.
                             if (dict.A12ObjectUrl.TryGetValue(url1, out D13 d1) && d1?.FilePath != null && d1.FileName != null)
                             {

@@ -1,4 +1,4 @@
-// Plain values read by the asset organiser (Jbsk, Zhykx, Dxqwv, JbskUC) and the link selector (AesUC_F).
+// Plain values read by the asset organiser (Jbsk, Zhykx, Dxqwv, JbskUC); at the end, the tip of the link selector AesUC_F.
 // Folder values end with '/' like the folders that Zhykx.GetDir gives, so Kvts.K and Dsv.Fc join them alike.
 // The mapping file (Crle.Wr) holds "code path": "file path" pairs (JSON, where "\/" may stand for "/"); the two
 // config files (Expd.M: a list, Weods.W: name-to-path pairs) name one file path per line. They are JSON so that

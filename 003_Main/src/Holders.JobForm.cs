@@ -94,7 +94,7 @@ namespace Main
     }
 
     /// <summary>
-    /// Feature lock of the registered edition: stays false (CONVENTIONS.md, Licence).
+    /// Feature lock of the registered edition: false, so the locked features stay closed.
     /// </summary>
     internal static class Gvwms
     {
@@ -115,7 +115,7 @@ namespace Main
     }
 
     /// <summary>
-    /// Authorisation records of the number fields: none here, so they stay locked.
+    /// Authorisation records of the number fields: empty, so they stay locked.
     /// </summary>
     internal static class Jmmt
     {

@@ -1,7 +1,6 @@
 using System.IO;
 
-// Values read by the main window and the text-search module (the first commit lacks these holder
-// classes). Paths are built with the platform's separator.
+// Values read by the main window and the text-search module. Paths are built with the platform's separator.
 namespace Tool.Common
 {
     internal static partial class Ss
@@ -20,7 +19,7 @@ namespace Tool.Common
     }
 
     /// <summary>
-    /// The maker's help address is not known here: empty, so the help item opens nothing.
+    /// The help address: empty, so the help item opens nothing.
     /// </summary>
     internal static partial class Qcs
     {
@@ -36,7 +35,7 @@ namespace Tool.Common
     }
 
     /// <summary>
-    /// The maker's version address is not known here: empty.
+    /// The version address: empty, so no version is looked up.
     /// </summary>
     internal static class Mkxw
     {

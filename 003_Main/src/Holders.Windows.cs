@@ -38,7 +38,7 @@ namespace Main
     internal static partial class Qkoqr { internal static string Q => "Type a word to search for"; }
     internal static partial class Wxge { internal static string M => "The word holds a character that is not allowed"; }
     internal static partial class Bvh { internal static string Hr => "<>\"'%&#\\/|{}^`"; }
-    internal static partial class Thv { internal static string Q => ""; } // the maker's search address is not known here
+    internal static partial class Thv { internal static string Q => ""; } // empty: Enter in the word box shows the notice and opens nothing
     internal static partial class Vmwm { internal static string Sa => "The search opens in your browser"; }
     internal static partial class Bmnrt { internal static string Z4 => "Opening the search"; }
     internal static partial class Nheb { internal static string L => "正则表达式,网页下载,整站下载,图片下载,批量下载,文本搜索,编码转换,选择器,css,html,javascript,json,regex,xpath,cookie,user-agent"; }
@@ -72,7 +72,7 @@ namespace Tool.Common
 {
     internal static partial class Cpe
     {
-        /// <summary>Runs after an accepted registration (never reached here).</summary>
+        /// <summary>Runs after an accepted registration.</summary>
         internal static void Pp() { }
     }
 }

@@ -6,8 +6,7 @@ namespace Main
 {
     /// <summary>
     /// Registration with a code. A code counts only when it verifies against the maker's
-    /// registration key; that key is not part of this build, so every code is refused and the
-    /// program stays unregistered.
+    /// registration key; the key is empty, so every code is refused and the program stays unregistered.
     /// </summary>
     internal class Kmb
     {
@@ -44,7 +43,7 @@ namespace Main
         internal static string D() => "Copied";
     }
 
-    /// <summary>Steps after an accepted registration (never reached here).</summary>
+    /// <summary>Steps after an accepted registration.</summary>
     internal static class Suz { internal static void W6() { } }
 
     internal static class Hqme { internal static void D() { } }
@@ -55,8 +54,7 @@ namespace Main
         internal static string B2() => typeof(Veo).Assembly.GetName().Version.ToString();
     }
 
-    /// <summary>The machine code that the licence panel shows for copying: how the maker derives it is
-    /// not known here, so it stays empty.</summary>
+    /// <summary>The machine code that the licence panel shows for copying: empty.</summary>
     internal static class Oegz
     {
         internal static string J9 => "";

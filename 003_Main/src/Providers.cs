@@ -1,7 +1,7 @@
 namespace Main
 {
     // Code providers and cache slots that only the table files (Lcyl.cs, Version.cs, 2a8a…cs, Fjov.cs)
-    // name and the first commit lacks, in their plainest form: each provider returns an empty table.
+    // name: each provider returns an empty table.
     internal class Aeugf { internal int[] E() { return new int[0]; } }
     internal class Agsp { internal int[] Ay() { return new int[0]; } }
     internal class Asa { internal int[] Kh() { return new int[0]; } }

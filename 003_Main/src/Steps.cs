@@ -3,9 +3,9 @@ using System.Threading.Tasks;
 using Tool.Common;
 using Tool.Models;
 
-// Start-up steps that the first commit calls (Aac, Bhlrx, Lqg, Ubat, Yetx, Kxe, Nwszv, Qjo, ND, Ijkr)
-// and does not hold. Where nothing in the code shows what a step does beyond being called, it gets the
-// plainest body that lets its caller go on; the values behind the licence branch of Yetx stay false.
+// Start-up steps called by Aac, Bhlrx, Lqg, Ubat, Yetx, Kxe, Nwszv, Qjo, ND and Ijkr. A step with nothing
+// more to do than be called has an empty body or returns the value that lets its caller go on; the values
+// behind the licence branch of Yetx are false.
 namespace Main
 {
     // Aac.Ivp

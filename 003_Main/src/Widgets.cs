@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 // The grid Ftbe and its row adapters' base (Sadr, Soar), the item events (Iche, Ichr) and the user32
-// calls of Sls: only the members their own code calls. No screen of this build hosts them yet.
+// calls of Sls: only the members their own code calls. No screen hosts them.
 namespace Main
 {
     /// <summary>Owner-drawn grid whose rows a Batr adapter paints.</summary>
