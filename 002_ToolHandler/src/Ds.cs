@@ -208,7 +208,7 @@ namespace Tool.Handler
             var dis = DaUrl.GetList<D20A>().Where(p => p.LinkFrom == 4).ToList();
             List<D20A> resultList;
             //已经存在的忽略大小写再对比一次
-            if (Scof.DictSc == Co.Sc)
+            if (Scof.ScBgImg == Co.Sc)
                 resultList = src.Except(dis, p => p.FileUrl.ToLower(), p => p.FileUrl.ToLower()).ToList();
             else
                 resultList = src.Except(dis, p => p.FileUrl, p => p.FileUrl).ToList();

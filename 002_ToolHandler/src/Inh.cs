@@ -67,6 +67,9 @@ namespace Tool.Handler
                 return false;
             }
 
+            // Takes over the progress count from detection; it is zero unless detection failed.
+            i = tabCount;
+
             string encoding;
 
             Encoding ec; ResolveFileEncoding(edString, out encoding, out ec);

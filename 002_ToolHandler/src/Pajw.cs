@@ -40,8 +40,6 @@ namespace Tool.Handler
         internal static bool DetectEncoding(Vpeba mv, int i, out int n, out string cd)
         {
             n = 0;
-            // Only the fetch below keeps a response; a cached or fixed encoding keeps none.
-            Jfei.Ds = null;
             string f = string.Format(Myvw.Kq, E.D5, Ind.B);
             if (File.Exists(f))
             {

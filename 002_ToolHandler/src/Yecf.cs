@@ -372,13 +372,14 @@ namespace Tool.Handler
 
         internal static void A(string a, ref string b)
         {
-            // Each replacement writes kvp.Obj at kvp.Position, from the last match back to the
-            // first, so the positions still to come are not moved by a length change.
+            // Each replacement writes kvp.Obj at kvp.Position, one match after another. The
+            // positions stay valid only while each replacement has the same length as the keyword
+            // it replaces.
             var aj = new ValmeRel.Agorithm.TrieTreeBiz<string>(new Dictionary<string, string> { { Yglc.B, Zxkhm.Np }, { Epj.Zx, Vsev.T } }, true);
             var l1 = aj.GetPosition(b);
 
             var sb = new System.Text.StringBuilder(b);
-            foreach (var kvp in l1.OrderByDescending(p => p.Position))
+            foreach (var kvp in l1)
             {
                 sb.Remove(kvp.Position, kvp.Keyword.Length);
                 sb.Insert(kvp.Position, kvp.Obj);

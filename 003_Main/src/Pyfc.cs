@@ -33,7 +33,7 @@ namespace Main
             var tf = Ybwd.A<Fpph>(fc);
             pm.A6.Click += async delegate
             {
-                (await tf)?.A?.Invoke(pm.T);
+                (await tf).A?.Invoke(pm.T);
                 pm.B1.Focus();
                 Xxhd.A(pm.H);
             };

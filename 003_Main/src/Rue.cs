@@ -30,7 +30,7 @@ namespace Main
             self.a.TextChanged += (s, e) => MatchTest(self);
             self.q.TextChanged += (s, e) => MatchTest(self);
 
-            //CheckBox - CheckedChanged
+            //RadioButton - CheckedChanged
             self.d.CheckedChanged += (s, e) => MatchTest(self);
             self.o.CheckedChanged += (s, e) => MatchTest(self);
             self.n.CheckedChanged += (s, e) => MatchTest(self);

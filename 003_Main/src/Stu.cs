@@ -373,7 +373,7 @@ namespace Main
             if (m.A8 != null)
             {
                 // 学信网打印高清
-                if (Ind.C?.Z1 == true)
+                if (Ind.C.Z1)
                 {
                     m.A8.SelectedValue = 1;
                 }
@@ -393,7 +393,7 @@ namespace Main
 
             if (m.A9 != null)
             {
-                if (Ind.C?.Z1 == true)
+                if (Ind.C.Z1)
                 {
                     m.A9.SelectedIndex = 0;
                 }

@@ -75,10 +75,12 @@ namespace Main
             // An existing record is matched on A and keeps its _id and B, so the same file path is
             // rewritten.
             var pr = hs.FirstOrDefault(p => p.A.IsEquals(mx.A));
+            var of = string.Empty;
 
             var ia = pr == null;
             if (!ia)
             {
+                of = string.Format(Rexp.W0, Gv.Dr, mx.B);
                 mx._id = pr._id;
                 mx.B = pr.B;
             }
@@ -100,6 +102,7 @@ namespace Main
                 if (!db.Add(mx)) return;
 
             File.WriteAllText(afn, str, Encoding.UTF8);
+            of.DeleteFile(false);
         }
     }
 }

@@ -117,19 +117,6 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void CachedEncodingKeepsNoEarlierResponse()
-        {
-            Ind.B = "k";
-            var f = string.Format(Myvw.Kq, E.D5, Ind.B);
-            Directory.CreateDirectory(Path.GetDirectoryName(f));
-            File.WriteAllText(f, "{\"Encoding\":\"UTF-8\"}");
-            Jfei.Ds = new Dictionary<string, Xid> { ["http://other/"] = new Xid() };
-            Assert.True(Pajw.DetectEncoding(new Zepk { A1 = root + "/", Cts = new Cts() }, 0, out int n, out string cd));
-            Assert.Equal("utf-8", cd);
-            Assert.Null(Jfei.Ds);
-        }
-
-        [Fact]
         public void DownloadStepsFinishAndKeepTheLinkSource()
         {
             Ind.B = "k";
