@@ -172,6 +172,9 @@ namespace Main.Tests
             f.tbxRegexs.Text = "(";
             f.d.PerformClick();
             Assert.Null(got);
+            // Lines typed under Mono end in "\n" alone.
+            f.tbxRegexs.Text = "\\d+\nEUR";
+            Assert.Equal(@"(?:\d+|EUR)", f.g.Text);
 
             f.l.Checked = true;
             f.tbxRegexs.Text = "a.b\r\nc+";
