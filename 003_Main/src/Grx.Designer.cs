@@ -10,7 +10,7 @@ namespace Main
         internal DataGridView b;
         internal CheckBox d, o, n;
         internal ComboBox m;
-        internal Button p, c, e, k, f, g;
+        internal Button p, c, e, k, f, g, h, i, j;
         internal Lrt q, w, r;
         private Panel t;
         private Label l;
@@ -34,6 +34,9 @@ namespace Main
             k = new Button();
             f = new Button();
             g = new Button();
+            h = new Button();
+            i = new Button();
+            j = new Button();
             b = new DataGridView();
             v = new TableLayoutPanel();
             q = new Lrt();
@@ -92,6 +95,11 @@ namespace Main
             {
                 x.AutoSize = true;
             }
+            u.Controls.AddRange(new Control[] { h, i, j });
+            h.Text = "引号规则";
+            i.Text = "大小写规则";
+            j.Text = "数字规则";
+            h.AutoSize = i.AutoSize = j.AutoSize = true;
             b.Dock = DockStyle.Fill;
             b.AllowUserToAddRows = false;
             b.AllowUserToDeleteRows = false;

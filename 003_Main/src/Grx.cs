@@ -22,6 +22,9 @@ namespace Main
             k.Click += (s, x) => Oen.Of(this, new Urg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.Ux, Akh = true }));
             f.Click += (s, x) => Oen.Of(this, new Srg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.Estr, Akh = true }));
             g.Click += (s, x) => Oen.Of(this, new Srg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.Eusd, Akh = true }));
+            h.Click += (s, x) => Oen.Of(this, new Srg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.QuotedMarks, Akh = true }));
+            i.Click += (s, x) => Oen.Of(this, new Srg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.SizeLetter, Akh = true }));
+            j.Click += (s, x) => Oen.Of(this, new Srg(new Tep { Action = v => Gue.AddRow(this, v), Type = Gvt.Number, Akh = true }));
         }
     }
 }

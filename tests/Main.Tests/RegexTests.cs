@@ -199,6 +199,22 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void QuoteButtonOpensRuleWithItsHintAndAddsThePart()
+        {
+            var g = Module(out var host);
+            try
+            {
+                var quote = Open<Srg>(g.h);
+                Assert.Equal(string.Format(Nz.Be, Nz.Im), quote.m.Text);
+                quote.tbxRegexs.Text = "\"\r\n'";
+                quote.d.PerformClick();
+                Assert.Equal("(?:\"|')", g.b.Rows[0].Cells[0].Value);
+                Assert.Equal("(?:\"|')", g.a.Text);
+            }
+            finally { host.Close(); }
+        }
+
+        [Fact]
         public void ComposesPartsWithAnchorsAndDeletesThem()
         {
             var g = Module(out var host);
