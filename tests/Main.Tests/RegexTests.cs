@@ -172,6 +172,9 @@ namespace Main.Tests
             f.tbxRegexs.Text = "(";
             f.d.PerformClick();
             Assert.Null(got);
+            // Lines typed under Mono end in "\n" alone.
+            f.tbxRegexs.Text = "\\d+\nEUR";
+            Assert.Equal(@"(?:\d+|EUR)", f.g.Text);
 
             f.l.Checked = true;
             f.tbxRegexs.Text = "a.b\r\nc+";
@@ -193,6 +196,22 @@ namespace Main.Tests
             Assert.Equal("[A-Z]", f.g.Text);
             Assert.Contains(Rdd.Get("[A-Z]").Char, f.e.Text);
             f.Close();
+        }
+
+        [Fact]
+        public void QuoteButtonOpensRuleWithItsHintAndAddsThePart()
+        {
+            var g = Module(out var host);
+            try
+            {
+                var quote = Open<Srg>(g.h);
+                Assert.Equal(string.Format(Nz.Be, Nz.Im), quote.m.Text);
+                quote.tbxRegexs.Text = "\"\r\n'";
+                quote.d.PerformClick();
+                Assert.Equal("(?:\"|')", g.b.Rows[0].Cells[0].Value);
+                Assert.Equal("(?:\"|')", g.a.Text);
+            }
+            finally { host.Close(); }
         }
 
         [Fact]
