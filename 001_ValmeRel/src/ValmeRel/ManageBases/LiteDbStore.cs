@@ -84,7 +84,10 @@ namespace ValmeRel.ManageBases
 
         public int Add(List<T> list) => Col(c => c.InsertBulk(list));
 
-        public bool Upsert(T m) => Col(c => c.Upsert(m));
+        /// <summary>
+        /// 新增或更新，写入即返回true（LiteDB 的 Upsert 只在新增时为true）
+        /// </summary>
+        public bool Upsert(T m) => Col(c => { c.Upsert(m); return true; });
 
         public bool Update(T m) => Col(c => c.Update(m));
 
