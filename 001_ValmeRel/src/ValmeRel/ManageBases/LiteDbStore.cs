@@ -16,9 +16,9 @@ namespace ValmeRel.ManageBases
         private static readonly ConcurrentDictionary<string, object> Locks = new ConcurrentDictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// 实体的 _id 属性作为文档主键（int 自增）
+        /// 实体的 _id 属性作为文档主键（int 自增）；空字符串按原样保存
         /// </summary>
-        protected static readonly BsonMapper Mapper = new IdMapper();
+        protected static readonly BsonMapper Mapper = new IdMapper { EmptyStringToNull = false };
 
         protected LiteDbStore(string file)
         {
