@@ -43,7 +43,7 @@ namespace DwrRestSharp
         {
             using (var client = Client())
             {
-                return await client.ExecuteAsync(Create(url, Method.Get));
+                return await client.ExecuteAsync(Create(url, Method.Get)).ConfigureAwait(false);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DwrRestSharp
             req.AddStringBody(content ?? string.Empty, type.HasValue() ? type : "application/x-www-form-urlencoded");
             using (var client = Client())
             {
-                return await client.ExecuteAsync<T>(req);
+                return await client.ExecuteAsync<T>(req).ConfigureAwait(false);
             }
         }
     }
