@@ -152,9 +152,9 @@ namespace Microsoft.Web.WebView2.Core
             {
                 j.C.Add(cookie.C);
             }
-            catch (CookieException)
+            catch (Exception e) when (e is CookieException || e is ArgumentException)
             {
-                // a value that System.Net refuses (e.g. with ',' or ';') is not kept
+                // a cookie that System.Net refuses (a value with ',' or ';', an empty domain) is not kept
             }
         }
     }
@@ -249,6 +249,8 @@ namespace Microsoft.Web.WebView2.Core
                 var m = Regex.Match(System.Text.Encoding.UTF8.GetString(view.Body ?? new byte[0]), "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 DocumentTitle = m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value.Trim()) : string.Empty;
             }
+            else
+                DocumentTitle = string.Empty;
             if (id != nav)
                 return;
             owner.OnCommitted(new Uri(req.Uri));
