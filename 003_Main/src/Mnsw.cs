@@ -7,7 +7,7 @@ namespace Main
 {
     internal class Mnsw
     {
-        /// <summary>The settings dialog of the browser: its page Coox over pm.H, saved with Jrrf.B.</summary>
+        /// <summary>The settings dialog of the browser: its pages Cgsz and Coox over pm.H, saved with Jrrf.B.</summary>
         internal static Func<Xliw<Fpph>> A(Exwg pm, Eedx pv, Atpvo pr)
         {
             return () => new Xliw<Fpph>
@@ -18,7 +18,7 @@ namespace Main
                     pm.H = h;
                     return Jrrf.B(pm);
                 },
-                C = () => new List<IU<Fpph>> { new Coox() },
+                C = () => new List<IU<Fpph>> { new Cgsz(), new Coox() },
                 D = () => B(pm, pr),
                 E = Path.Combine(Gv.Dr, "browser.db")
             };

@@ -194,16 +194,44 @@ namespace Main.Tests
         private static T Find<T>(Control c) where T : Control =>
             c as T ?? c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(p => p != null);
 
+        /// <summary>Opens the settings dialog, lets set fill its pages and saves.</summary>
+        private void Settings(Action<Form> set)
+        {
+            f.d1.PerformClick();
+            Form z = null;
+            Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is Zdg<Fpph>)) != null);
+            set(z);
+            z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "Save").PerformClick();
+        }
+
         [Fact]
         public void Settings_dialog_saves_its_page()
         {
             Open();
-            f.d1.PerformClick();
-            Form z = null;
-            Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is Zdg<Fpph>)) != null);
-            Find<CheckBox>(z).Checked = true;
-            z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "Save").PerformClick();
+            Settings(z => Find<CheckBox>(Find<Coox>(z)).Checked = true);
             Assert.True(new VcDa(Gv.Dr).GetList().Single().Is_Free);
+        }
+
+        [Fact]
+        public void General_page_turns_on_auto_visit_replay_and_a_denied_path_and_a_response_is_recorded_once()
+        {
+            Open();
+            Record();
+            Settings(z =>
+            {
+                var g = Find<Cgsz>(z);
+                g.C.Checked = g.R.Checked = true;
+                g.I.Value = 1;
+                g.P.Text = "/b";
+            });
+            Go(root + "a");
+            Until(() => f.c2.Text == "队列中的链接已空");
+            Go(root + "a");
+            var rows = new VdDa(Gv.Dr).GetList();
+            Assert.Single(rows, p => p.Url == root + "a");
+            Assert.Equal(string.Format(Cpx.L, rows.Count), f.b3.Text);
+            Go(root + "b");
+            Assert.Contains(f.OwnedForms, p => p.Text == Sjbr.I);
         }
 
         [Fact]
