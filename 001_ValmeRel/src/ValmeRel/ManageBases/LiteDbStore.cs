@@ -16,9 +16,9 @@ namespace ValmeRel.ManageBases
         private static readonly ConcurrentDictionary<string, object> Locks = new ConcurrentDictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// 实体的 _id 属性作为文档主键（int 自增）
+        /// 实体的 _id 属性作为文档主键（int 自增）；空字符串按原样保存
         /// </summary>
-        protected static readonly BsonMapper Mapper = new IdMapper();
+        protected static readonly BsonMapper Mapper = new IdMapper { EmptyStringToNull = false };
 
         protected LiteDbStore(string file)
         {
@@ -84,7 +84,10 @@ namespace ValmeRel.ManageBases
 
         public int Add(List<T> list) => Col(c => c.InsertBulk(list));
 
-        public bool Upsert(T m) => Col(c => c.Upsert(m));
+        /// <summary>
+        /// 新增或更新，写入即返回true（LiteDB 的 Upsert 只在新增时为true）
+        /// </summary>
+        public bool Upsert(T m) => Col(c => { c.Upsert(m); return true; });
 
         public bool Update(T m) => Col(c => c.Update(m));
 
