@@ -23,7 +23,7 @@ namespace Tool.Common
     internal static partial class Bp
     {
         internal static string Cp { get; } = "> ";
-        internal static string Gf { get; } = "Stylesheet paths checked";
+        internal static string Gf { get; } = "样式表路径已检查";
     }
 
     internal static partial class Byh
@@ -43,12 +43,12 @@ namespace Tool.Common
 
     internal static partial class Dlybu
     {
-        internal static string Ya { get; } = "Prepared";
+        internal static string Ya { get; } = "准备完成";
     }
 
     internal static partial class Eb
     {
-        internal static string Si { get; } = "page";
+        internal static string Si { get; } = "网页编码";
     }
 
     internal static partial class Epj
@@ -73,7 +73,7 @@ namespace Tool.Common
 
     internal static partial class Eypk
     {
-        internal static string T { get; } = "Waiting for the batch to be saved {0}";
+        internal static string T { get; } = "等待批次保存 {0}";
     }
 
     internal static partial class Fkjf
@@ -88,7 +88,7 @@ namespace Tool.Common
 
     internal static partial class Grp
     {
-        internal static string S7 { get; } = "Downloading files";
+        internal static string S7 { get; } = "正在下载文件";
     }
 
     internal static partial class Hdnm
@@ -123,17 +123,17 @@ namespace Tool.Common
 
     internal static partial class Ltv
     {
-        internal static string Ei { get; } = "Reading files";
+        internal static string Ei { get; } = "正在读取文件";
     }
 
     internal static partial class Vfih
     {
-        internal static string M { get; } = "Reusing downloaded files";
+        internal static string M { get; } = "正在复用已下载的文件";
     }
 
     internal static partial class Mwk
     {
-        internal static string M { get; } = "Finding the site's hosts";
+        internal static string M { get; } = "正在查找网站的域名";
     }
 
     internal static partial class Lobxj
@@ -163,9 +163,9 @@ namespace Tool.Common
 
     internal static partial class Nz
     {
-        internal static string Cr { get; } = "Detecting the encoding";
-        internal static string Em { get; } = "Writing URL list {0} of {1} ({2}-{3})";
-        internal static string Fg { get; } = "Writing the URL list";
+        internal static string Cr { get; } = "正在检查编码";
+        internal static string Em { get; } = "正在写入网址列表 {0}/{1}（{2}-{3}）";
+        internal static string Fg { get; } = "正在写入网址列表";
         internal static string Nn { get; } = "{0}/urls_{1}.txt";
         internal static string Pi { get; } = "{0}/urls.txt";
     }
@@ -177,13 +177,13 @@ namespace Tool.Common
 
     internal static partial class Qk
     {
-        internal static string Ed { get; } = "Flash";
-        internal static string Fl { get; } = "scripts";
+        internal static string Ed { get; } = "Flash文件";
+        internal static string Fl { get; } = "脚本";
         internal static string Lp { get; } = "a";
-        internal static string Pa { get; } = "pictures";
-        internal static string Rx { get; } = "background images";
+        internal static string Pa { get; } = "图片";
+        internal static string Rx { get; } = "背景图";
         internal static string So { get; } = "index.html";
-        internal static string Yh { get; } = "fonts";
+        internal static string Yh { get; } = "字体";
     }
 
     internal static partial class Rpi
@@ -193,13 +193,13 @@ namespace Tool.Common
 
     internal static partial class Rwt
     {
-        internal static string T { get; } = "{0}{1} {2} done, {3} running, of {4}: {5}";
+        internal static string T { get; } = "{0}{1} 已完成 {2}，正在处理 {3}，共 {4}：{5}";
     }
 
     internal static partial class Sg
     {
-        internal static string Bn { get; } = "Extra selectors are off";
-        internal static string Dr { get; } = "The licence token was refused";
+        internal static string Bn { get; } = "额外选择器未启用";
+        internal static string Dr { get; } = "授权令牌被拒绝";
     }
 
     internal static partial class Srwx
@@ -226,30 +226,30 @@ namespace Tool.Common
 
     internal static partial class Tqzw
     {
-        internal static string K { get; } = "Saving ({0})";
+        internal static string K { get; } = "正在保存（{0}）";
     }
 
     internal static partial class Tw
     {
-        internal static string Jf { get; } = "Picture results not recorded ({0})";
-        internal static string Xx { get; } = "Downloading {0}: {1} of {2} done";
+        internal static string Jf { get; } = "图片结果未记录（{0}）";
+        internal static string Xx { get; } = "正在下载{0}：已完成 {1}/{2}";
     }
 
     internal static partial class Tz
     {
         internal static string En { get; } = "google-analytics";
-        internal static string Vk { get; } = "Building the lookups";
+        internal static string Vk { get; } = "正在建立查找表";
     }
 
     internal static partial class Wa
     {
-        internal static string Aa { get; } = "Downloading ";
-        internal static string Vx { get; } = "Reading ";
+        internal static string Aa { get; } = "正在下载";
+        internal static string Vx { get; } = "正在读取";
     }
 
     internal static partial class Xdvhs
     {
-        internal static string S { get; } = "Preparing {0}";
+        internal static string S { get; } = "正在准备 {0}";
     }
 
     internal static partial class Yecf
@@ -259,9 +259,9 @@ namespace Tool.Common
 
     internal static partial class Zz
     {
-        internal static string Hx { get; } = "No response from the start page";
-        internal static string Le { get; } = "The start page is not a page: {0}";
-        internal static string Lq { get; } = "unknown error";
+        internal static string Hx { get; } = "起始页没有响应";
+        internal static string Le { get; } = "起始页不是网页：{0}";
+        internal static string Lq { get; } = "未知错误";
     }
 
     internal static partial class Vms

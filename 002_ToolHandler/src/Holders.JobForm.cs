@@ -3,40 +3,40 @@ namespace Tool.Common
 {
     internal static partial class Nz
     {
-        internal static string Zt { get; } = "Start URL of the site to copy";
+        internal static string Zt { get; } = "要下载的网站的起始网址";
     }
 
     internal static partial class Qk
     {
-        internal static string He { get; } = ", or several, one per line";
-        internal static string Ar { get; } = "; only that page is saved";
+        internal static string He { get; } = "，可填多个，每行一个";
+        internal static string Ar { get; } = "；只保存该页面";
     }
 
     internal static partial class Ss
     {
-        internal static string Gz { get; } = "1 also saves the {0} in their full size";
-        internal static string Xh { get; } = "User agent changed";
+        internal static string Gz { get; } = "填 1 时还会保存原尺寸的{0}";
+        internal static string Xh { get; } = "用户代理已更改";
     }
 
     internal static partial class Wa
     {
-        internal static string Aw { get; } = "no limit";
-        internal static string Jc { get; } = "none";
-        internal static string Ql { get; } = "default";
-        internal static string Tg { get; } = "Fixed in this edition";
-        internal static string Ao { get; } = "Custom";
+        internal static string Aw { get; } = "不限";
+        internal static string Jc { get; } = "无";
+        internal static string Ql { get; } = "默认";
+        internal static string Tg { get; } = "当前版本不可修改";
+        internal static string Ao { get; } = "自定义";
     }
 
     internal static partial class Tz
     {
-        internal static string Ru { get; } = "A text file with one URL per line";
-        internal static string Sb { get; } = "{0} URLs";
-        internal static string Nk { get; } = "Needs a registered copy";
+        internal static string Ru { get; } = "文本文件，每行一个网址";
+        internal static string Sb { get; } = "{0} 个网址";
+        internal static string Nk { get; } = "需要注册版";
     }
 
     internal static partial class Sg
     {
-        internal static string Wb { get; } = "The job stopped with an error";
+        internal static string Wb { get; } = "任务因错误而停止";
     }
 
     internal static partial class Eb

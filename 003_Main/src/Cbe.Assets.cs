@@ -12,7 +12,7 @@ namespace Main
             cbx.DropDownStyle = ComboBoxStyle.DropDownList;
             cbx.DisplayMember = "Text";
             cbx.ValueMember = "Value";
-            cbx.DataSource = new[] { new { Text = "Default", Value = 1 }, new { Text = "Custom", Value = 2 } };
+            cbx.DataSource = new[] { new { Text = "默认", Value = 1 }, new { Text = "自定义", Value = 2 } };
         }
     }
 }

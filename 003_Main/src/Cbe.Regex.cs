@@ -18,10 +18,10 @@ namespace Main
             m.ValueMember = "V";
             m.DataSource = new[]
             {
-                new { T = "No anchors", V = 0 },
-                new { T = "Start " + Nz.Jx, V = 1 },
-                new { T = "End " + Nz.Bg, V = 2 },
-                new { T = "Both " + Nz.Jx + " " + Nz.Bg, V = 3 },
+                new { T = "不加锚点", V = 0 },
+                new { T = "开头 " + Nz.Jx, V = 1 },
+                new { T = "结尾 " + Nz.Bg, V = 2 },
+                new { T = "开头和结尾 " + Nz.Jx + " " + Nz.Bg, V = 3 },
             };
         }
     }

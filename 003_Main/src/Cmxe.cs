@@ -24,7 +24,7 @@ namespace Main
 
         internal Cmxe()
         {
-            Name = "General";
+            Name = "常规设置";
             Controls.Add(G);
         }
     }

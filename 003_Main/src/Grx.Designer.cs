@@ -51,23 +51,23 @@ namespace Main
             t.Controls.AddRange(new Control[] { l, a, p, d, o, n, m });
             l.AutoSize = true;
             l.Location = new Point(8, 11);
-            l.Text = "Pattern";
+            l.Text = "表达式";
             a.Location = new Point(70, 8);
             a.Size = new Size(820, 23);
             a.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             p.Location = new Point(900, 6);
             p.Size = new Size(90, 26);
             p.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            p.Text = "As code";
+            p.Text = "生成代码";
             d.AutoSize = true;
             d.Location = new Point(70, 38);
-            d.Text = "IgnoreCase";
+            d.Text = "忽略大小写";
             o.AutoSize = true;
             o.Location = new Point(180, 38);
-            o.Text = "Multiline";
+            o.Text = "多行";
             n.AutoSize = true;
             n.Location = new Point(280, 38);
-            n.Text = "Singleline";
+            n.Text = "单行";
             m.Location = new Point(400, 36);
             m.Size = new Size(160, 23);
             // 
@@ -83,11 +83,11 @@ namespace Main
             u.Dock = DockStyle.Top;
             u.Height = 34;
             u.Controls.AddRange(new Control[] { c, e, k, f, g });
-            c.Text = "Class part";
-            e.Text = "Rule part";
-            k.Text = "Own pattern";
-            f.Text = "Start rule";
-            g.Text = "End rule";
+            c.Text = "字符部分";
+            e.Text = "规则部分";
+            k.Text = "自定义表达式";
+            f.Text = "开头规则";
+            g.Text = "结尾规则";
             foreach (var x in new[] { c, e, k, f, g })
             {
                 x.AutoSize = true;
@@ -101,9 +101,9 @@ namespace Main
             b.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             b.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             b.BackgroundColor = Color.White;
-            b.Columns.Add("Code", "Code");
-            b.Columns.Add("CharDesc", "Characters");
-            b.Columns.Add("LongDesc", "Repetition");
+            b.Columns.Add("Code", "码");
+            b.Columns.Add("CharDesc", "字符");
+            b.Columns.Add("LongDesc", "重复");
             b.Columns.Add(new DataGridViewButtonColumn { Name = Qom.Bu, HeaderText = "", Text = Qom.Bu, UseColumnTextForButtonValue = true, FillWeight = 30 });
             b.Columns.Add(new DataGridViewButtonColumn { Name = Drr.T6, HeaderText = "", Text = Drr.T6, UseColumnTextForButtonValue = true, FillWeight = 30 });
             // 

@@ -6,15 +6,15 @@
 namespace Main
 {
     // Progress messages
-    internal static class Erhc { internal static string Z => "Looking for images, scripts and style sheets in the folder…"; }
-    internal static class Ikqq { internal static string Rv => "Reading the asset mapping…"; }
-    internal static class Rga { internal static string Z => "Listing the source files…"; }
-    internal static class Llzi { internal static string Hj => "Searching the source files for references…"; }
-    internal static class Wzjm { internal static string Fm => "Search started"; }
-    internal static class Gcgv { internal static string L => "Searched {0} of {2} files ({1} started): {3}"; }
-    internal static class Rzb { internal static string Z => "Search finished"; }
-    internal static class Pzp { internal static string H => "Updating the config files…"; }
-    internal static class Otsf { internal static string M => "Rewriting file {0} of {1}: {2}"; }
+    internal static class Erhc { internal static string Z => "正在文件夹中查找图片、脚本和样式表…"; }
+    internal static class Ikqq { internal static string Rv => "正在读取资源映射…"; }
+    internal static class Rga { internal static string Z => "正在列出源文件…"; }
+    internal static class Llzi { internal static string Hj => "正在源文件中搜索引用…"; }
+    internal static class Wzjm { internal static string Fm => "开始搜索"; }
+    internal static class Gcgv { internal static string L => "已搜索 {0}/{2} 个文件（已开始 {1} 个）：{3}"; }
+    internal static class Rzb { internal static string Z => "搜索完成"; }
+    internal static class Pzp { internal static string H => "正在更新配置文件…"; }
+    internal static class Otsf { internal static string M => "正在改写文件 {0}/{1}：{2}"; }
 
     // Extensions and separators
     internal static class Mpqp { internal static string Jg => ".png|.jpg|.jpeg|.gif|.bmp|.ico|.svg|.webp"; }
@@ -61,6 +61,6 @@ namespace Tool.Common
 {
     internal static partial class Nz
     {
-        internal static string Vo => "Type the custom value";
+        internal static string Vo => "输入自定义值";
     }
 }

@@ -5,14 +5,14 @@ namespace Main
 {
     internal static partial class Ea
     {
-        internal static string Pp { get; } = "Start URL, one per line; the pages are fetched with the cookie and user agent below";
-        internal static string Eh { get; } = "Flat: every file in one folder|Auto: folders by file type";
+        internal static string Pp { get; } = "起始网址，每行一个；使用下面的 Cookie 和用户代理获取页面";
+        internal static string Eh { get; } = "平铺：所有文件放在一个文件夹|自动：按文件类型分文件夹";
     }
 
     internal static partial class Fs
     {
-        internal static string Kf { get; } = "Leave blank for the default";
-        internal static string Ul { get; } = "Whether to follow links to other pages";
+        internal static string Kf { get; } = "留空则使用默认值";
+        internal static string Ul { get; } = "是否跟随链接访问其他页面";
     }
 
     internal static partial class Itpm
@@ -27,8 +27,8 @@ namespace Main
 
     internal static partial class Vex
     {
-        internal static string Eg { get; } = "Hosts that belong to the site, separated by commas";
-        internal static string En { get; } = "Optional";
+        internal static string Eg { get; } = "属于该网站的域名，用逗号分隔";
+        internal static string En { get; } = "可选";
     }
 
     internal static partial class Nuzz
@@ -38,41 +38,41 @@ namespace Main
 
     internal static partial class Ja
     {
-        internal static string Ir { get; } = "Limit of the job";
-        internal static string Ms { get; } = "Limit of the job";
-        internal static string Gl { get; } = "Cookie sent with every request";
-        internal static string Jm { get; } = "User agent sent with every request";
-        internal static string Ik { get; } = "Encoding of the saved files";
+        internal static string Ir { get; } = "任务的限制";
+        internal static string Ms { get; } = "任务的限制";
+        internal static string Gl { get; } = "每次请求都发送的 Cookie";
+        internal static string Jm { get; } = "每次请求都发送的用户代理";
+        internal static string Ik { get; } = "保存文件的编码";
     }
 
     internal static partial class Cof
     {
-        internal static string Mv { get; } = "pictures";
+        internal static string Mv { get; } = "图片";
     }
 
     internal static partial class Srs
     {
-        internal static string Hp { get; } = "Progress of the job";
-        internal static string Na { get; } = "Progress of the current step";
+        internal static string Hp { get; } = "任务进度";
+        internal static string Na { get; } = "当前步骤进度";
     }
 
     internal static partial class Eu
     {
-        internal static string Bm { get; } = "How to name the saved files";
+        internal static string Bm { get; } = "保存文件的命名方式";
     }
 
     internal static partial class So
     {
-        internal static string Mb { get; } = "Nothing was copied";
-        internal static string Ca { get; } = "The browser runtime is not installed";
-        internal static string Bk { get; } = "Cancelling needs a registered copy";
-        internal static string Cn { get; } = "Cancel the running job?";
-        internal static string Fi { get; } = "URL list file";
+        internal static string Mb { get; } = "没有下载任何内容";
+        internal static string Ca { get; } = "未安装浏览器运行时";
+        internal static string Bk { get; } = "取消需要注册版";
+        internal static string Cn { get; } = "取消正在运行的任务？";
+        internal static string Fi { get; } = "网址列表文件";
     }
 
     internal static partial class Urye
     {
-        internal static string Bz { get; } = "Also save the files that the pages link to";
+        internal static string Bz { get; } = "同时保存页面链接的文件";
     }
 
     internal static partial class Jya
@@ -82,7 +82,7 @@ namespace Main
 
     internal static partial class Qkmym
     {
-        internal static string P { get; } = "Right-click for actions";
+        internal static string P { get; } = "右键单击查看操作";
     }
 
     internal static partial class Pfto

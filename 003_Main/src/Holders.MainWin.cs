@@ -6,7 +6,7 @@ namespace Tool.Common
 {
     internal static partial class Ss
     {
-        internal static string Ae => "The program is already running.";
+        internal static string Ae => "程序已经在运行。";
     }
 
     internal static partial class Sn
@@ -16,7 +16,7 @@ namespace Tool.Common
 
     internal static partial class Hdrh
     {
-        internal static string V => "Memory: {0} MB";
+        internal static string V => "内存：{0} MB";
     }
 
     /// <summary>
@@ -48,19 +48,19 @@ namespace Tool.Common
 
     internal static partial class Nz
     {
-        internal static string Ho => "Keywords to find, separated by commas";
-        internal static string Gz => "Listing the files...";
-        internal static string Mr => "{0} files to search";
-        internal static string Rt => "Searching {0}/{1}: {2}";
+        internal static string Ho => "要查找的关键词，用逗号分隔";
+        internal static string Gz => "正在列出文件...";
+        internal static string Mr => "需搜索 {0} 个文件";
+        internal static string Rt => "正在搜索 {0}/{1}：{2}";
         internal static string Js => "SearchText";
         internal static string Fr => "{0}" + Path.DirectorySeparatorChar + "{1}.txt";
-        internal static string Xv => "{0} unique hits saved in {1}";
+        internal static string Xv => "已保存 {0} 条不重复的结果到 {1}";
         internal static string Qw => "1.txt";
-        internal static string Kt => "Search";
-        internal static string Ce => "Searching...";
-        internal static string Gn => "Tick at least one file kind.";
-        internal static string Vb => "The folder does not exist.";
-        internal static string Zr => "Enter at least one keyword.";
+        internal static string Kt => "搜索";
+        internal static string Ce => "正在搜索...";
+        internal static string Gn => "请至少勾选一种文件类型。";
+        internal static string Vb => "文件夹不存在。";
+        internal static string Zr => "请至少输入一个关键词。";
     }
 
     internal static partial class Zz
@@ -123,14 +123,14 @@ namespace Main
 {
     internal static partial class Ro
     {
-        internal static string Bj => "Still running";
-        internal static string Lz => "The program went to the tray; double-click the icon to restore it.";
-        internal static string Vq => "A task is running; switch when it has finished.";
-        internal static string Vy => "A task is running. Stop it and exit?";
-        internal static string Um => "Size: {0}";
-        internal static string Mt => "Speed: {0} KB/s";
+        internal static string Bj => "仍在运行";
+        internal static string Lz => "程序已最小化到托盘，双击图标可恢复。";
+        internal static string Vq => "有任务正在运行，请在完成后再切换。";
+        internal static string Vy => "有任务正在运行。停止任务并退出？";
+        internal static string Um => "大小：{0}";
+        internal static string Mt => "速度：{0} KB/s";
         internal static string Go => "0 KB";
-        internal static string Bv => "Status refresh stopped";
+        internal static string Bv => "状态刷新已停止";
     }
 
     internal static partial class Ja

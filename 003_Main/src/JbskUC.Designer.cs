@@ -39,7 +39,7 @@ namespace Main
             a.AutoSize = true;
             a.Location = new System.Drawing.Point(20, 23);
             a.Name = "a";
-            a.Text = "Folder";
+            a.Text = "文件夹";
             // 
             // b
             // 
@@ -54,14 +54,14 @@ namespace Main
             c.Name = "c";
             c.Size = new System.Drawing.Size(80, 25);
             c.TabIndex = 1;
-            c.Text = "Browse...";
+            c.Text = "浏览...";
             // 
             // d
             // 
             d.AutoSize = true;
             d.Location = new System.Drawing.Point(20, 58);
             d.Name = "d";
-            d.Text = "Encoding";
+            d.Text = "编码";
             // 
             // e
             // 
@@ -77,7 +77,7 @@ namespace Main
             f.Name = "f";
             f.Size = new System.Drawing.Size(100, 25);
             f.TabIndex = 3;
-            f.Text = "Start";
+            f.Text = "开始";
             // 
             // g
             // 

@@ -28,7 +28,7 @@ namespace Main
         {
             return Svth.G()
                 ? new KeyValue<bool, string>(true, "")
-                : new KeyValue<bool, string>(false, "The registration code is not valid");
+                : new KeyValue<bool, string>(false, "注册码无效");
         }
     }
 
@@ -40,8 +40,8 @@ namespace Main
 
     internal static class Rs
     {
-        internal static string C() => "Registered";
-        internal static string D() => "Copied";
+        internal static string C() => "已注册";
+        internal static string D() => "已复制";
     }
 
     /// <summary>Steps after an accepted registration (never reached here).</summary>

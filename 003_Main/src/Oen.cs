@@ -154,12 +154,12 @@ namespace Main
                 Controls.Add(l);
                 if (bs == Mfbs.Ok)
                 {
-                    Bt(DialogResult.OK, "OK", 270);
+                    Bt(DialogResult.OK, "确定", 270);
                 }
                 else
                 {
-                    AcceptButton = Bt(DialogResult.Yes, "Yes", 180);
-                    CancelButton = Bt(DialogResult.No, "No", 270);
+                    AcceptButton = Bt(DialogResult.Yes, "是", 180);
+                    CancelButton = Bt(DialogResult.No, "否", 270);
                 }
             }
 

@@ -19,8 +19,8 @@ namespace Main
         internal static void SetTitle(Form f, Tmd t)
         {
             var add = t.Md?.Model == null;
-            f.Text = (add ? "Add: " : "Edit: ") + f.Text;
-            t.Btn.Text = add ? "Add" : "Save";
+            f.Text = (add ? "添加：" : "编辑：") + f.Text;
+            t.Btn.Text = add ? "添加" : "保存";
         }
 
         /// <summary>
@@ -37,14 +37,14 @@ namespace Main
                 : new List<string>();
             if (count <= 0 || items.Count != count)
             {
-                msg = "Write one code per line.";
+                msg = "请每行写一个码。";
                 return false;
             }
             foreach (var p in items)
             {
                 if (p.Length == 0)
                 {
-                    msg = "A line holds no code.";
+                    msg = "有一行没有码。";
                     return false;
                 }
                 try
@@ -53,7 +53,7 @@ namespace Main
                 }
                 catch (ArgumentException)
                 {
-                    msg = string.Format("\"{0}\" is not a valid code.", p);
+                    msg = string.Format("“{0}”不是有效的码。", p);
                     return false;
                 }
             }
@@ -67,7 +67,7 @@ namespace Main
         /// </summary>
         internal static string Adesc(string codes, bool conv, bool mc)
         {
-            return (conv ? "The text " : "One of ") + codes + (mc ? Nz.Ym : "");
+            return (conv ? "文本" : "以下之一：") + codes + (mc ? Nz.Ym : "");
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Main
         {
             foreach (var top in items)
             {
-                var box = new ToolStripTextBox { AutoSize = false, Width = 120, ToolTipText = "Search the menu" };
+                var box = new ToolStripTextBox { AutoSize = false, Width = 120, ToolTipText = "搜索菜单" };
                 top.DropDownItems.Insert(0, box);
                 List<ToolStripItem> Entries() => top.DropDownItems.Cast<ToolStripItem>().Where(p => p != box).ToList();
                 box.TextChanged += (s, e) =>

@@ -14,7 +14,7 @@ namespace Main
             {
                 Dock = DockStyle.Fill,
                 TextAlign = ContentAlignment.MiddleCenter,
-                Text = "Install the Microsoft Edge WebView2 runtime, then open the page editor again."
+                Text = "请安装 Microsoft Edge WebView2 运行时，然后重新打开网页编辑窗口。"
             });
         }
     }

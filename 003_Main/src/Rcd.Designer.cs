@@ -20,7 +20,7 @@ namespace Main
             ClientSize = new Size(560, 200);
             Controls.Add(a);
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Pattern as code";
+            Text = "表达式代码";
             ResumeLayout(false);
         }
     }

@@ -57,16 +57,16 @@ namespace Main
             // 
             // s: character part
             // 
-            s.Text = "Characters";
+            s.Text = "字符";
             s.Location = new Point(10, 8);
             s.Size = new Size(600, 230);
             s.Controls.AddRange(new Control[] { oo, nn, ff, x, f, pp });
             oo.AutoSize = true;
             oo.Location = new Point(12, 22);
-            oo.Text = "One class";
+            oo.Text = "单个字符类";
             nn.AutoSize = true;
             nn.Location = new Point(140, 22);
-            nn.Text = "Several classes and own characters";
+            nn.Text = "多个字符类和自定义字符";
             ff.Location = new Point(12, 50);
             ff.Size = new Size(576, 100);
             x.Location = new Point(12, 50);
@@ -75,31 +75,31 @@ namespace Main
             gg.Name = "gg";
             gg.AutoSize = true;
             gg.Location = new Point(4, 4);
-            gg.Text = "any character (.)";
+            gg.Text = "任意字符 (.)";
             hh.Name = "hh";
             hh.AutoSize = true;
             hh.Location = new Point(148, 4);
-            hh.Text = "digit (\\d)";
+            hh.Text = "数字 (\\d)";
             kk.Name = "kk";
             kk.AutoSize = true;
             kk.Location = new Point(292, 4);
-            kk.Text = "word character (\\w)";
+            kk.Text = "单词字符 (\\w)";
             ii.Name = "ii";
             ii.AutoSize = true;
             ii.Location = new Point(436, 4);
-            ii.Text = "white space (\\s)";
+            ii.Text = "空白 (\\s)";
             ll.Name = "ll";
             ll.AutoSize = true;
             ll.Location = new Point(4, 34);
-            ll.Text = "non-digit (\\D)";
+            ll.Text = "非数字 (\\D)";
             jj.Name = "jj";
             jj.AutoSize = true;
             jj.Location = new Point(148, 34);
-            jj.Text = "non-word (\\W)";
+            jj.Text = "非单词字符 (\\W)";
             mm.Name = "mm";
             mm.AutoSize = true;
             mm.Location = new Point(292, 34);
-            mm.Text = "non-space (\\S)";
+            mm.Text = "非空白 (\\S)";
             ff.Controls.AddRange(new Control[] { gg, hh, kk, ii, ll, jj, mm });
             ee.Name = "ee";
             ee.AutoSize = true;
@@ -116,16 +116,16 @@ namespace Main
             tt.Name = "tt";
             tt.AutoSize = true;
             tt.Location = new Point(334, 4);
-            tt.Text = "Chinese";
+            tt.Text = "汉字";
             v.AutoSize = true;
             v.Location = new Point(4, 40);
-            v.Text = "Own characters";
+            v.Text = "自定义字符";
             aa.Location = new Point(110, 36);
             aa.Size = new Size(300, 23);
             dd.Name = "dd";
             dd.AutoSize = true;
             dd.Location = new Point(4, 70);
-            dd.Text = "All except these (negate)";
+            dd.Text = "除这些以外（取反）";
             x.Controls.AddRange(new Control[] { ee, cc, y, tt, v, aa, dd });
             f.Location = new Point(12, 160);
             f.Size = new Size(576, 23);
@@ -135,28 +135,28 @@ namespace Main
             // 
             // u: repetition part
             // 
-            u.Text = "Repetition";
+            u.Text = "重复";
             u.Location = new Point(10, 246);
             u.Size = new Size(600, 200);
             u.Controls.AddRange(new Control[] { m, n, k, p, w, r, j, t, i, z, q, l, e, h });
             m.AutoSize = true;
             m.Location = new Point(12, 22);
-            m.Text = "Once";
+            m.Text = "一次";
             n.AutoSize = true;
             n.Location = new Point(120, 22);
-            n.Text = "Optional (?)";
+            n.Text = "可选 (?)";
             k.AutoSize = true;
             k.Location = new Point(260, 22);
-            k.Text = "One or more (+)";
+            k.Text = "一个或多个 (+)";
             p.Size = new Size(76, 24);
             p.Location = new Point(12, 52);
-            p.Text = "Exactly";
+            p.Text = "正好";
             r.Size = new Size(76, 24);
             r.Location = new Point(200, 52);
-            r.Text = "At least";
+            r.Text = "至少";
             t.Size = new Size(76, 24);
             t.Location = new Point(12, 84);
-            t.Text = "From";
+            t.Text = "从";
             w.Location = new Point(90, 52);
             w.Size = new Size(60, 23);
             j.Location = new Point(290, 52);
@@ -165,12 +165,12 @@ namespace Main
             i.Size = new Size(60, 23);
             z.AutoSize = true;
             z.Location = new Point(156, 88);
-            z.Text = "to";
+            z.Text = "到";
             q.Location = new Point(180, 84);
             q.Size = new Size(60, 23);
             l.AutoSize = true;
             l.Location = new Point(12, 118);
-            l.Text = "Lazy (as few as possible)";
+            l.Text = "懒惰（尽可能少）";
             e.Location = new Point(12, 144);
             e.Size = new Size(576, 23);
             e.ReadOnly = true;
@@ -181,7 +181,7 @@ namespace Main
             // 
             a.Location = new Point(510, 456);
             a.Size = new Size(100, 30);
-            a.Text = "OK";
+            a.Text = "确定";
             // 
             // Rmrg
             // 
@@ -192,7 +192,7 @@ namespace Main
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Class part";
+            Text = "字符部分";
             ResumeLayout(false);
         }
     }

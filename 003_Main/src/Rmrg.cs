@@ -27,17 +27,17 @@ namespace Main
         {
             return new List<Cnv>
             {
-                new Cnv { Name = "gg", Text = "any character", Code = "." },
-                new Cnv { Name = "hh", Text = "any digit", Code = @"\d" },
-                new Cnv { Name = "kk", Text = "any word character", Code = @"\w" },
-                new Cnv { Name = "ii", Text = "any white space", Code = @"\s" },
-                new Cnv { Name = "ll", Text = "any non-digit", Code = @"\D" },
-                new Cnv { Name = "jj", Text = "any non-word character", Code = @"\W" },
-                new Cnv { Name = "mm", Text = "any non-space", Code = @"\S" },
-                new Cnv { Name = "ee", Text = "lower-case letter", Code = "a-z" },
-                new Cnv { Name = "cc", Text = "upper-case letter", Code = "A-Z" },
-                new Cnv { Name = "y", Text = "digit", Code = "0-9" },
-                new Cnv { Name = "tt", Text = "Chinese character", Code = @"\u4e00-\u9fa5" },
+                new Cnv { Name = "gg", Text = "任意字符", Code = "." },
+                new Cnv { Name = "hh", Text = "任意数字", Code = @"\d" },
+                new Cnv { Name = "kk", Text = "任意单词字符", Code = @"\w" },
+                new Cnv { Name = "ii", Text = "任意空白", Code = @"\s" },
+                new Cnv { Name = "ll", Text = "任意非数字", Code = @"\D" },
+                new Cnv { Name = "jj", Text = "任意非单词字符", Code = @"\W" },
+                new Cnv { Name = "mm", Text = "任意非空白", Code = @"\S" },
+                new Cnv { Name = "ee", Text = "小写字母", Code = "a-z" },
+                new Cnv { Name = "cc", Text = "大写字母", Code = "A-Z" },
+                new Cnv { Name = "y", Text = "数字", Code = "0-9" },
+                new Cnv { Name = "tt", Text = "汉字", Code = @"\u4e00-\u9fa5" },
             };
         }
     }

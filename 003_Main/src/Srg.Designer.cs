@@ -51,17 +51,17 @@ namespace Main
             l.AutoSize = true;
             l.Checked = true;
             l.Location = new Point(10, 8);
-            l.Text = "Convert text to code";
+            l.Text = "将文本转换为码";
             a.AutoSize = true;
             a.Location = new Point(200, 8);
-            a.Text = "Match case";
+            a.Text = "区分大小写";
             j.AutoSize = true;
             j.ForeColor = Color.DodgerBlue;
             j.Location = new Point(300, 10);
             j.Text = "(?)";
             n.AutoSize = true;
             n.Location = new Point(380, 4);
-            n.Text = "Pick a code…";
+            n.Text = "选择码…";
             g.Location = new Point(10, 40);
             g.ReadOnly = true;
             g.Size = new Size(560, 23);
@@ -69,14 +69,14 @@ namespace Main
             e.Size = new Size(560, 40);
             d.Location = new Point(470, 112);
             d.Size = new Size(100, 30);
-            d.Text = "OK";
+            d.Text = "确定";
             b.BackColor = Color.LightYellow;
             b.BorderStyle = BorderStyle.FixedSingle;
             b.Location = new Point(200, 34);
             b.Size = new Size(370, 46);
             b.Controls.Add(k);
             k.Dock = DockStyle.Fill;
-            k.Text = "Ticked, the rule keeps its letter case even when the test ignores case.";
+            k.Text = "勾选后，即使测试忽略大小写，该规则也区分大小写。";
             // 
             // tbxRegexs
             // 
@@ -93,7 +93,7 @@ namespace Main
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Rule part";
+            Text = "规则部分";
             ResumeLayout(false);
         }
     }

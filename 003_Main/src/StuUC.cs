@@ -45,7 +45,7 @@ namespace Main
         /// </summary>
         internal static List<Kve> Kves(Tnlh f)
         {
-            var jm = new ToolStripMenuItem("Copy a site") { Name = "jobs" };
+            var jm = new ToolStripMenuItem("整站下载") { Name = "jobs" };
             f.mo.DropDownItems.Add(jm);
             return Ks.Select(k =>
             {
@@ -75,7 +75,7 @@ namespace Main
             };
             var ok = Wkr.A(set, (d5.Tag as KeyValue<string, List<string>>)?.Value, rpt, pts);
             e.Result = ok && Directory.Exists(Ind.Sd)
-                ? string.Format("{0} files saved in {1}", Directory.GetFiles(Ind.Sd, "*", SearchOption.AllDirectories).Length, Ind.Sd)
+                ? string.Format("已保存 {0} 个文件到 {1}", Directory.GetFiles(Ind.Sd, "*", SearchOption.AllDirectories).Length, Ind.Sd)
                 : last;
         }
 

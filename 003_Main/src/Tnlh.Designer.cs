@@ -46,8 +46,8 @@ namespace Main
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            var view = new ToolStripMenuItem("View");
-            var help = new ToolStripMenuItem("Help");
+            var view = new ToolStripMenuItem("视图");
+            var help = new ToolStripMenuItem("帮助");
             var tray = new ContextMenuStrip(components);
             a = new MenuStrip();
             b = new Panel();
@@ -57,24 +57,24 @@ namespace Main
             v = new ToolStripStatusLabel();
             oo = new ToolStripStatusLabel();
             q = new NotifyIcon(components);
-            mo = new ToolStripMenuItem("Modules") { Name = "mo" };
-            e = new ToolStripMenuItem("Help") { Name = "e" };
-            i = new ToolStripMenuItem("Version") { Name = "i" };
-            kk = new ToolStripMenuItem("Minimise to tray") { Name = "kk" };
-            ll = new ToolStripMenuItem("Data folder") { Name = "ll" };
-            qq = new ToolStripMenuItem("Reminder") { Name = "qq" };
-            _px1 = new ToolStripMenuItem("Compact style") { Name = "_px1" };
-            _px2 = new ToolStripMenuItem("Full style") { Name = "_px2" };
+            mo = new ToolStripMenuItem("模块") { Name = "mo" };
+            e = new ToolStripMenuItem("帮助文档") { Name = "e" };
+            i = new ToolStripMenuItem("版本号") { Name = "i" };
+            kk = new ToolStripMenuItem("最小托盘") { Name = "kk" };
+            ll = new ToolStripMenuItem("数据目录") { Name = "ll" };
+            qq = new ToolStripMenuItem("提醒") { Name = "qq" };
+            _px1 = new ToolStripMenuItem("简洁风格") { Name = "_px1" };
+            _px2 = new ToolStripMenuItem("完整风格") { Name = "_px2" };
             m = new ToolStripMenuItem { Name = "m", Visible = false };
             n = new ToolStripMenuItem { Name = "n", Visible = false };
             ss = new ToolStripMenuItem { Name = "ss", Visible = false };
             sc = new ToolStripMenuItem { Name = "sc", Visible = false };
             rr = new ToolStripMenuItem { Name = "rr", Visible = false };
-            s = new ToolStripMenuItem("Restore") { Name = "s" };
-            t = new ToolStripMenuItem("Exit") { Name = "t" };
-            wset = new ToolStripMenuItem("Settings") { Name = "wset" };
-            wreg = new ToolStripMenuItem("Registration") { Name = "wreg" };
-            wweb = new ToolStripMenuItem("Browser") { Name = "wweb" };
+            s = new ToolStripMenuItem("恢复") { Name = "s" };
+            t = new ToolStripMenuItem("退出") { Name = "t" };
+            wset = new ToolStripMenuItem("设置") { Name = "wset" };
+            wreg = new ToolStripMenuItem("注册") { Name = "wreg" };
+            wweb = new ToolStripMenuItem("浏览器") { Name = "wweb" };
             SuspendLayout();
             view.DropDownItems.AddRange(new ToolStripItem[] { _px1, _px2, kk, wset, wweb });
             help.DropDownItems.AddRange(new ToolStripItem[] { e, i, ll, qq, wreg });

@@ -17,9 +17,9 @@ namespace Main
             // The first is shown when no last module is stored.
             Nac.A = new List<Kve>
             {
-                Mo("searchText", "Text search in files", () => new SearchTextUC()),
-                Mo("regex", "Regex tester and builder", () => new Grx()),
-                Mo("jbsk", "Organise a saved site's assets", () => new JbskUC()),
+                Mo("searchText", "文本搜索", () => new SearchTextUC()),
+                Mo("regex", "正则表达式测试与生成", () => new Grx()),
+                Mo("jbsk", "整理已保存网站的资源", () => new JbskUC()),
             };
             Nac.A.AddRange(StuUC.Kves(this));
             Podl.A(this);

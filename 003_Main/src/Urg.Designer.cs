@@ -19,17 +19,17 @@ namespace Main
             SuspendLayout();
             c.AutoSize = true;
             c.Location = new Point(10, 14);
-            c.Text = "Pattern";
+            c.Text = "表达式";
             a.Location = new Point(100, 10);
             a.Size = new Size(380, 23);
             e.AutoSize = true;
             e.Location = new Point(10, 48);
-            e.Text = "Description";
+            e.Text = "说明";
             b.Location = new Point(100, 44);
             b.Size = new Size(380, 23);
             d.Location = new Point(380, 80);
             d.Size = new Size(100, 30);
-            d.Text = "OK";
+            d.Text = "确定";
             AcceptButton = d;
             ClientSize = new Size(494, 122);
             Controls.AddRange(new Control[] { c, a, e, b, d });
@@ -37,7 +37,7 @@ namespace Main
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Own pattern";
+            Text = "自定义表达式";
             ResumeLayout(false);
         }
     }

@@ -30,7 +30,7 @@ namespace Main
             var code = a.Text;
             if (string.IsNullOrEmpty(code))
             {
-                Oen.Message(this, "Enter a pattern.");
+                Oen.Message(this, "请输入表达式。");
                 return;
             }
             try

@@ -10,9 +10,9 @@ namespace Main
     {
         internal Wsr()
         {
-            Text = "Reminder";
+            Text = "提醒";
             ClientSize = new Size(360, 640);
-            Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(20), Text = "No reminders" });
+            Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(20), Text = "没有提醒" });
         }
     }
 
@@ -23,7 +23,7 @@ namespace Main
     {
         internal Gxm(bool a)
         {
-            Text = "Notice";
+            Text = "通知";
             ClientSize = new Size(360, 200);
         }
     }
@@ -35,7 +35,7 @@ namespace Main
     {
         internal Crd(int a)
         {
-            Text = "Notice";
+            Text = "通知";
             ClientSize = new Size(360, 200);
         }
     }

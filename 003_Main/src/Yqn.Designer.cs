@@ -46,7 +46,7 @@ namespace Main
             c.Size = new Size(400, 23);
             e.Location = new Point(425, 46);
             e.Size = new Size(95, 27);
-            e.Text = "Copy";
+            e.Text = "复制";
             j.AutoSize = true;
             j.Location = new Point(15, 85);
             d.Location = new Point(15, 108);
@@ -54,7 +54,7 @@ namespace Main
             d.Size = new Size(400, 90);
             f.Location = new Point(425, 106);
             f.Size = new Size(95, 27);
-            f.Text = "Register";
+            f.Text = "注册";
             h.AutoSize = true;
             h.Location = new Point(15, 210);
             i.Location = new Point(15, 235);

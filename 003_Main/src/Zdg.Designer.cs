@@ -23,11 +23,11 @@ namespace Main
             b.Name = "b";
             c.Name = "c";
             c.Size = new System.Drawing.Size(100, 28);
-            c.Text = "Save";
+            c.Text = "保存";
             ClientSize = new System.Drawing.Size(760, 540);
             Controls.Add(a);
             Name = "Zdg";
-            Text = "Preset conditions";
+            Text = "预设条件";
             a.ResumeLayout(false);
             ResumeLayout(false);
         }

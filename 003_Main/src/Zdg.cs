@@ -79,10 +79,10 @@ namespace Main
             }
             if (_x.B(_m))
             {
-                Oen.Success(this, "Settings saved");
+                Oen.Success(this, "设置已保存");
                 return;
             }
-            Oen.Alert(this, "Could not save the settings");
+            Oen.Alert(this, "保存设置失败");
         }
     }
 }

@@ -202,7 +202,7 @@ namespace Main.Tests
             Form z = null;
             Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is Zdg<Fpph>)) != null);
             Find<CheckBox>(z).Checked = true;
-            z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "Save").PerformClick();
+            z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "保存").PerformClick();
             Assert.True(new VcDa(Gv.Dr).GetList().Single().Is_Free);
         }
 
@@ -223,7 +223,7 @@ namespace Main.Tests
             var v = Find<WebView2>(t);
             Until(() => v.Source != null && Find<TextBox>(t).Text == "s=x");
             Assert.Equal("UA/1", v.CoreWebView2.Settings.UserAgent);
-            t.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "OK").PerformClick();
+            t.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "确定").PerformClick();
             Assert.True(acted);
             Assert.Equal("s=x", ck.Text);
             Assert.Equal("UA/1", ua.Text);

@@ -100,7 +100,7 @@ namespace Main.Tests
             Assert.False(Sta.IsRn);
             Assert.Equal(100, uc.d6.Value);
             // The picture may be left out: the unregistered edition skips it now and then (Dp).
-            Assert.Matches("^[34] files saved in " + Regex.Escape(Path.Combine(dir, "out")) + "$", uc.d4.Text);
+            Assert.Matches("^已保存 [34] 个文件到 " + Regex.Escape(Path.Combine(dir, "out")) + "$", uc.d4.Text);
             var index = File.ReadAllText(Path.Combine(dir, "out", "index.html"));
             Assert.Contains("href=\"about.html\"", index);
             Assert.Contains("href=\"index.html\"", File.ReadAllText(Path.Combine(dir, "out", "about.html")));
@@ -119,7 +119,7 @@ namespace Main.Tests
             Assert.True(uc.c9.Enabled);
             Ui.Pump(60000, () => uc.d1.Enabled);
             Assert.False(uc.c9.Enabled);
-            Assert.Contains(" files saved in ", uc.d4.Text);
+            Assert.Contains(" 个文件到 ", uc.d4.Text);
         }
 
         [Fact]

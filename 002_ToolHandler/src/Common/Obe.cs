@@ -26,14 +26,14 @@ namespace Tool.Common
         {
             switch (t)
             {
-                case Tem.H: case Tem.Ed: return "pages";
-                case Tem.Sd: case Tem.Avtm: return "stylesheets";
+                case Tem.H: case Tem.Ed: return "页面";
+                case Tem.Sd: case Tem.Avtm: return "样式表";
                 case Tem.Js: case Tem.Avgr: return Qk.Fl;
                 case Tem.D: case Tem.Avql: return Qk.Pa;
                 case Tem.T: case Tem.Avbh: return Qk.Rx;
                 case Tem.F: case Tem.Avbz: return Qk.Yh;
                 case Tem.G: case Tem.Avci: return Qk.Ed;
-                default: return "files";
+                default: return "文件";
             }
         }
 

@@ -14,7 +14,7 @@ namespace Tool.Handler
         /// </summary>
         internal static void A<T>(ref List<T> list, Action<T, Avfy> cb, Tem t, Func<T, string> ext, Avfy pm, Cts cts) where T : class, IOb
         {
-            Obe.Msg(pm.Rpt, string.Format(Ius.A, "Placing ", Obe.Ttn(t)));
+            Obe.Msg(pm.Rpt, string.Format(Ius.A, "正在放置", Obe.Ttn(t)));
             foreach (var item in list.Where(p => p.IsDown && p.HttpStatusCode == 200))
             {
                 if (Ucxt.Cc(cts))

@@ -17,7 +17,7 @@ namespace Tool.Handler
             var list = new DtDa().GetList<D60>()
                 .Where(p => p.HttpStatusCode == 200 && p.FileName != null && p.FileCustomType != 1 && p.FileCustomType != 3 && File.Exists(Obe.Tmp(p)))
                 .ToList();
-            Obe.Msg(rpt, string.Format("Copying {0} files", list.Count));
+            Obe.Msg(rpt, string.Format("正在复制 {0} 个文件", list.Count));
             foreach (var p in list)
             {
                 File.Copy(Obe.Tmp(p), Cec.Lp(p).CreateDirByFilePath(), true);
