@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Tool.Common;
 using Tool.Handler;
@@ -18,6 +19,8 @@ namespace Main.Tests
         private readonly HttpListener http = new HttpListener();
         private readonly string root;
         private Action<string> onRequest;
+        /// <summary>Files a test adds to the site, or puts in place of its own.</summary>
+        private readonly Dictionary<string, (string, object)> site = new Dictionary<string, (string, object)>();
         private readonly string d5 = E.D5;
 
         public EngineTests()
@@ -41,7 +44,7 @@ namespace Main.Tests
 
         private void Serve()
         {
-            var site = new Dictionary<string, (string, string)>
+            var own = new Dictionary<string, (string, object)>
             {
                 ["/"] = ("text/html", "<html><head><link rel=\"stylesheet\" href=\"" + root + "/css/site.css\"><script src=\"/js/app.js\"></script></head>"
                     + "<body><a href=\"/about.html#team\">About</a> <a href=\"/missing.html\">Gone</a><img src=\"/img/logo.png\"></body></html>"),
@@ -57,17 +60,19 @@ namespace Main.Tests
                 HttpListenerContext c;
                 try { c = http.GetContext(); } catch (Exception) { return; }
                 onRequest?.Invoke(c.Request.Url.AbsolutePath);
-                var found = site.TryGetValue(c.Request.Url.AbsolutePath, out var f);
-                var body = Encoding.UTF8.GetBytes(found ? f.Item2 : "no");
+                var found = site.TryGetValue(c.Request.Url.AbsolutePath, out var f) || own.TryGetValue(c.Request.Url.AbsolutePath, out f);
+                var body = f.Item2 as byte[] ?? Encoding.UTF8.GetBytes(found ? (string)f.Item2 : "no");
                 c.Response.StatusCode = found ? 200 : 404;
-                c.Response.ContentType = found ? f.Item1 + (f.Item1.StartsWith("text") ? "; charset=utf-8" : "") : "text/plain";
+                c.Response.ContentType = found ? f.Item1 + (f.Item2 is string && f.Item1.StartsWith("text") ? "; charset=utf-8" : "") : "text/plain";
                 try { c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } catch (Exception) { }
             }
         }
 
-        private bool Run(Cts cts, List<string> msgs)
+        private bool Run(Cts cts, List<string> msgs, Action<Pv> more = null)
         {
-            var set = Gram.GetEcho(new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true }, De.Copy);
+            var pv = new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true };
+            more?.Invoke(pv);
+            var set = Gram.GetEcho(pv, De.Copy);
             return Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts);
         }
 
@@ -103,6 +108,24 @@ namespace Main.Tests
             onRequest = p => { if (p == "/about.html") cts.M.Cancel(); };
             Assert.False(Run(cts, new List<string>()));
             Assert.False(File.Exists(Path.Combine(dir, "out", "index.html")));
+        }
+
+        [Fact]
+        public void EveryLocalLinkOfThePagesAndStylesheetsOpensAFile()
+        {
+            // One file used as icon, picture, stylesheet background and file link.
+            site["/"] = ("text/html", "<html><head><link rel=\"icon\" href=\"img/dot.gif\"><link rel=\"stylesheet\" href=\"css/s.css\"></head>"
+                + "<body><a href=\"sub/p.html\">P</a> <a href=\"img/dot.gif\">D</a></body></html>");
+            site["/sub/p.html"] = ("text/html", "<html><body><img src=\"../img/dot.gif\"></body></html>");
+            site["/css/s.css"] = ("text/css", "body{background:url(../img/dot.gif)}");
+            site["/img/dot.gif"] = ("image/gif", "GIF");
+            Assert.True(Run(new Cts(), new List<string>(), p => p.F4 = true));
+            foreach (var f in new[] { "index.html", "sub/p.html", "css/s.css" })
+            {
+                var links = Regex.Matches(Out(f), "(?:href|src)=\"([^\"]+)\"|url\\(([^)]+)\\)").Cast<Match>().ToList();
+                Assert.Equal(f == "index.html" ? 4 : 1, links.Count);
+                Assert.All(links, m => Assert.True(File.Exists(Path.Combine(dir, "out", Path.GetDirectoryName(f), m.Groups[1].Value + m.Groups[2].Value)), f + ": " + m.Value));
+            }
         }
 
         [Fact]

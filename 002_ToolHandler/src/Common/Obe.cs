@@ -102,6 +102,14 @@ namespace Tool.Common
                 return;
             }
             var u = ToUr(item.ObjectUrl);
+            var r = u != null && pm.Rs != null && pm.Rs.TryGetValue(item.ObjectUrl, out D60 d) ? d : null;
+            if (r?.FileName != null && pm.Us.Contains(r.FilePath + r.FileName))
+            {
+                // The same file placed by another kind's step keeps its one name.
+                item.FilePath = r.FilePath;
+                item.FileName = r.FileName;
+                return;
+            }
             if (u == null)
             {
                 return;
@@ -148,7 +156,7 @@ namespace Tool.Common
             }
             item.FilePath = path;
             item.FileName = full.Substring(path.Length);
-            if (pm.Rs != null && pm.Rs.TryGetValue(item.ObjectUrl, out D60 r))
+            if (r != null)
             {
                 r.FilePath = item.FilePath;
                 r.FileName = item.FileName;
