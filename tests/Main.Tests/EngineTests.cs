@@ -129,6 +129,16 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void EachPageIsReadInItsOwnEncoding()
+        {
+            site["/gb.html"] = ("text/html", Encoding.GetEncoding("gb2312").GetBytes("<html><head><meta charset=\"gb2312\"></head><body>中文页</body></html>"));
+            site["/"] = ("text/html", "<html><body><a href=\"gb.html\">中</a></body></html>");
+            Assert.True(Run(new Cts(), new List<string>()));
+            Assert.Contains("中文页", Out("gb.html"));
+            Assert.Contains("中", Out("index.html"));
+        }
+
+        [Fact]
         public void PageReferenceFindsThePageByItsKey()
         {
             Ind.B = "k";

@@ -33,13 +33,21 @@ namespace DwrRestSharp
         /// </summary>
         public static bool GetHtmlEncodingThenUtf(this RestResponse res, ref string encoding)
         {
-            var bytes = res.RawBytes ?? new byte[0];
+            return GetHtmlEncodingThenUtf(res.RawBytes, Header(res, "Content-Type"), ref encoding);
+        }
+
+        /// <summary>
+        /// 同上，用保存的响应内容和 Content-Type
+        /// </summary>
+        public static bool GetHtmlEncodingThenUtf(byte[] bytes, string contentType, ref string encoding)
+        {
+            bytes = bytes ?? new byte[0];
             if (bytes.RemoveUtf8Bom(out _))
             {
                 encoding = Encoding.UTF8.WebName;
                 return true;
             }
-            var m = Regex.Match(Header(res, "Content-Type") ?? string.Empty, @"charset\s*=\s*[""']?([\w\-:.]+)", RegexOptions.IgnoreCase);
+            var m = Regex.Match(contentType ?? string.Empty, @"charset\s*=\s*[""']?([\w\-:.]+)", RegexOptions.IgnoreCase);
             if (m.Success && IsEncoding(m.Groups[1].Value))
             {
                 encoding = m.Groups[1].Value;

@@ -68,8 +68,13 @@ namespace Tool.Common
         /// <summary>The text of a fetched script.</summary>
         internal static string Rst(D11 o) => Read(o, Ind.Rm?.Be);
 
-        /// <summary>The text of a fetched page, in the site's encoding.</summary>
-        internal static string Rhs(D6 o) => Read(o, Ind.Rm?.Be);
+        /// <summary>The text of a fetched page, in its own encoding (its BOM, response charset or meta), else the site's.</summary>
+        internal static string Rhs(D6 o)
+        {
+            string ec = null;
+            var own = o?.TempFileName != null && File.Exists(Tmp(o)) && DwrRestSharp.RestResponseExt.GetHtmlEncodingThenUtf(File.ReadAllBytes(Tmp(o)), o.ContentType, ref ec);
+            return Read(o, own ? Encoding.GetEncoding(ec) : Ind.Rm?.Be);
+        }
 
         /// <summary>The text of a fetched stylesheet: UTF-8 unless it names another charset.</summary>
         internal static string Rcs(D9 o)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using RestSharp;
 using ValmeRel;
@@ -34,7 +35,7 @@ namespace Tool.Handler
             }
             item.IsDown = true;
             item.HttpStatusCode = (int)(res?.StatusCode ?? 0);
-            item.ContentType = res?.ContentType;
+            item.ContentType = res?.ContentHeaders?.FirstOrDefault(h => h.Name.IsEquals("Content-Type"))?.Value?.ToString() ?? res?.ContentType;
             if (res != null && res.IsSuccessful && res.RawBytes != null)
             {
                 var ext = Path.GetExtension(item.ObjectUrl.ToUri()?.AbsolutePath ?? "");
