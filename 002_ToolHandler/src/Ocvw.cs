@@ -36,11 +36,13 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Deletes the records whose status Kpe.C flags, so those pages are fetched again next
-        /// time.
+        /// Marks the pages whose status Kpe.C flags as not fetched and deletes those error records,
+        /// so those pages are fetched again next time.
         /// </summary>
         internal static void Der()
         {
+            var du = new DuDa();
+            du.Update(du.GetList<D6>().Where(p => p.IsDown && Kpe.C(p.HttpStatusCode)).Select(p => { p.IsDown = false; return p; }).ToList());
             DmDa db = new DmDa();
 
             var list = db.GetList<Eum>();

@@ -139,6 +139,18 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void ASecondRunFetchesThePageThatFailed()
+        {
+            var msgs = new List<string>();
+            Assert.True(Run(new Cts(), msgs));
+            Assert.Contains(msgs, p => p.StartsWith("404 " + root + "/missing.html"));
+            site["/missing.html"] = ("text/html", "<html><body>back</body></html>");
+            Assert.True(Run(new Cts(), msgs));
+            Assert.Contains("back", Out("missing.html"));
+            Assert.Contains("href=\"missing.html\"", Out("index.html"));
+        }
+
+        [Fact]
         public void PageReferenceFindsThePageByItsKey()
         {
             Ind.B = "k";
