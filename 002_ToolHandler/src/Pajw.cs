@@ -86,6 +86,7 @@ namespace Tool.Handler
                 {
                     n = i;
                     Loh.Log(Zz.Hx);
+                    Obe.Msg(mv.A2, Zz.Hx);
                     cd = null;
                        
                     return false;
@@ -96,6 +97,7 @@ namespace Tool.Handler
                 {
                     n = i;
                     Loh.Log(string.Format(Zz.Le, (res.ErrorMessage ?? Zz.Lq)));
+                    Obe.Msg(mv.A2, string.Format(Zz.Le, (res.ErrorMessage ?? Zz.Lq)));
                     cd = null;
 
                     return false;

@@ -107,6 +107,15 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void AnUnreachableStartUrlEndsWithTheReason()
+        {
+            http.Stop();
+            var uc = Open(De.Copy);
+            Copy(uc);
+            Assert.Equal(Zz.Hx, uc.d4.Text);
+        }
+
+        [Fact]
         public void CancelIsRefusedInThisEditionAndTheRunGoesOn()
         {
             delay = 300;

@@ -44,7 +44,13 @@ namespace Tool.Handler
             }
             try
             {
-                return await Client.ExecuteAsync(req, cts?.M.Token ?? default);
+                var res = await Client.ExecuteAsync(req, cts?.M.Token ?? default);
+                if (res.ResponseStatus != ResponseStatus.Completed)
+                {
+                    Loh.Log(url, res.ErrorException);
+                    return null;
+                }
+                return res;
             }
             catch (Exception ex) when (!(ex is OperationCanceledException))
             {
