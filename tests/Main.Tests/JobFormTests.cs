@@ -24,6 +24,7 @@ namespace Main.Tests
         private readonly string root;
         private readonly Form form = new Form();
         private int delay;
+        private readonly System.Collections.Concurrent.ConcurrentBag<string> agents = new System.Collections.Concurrent.ConcurrentBag<string>();
 
         public JobFormTests()
         {
@@ -37,6 +38,7 @@ namespace Main.Tests
                     HttpListenerContext c;
                     try { c = http.GetContext(); } catch (Exception) { return; }
                     Thread.Sleep(delay);
+                    agents.Add(c.Request.UserAgent);
                     var p = c.Request.Url.AbsolutePath;
                     var body = Encoding.UTF8.GetBytes(p == "/" ? "<html><body><a href=\"/about.html\">About</a><img src=\"/logo.png\"></body></html>"
                         : p == "/about.html" ? "<html><body><a href=\"" + root + "\">Home</a></body></html>" : "PNG");
@@ -104,6 +106,15 @@ namespace Main.Tests
             var index = File.ReadAllText(Path.Combine(dir, "out", "index.html"));
             Assert.Contains("href=\"about.html\"", index);
             Assert.Contains("href=\"index.html\"", File.ReadAllText(Path.Combine(dir, "out", "about.html")));
+        }
+
+        [Fact]
+        public void TheSiteSeesExactlyTheChosenAgent()
+        {
+            var uc = Open(De.Copy);
+            uc.b4.Text = "Agent/1.0 (test)";
+            Copy(uc);
+            Assert.Equal(new[] { "Agent/1.0 (test)" }, agents.Distinct());
         }
 
         [Fact]

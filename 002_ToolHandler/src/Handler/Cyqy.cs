@@ -15,6 +15,7 @@ namespace Tool.Handler
             Timeout = TimeSpan.FromSeconds(60),
             ThrowOnAnyError = false,
             FollowRedirects = true,
+            UserAgent = null, // only the run's agent is sent
         });
 
         /// <summary>The response, or null when the request could not be made.</summary>
