@@ -182,13 +182,15 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// On an unknown name, returns Jqex.Y5 with UTF-8 without BOM instead of throwing.
+        /// UTF-8 is without BOM (that is Srwx.Pj's choice). On an unknown name, returns Jqex.Y5 with
+        /// UTF-8 without BOM instead of throwing.
         /// </summary>
         static string TryGetEncoding(string encoding, out Encoding ec)
         {
             try
             {
                 ec = System.Text.Encoding.GetEncoding(encoding);
+                ec = ec is UTF8Encoding ? new UTF8Encoding(false) : ec;
                 return encoding;
             }
             catch (Exception)

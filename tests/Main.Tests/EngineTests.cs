@@ -139,6 +139,16 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void OnlyTheBomChoiceWritesAByteOrderMark()
+        {
+            foreach (var (ec, bom) in new[] { (Eb.Si, false), ("utf-8", false), (Srwx.Pj, true) })
+            {
+                Assert.True(Run(new Cts(), new List<string>(), p => p.A4 = ec));
+                Assert.Equal(bom, File.ReadAllBytes(Path.Combine(dir, "out", "about.html"))[0] == 0xEF);
+            }
+        }
+
+        [Fact]
         public void ASecondRunFetchesThePageThatFailed()
         {
             var msgs = new List<string>();
