@@ -68,8 +68,13 @@ namespace Tool.Common
         /// <summary>The text of a fetched script.</summary>
         internal static string Rst(D11 o) => Read(o, Ind.Rm?.Be);
 
-        /// <summary>The text of a fetched page, in the site's encoding.</summary>
-        internal static string Rhs(D6 o) => Read(o, Ind.Rm?.Be);
+        /// <summary>The text of a fetched page, in its own encoding (its BOM, response charset or meta), else the site's.</summary>
+        internal static string Rhs(D6 o)
+        {
+            string ec = null;
+            var own = o?.TempFileName != null && File.Exists(Tmp(o)) && DwrRestSharp.RestResponseExt.GetHtmlEncodingThenUtf(File.ReadAllBytes(Tmp(o)), o.ContentType, ref ec);
+            return Read(o, own ? Encoding.GetEncoding(ec) : Ind.Rm?.Be);
+        }
 
         /// <summary>The text of a fetched stylesheet: UTF-8 unless it names another charset.</summary>
         internal static string Rcs(D9 o)
@@ -102,6 +107,14 @@ namespace Tool.Common
                 return;
             }
             var u = ToUr(item.ObjectUrl);
+            var r = u != null && pm.Rs != null && pm.Rs.TryGetValue(item.ObjectUrl, out D60 d) ? d : null;
+            if (r?.FileName != null && pm.Us.Contains(r.FilePath + r.FileName))
+            {
+                // The same file placed by another kind's step keeps its one name.
+                item.FilePath = r.FilePath;
+                item.FileName = r.FileName;
+                return;
+            }
             if (u == null)
             {
                 return;
@@ -148,7 +161,7 @@ namespace Tool.Common
             }
             item.FilePath = path;
             item.FileName = full.Substring(path.Length);
-            if (pm.Rs != null && pm.Rs.TryGetValue(item.ObjectUrl, out D60 r))
+            if (r != null)
             {
                 r.FilePath = item.FilePath;
                 r.FileName = item.FileName;

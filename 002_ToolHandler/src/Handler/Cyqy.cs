@@ -15,6 +15,7 @@ namespace Tool.Handler
             Timeout = TimeSpan.FromSeconds(60),
             ThrowOnAnyError = false,
             FollowRedirects = true,
+            UserAgent = null, // only the run's agent is sent
         });
 
         /// <summary>The response, or null when the request could not be made.</summary>
@@ -44,7 +45,13 @@ namespace Tool.Handler
             }
             try
             {
-                return await Client.ExecuteAsync(req, cts?.M.Token ?? default);
+                var res = await Client.ExecuteAsync(req, cts?.M.Token ?? default);
+                if (res.ResponseStatus != ResponseStatus.Completed)
+                {
+                    Loh.Log(url, res.ErrorException);
+                    return null;
+                }
+                return res;
             }
             catch (Exception ex) when (!(ex is OperationCanceledException))
             {
