@@ -11,7 +11,8 @@ namespace Main
     // Aac.Ivp
     internal static class Srpg { internal static object Cd { get; set; } }
     internal static class Ccb { internal static object A { get; set; } = new object(); }
-    internal static class Odn { internal static void Hq() { } }
+    // Odn.Hq: the stored settings become the live ones, as the settings window reads them.
+    internal static class Odn { internal static void Hq() => Ind.C = Ydgf.A().A() ?? Ind.C; }
 
     // Bhlrx.A
     internal static class Ykyu { internal static void Dk() { } }
