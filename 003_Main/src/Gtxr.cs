@@ -13,12 +13,12 @@ namespace Main;
 internal class Gtxr
 {
     /// <summary>
-    /// Does nothing unless the window is minimized; otherwise it restores the taskbar entry and the
-    /// normal state.
+    /// Does nothing unless the window is minimized or out of the taskbar (Mono reports a window
+    /// hidden in the tray as normal); otherwise it restores the taskbar entry and the normal state.
     /// </summary>
     internal static void Op(Tnlh form)
     {
-        if (form.WindowState != FormWindowState.Minimized)
+        if (form.WindowState != FormWindowState.Minimized && form.ShowInTaskbar)
         {
             return;
         }
