@@ -30,6 +30,13 @@ namespace Main
             Qjo.Vet(this);
             Jdtot.A(this);
             Ielwo.A(this);
+            // The tray icon and the menus' drop-downs (with their search boxes) go with the window:
+            // under Mono, left to the finaliser, they keep the process alive or end it with an error.
+            FormClosed += (s, e) =>
+            {
+                q.Dispose();
+                foreach (ToolStripItem d in a.Items) (d as ToolStripDropDownItem)?.DropDown.Dispose();
+            };
             Load += async (s, e) =>
             {
                 q.Visible = true;
