@@ -19,7 +19,10 @@ namespace Tool.Common
 
             try
             {
-                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+                // Mono's shell-execute reaches no desktop opener: there xdg-open gets the path.
+                Process.Start(Type.GetType("Mono.Runtime") == null
+                    ? new ProcessStartInfo(path) { UseShellExecute = true }
+                    : new ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false });
             }
             catch (Exception)
             {
