@@ -10,9 +10,10 @@ namespace Tool.Common
             return JsonConvert.SerializeObject(o);
         }
 
+        /// <summary>The object of the JSON text; default when the text is blank or not JSON of T.</summary>
         internal static T Tod<T>(string s)
         {
-            return JsonConvert.DeserializeObject<T>(s);
+            return ValmeRel.ObjectExt.Tod<T>(s);
         }
     }
 }
