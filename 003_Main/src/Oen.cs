@@ -199,6 +199,9 @@ namespace Main
                 ClientSize = l.PreferredSize;
             }
 
+            /// <summary>The notice leaves the focus where the user is typing.</summary>
+            protected override bool ShowWithoutActivation => true;
+
             internal void Op(Form o)
             {
                 var a = o != null ? o.Bounds : Screen.PrimaryScreen.WorkingArea;
@@ -210,7 +213,14 @@ namespace Main
                     t.Dispose();
                     _p?.Close?.Invoke();
                 };
+                var f = ActiveForm?.ActiveControl;
                 Show(o);
+                // Mono ignores ShowWithoutActivation and focuses the shown notice: the focus goes back.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    f?.Focus();
+                }
+
                 var x = Left;
                 var k = 0;
                 t.Tick += (s, e) =>

@@ -503,6 +503,7 @@ namespace Main
                     m.B4.TextChanged += (s, e) =>
                     {
                         var name = ((TextBox)s).Text;
+                        var at = m.B4.SelectionStart;
 
                         // A blank name leaves the B3 selection unchanged.
                         if (!name.IsWhiteSpace())
@@ -524,6 +525,7 @@ namespace Main
 
                             // 修改选中项后Text会被主动修改, 放后面防止被Text覆盖
                             m.B4.Text = name;
+                            m.B4.SelectionStart = at;
                         }
                     };
                 }
