@@ -213,7 +213,7 @@ namespace Main
                     t.Dispose();
                     _p?.Close?.Invoke();
                 };
-                var f = ActiveForm?.ActiveControl;
+                var f = (ActiveForm ?? o)?.ActiveControl;
                 Show(o);
                 // Mono ignores ShowWithoutActivation and focuses the shown notice: the focus goes back.
                 if (Type.GetType("Mono.Runtime") != null)
