@@ -185,6 +185,23 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void TypingInTheUserAgentBoxKeepsEveryCharacterAndTheFocusWhileANoticeShows()
+        {
+            var uc = Open(De.Print);
+            uc.b4.Text = "";
+            uc.b4.Focus();
+            foreach (var c in "ABCDEFGHIJ")
+            {
+                uc.b4.SelectedText = c.ToString();
+                Ui.Pump(60);
+            }
+
+            Assert.True(Notice(Ss.Xh));
+            Assert.Equal("ABCDEFGHIJ", uc.b4.Text);
+            Assert.True(uc.b4.Focused);
+        }
+
+        [Fact]
         public void EmptyUrlGivesTheMessageAndStartsNothing()
         {
             var uc = Open(De.Blank);

@@ -42,6 +42,21 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Start_makes_the_stored_settings_live_and_text_that_is_not_json_reads_as_none()
+        {
+            var x = Ydgf.A();
+            var saved = x.D();
+            saved.A9 = 7;
+            Assert.True(x.B(saved));
+            Ind.C = new Ttdw(true);
+            Assert.True(Aac.Ivp());
+            Assert.Equal(7, Ind.C.A9);
+            // What the import link reads from a file that is not a settings file.
+            Assert.Null(Thhk.Tod<Ttdw>("not a settings file"));
+            Assert.True(x.B(x.D()));
+        }
+
+        [Fact]
         public void Licence_refuses_a_made_up_code_and_a_blank_code_runs_nothing()
         {
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
