@@ -79,6 +79,8 @@ namespace Main
             Controls.AddRange(new Control[] { d1, c9, d8, d7t, d6, d7, d4 });
             Name = "StuUC";
             Size = new Size(1008, 632);
+            // Never narrower than its layout: in compact style the panel b scrolls sideways to it.
+            MinimumSize = new Size(1008, 0);
             ResumeLayout(false);
         }
     }

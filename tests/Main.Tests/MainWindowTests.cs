@@ -87,6 +87,8 @@ namespace Main.Tests
         public void StyleResizesWindowAndModuleAndPersists()
         {
             var file = E.D5 + "style.txt";
+            // The text search screen (the first module) follows the panel's width; a job screen keeps its own.
+            File.Delete(Iymy.A);
             using (var f = new Tnlh())
             {
                 Siu.Def(f);
