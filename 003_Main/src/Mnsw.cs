@@ -18,7 +18,7 @@ namespace Main
                     pm.H = h;
                     return Jrrf.B(pm);
                 },
-                C = () => new List<IU<Fpph>> { new Cgsz(), new Coox() },
+                C = () => new List<IU<Fpph>> { new Cgsz(), new Coox { Name = "消除空格" } },
                 D = () => B(pm, pr),
                 E = Path.Combine(Gv.Dr, "browser.db")
             };

@@ -37,7 +37,7 @@ namespace DwrRestSharp
             return req;
         }
 
-        private RestClient Client() => new RestClient(new RestClientOptions { Timeout = TimeSpan.FromMilliseconds(TimeoutMs), ThrowOnAnyError = false });
+        private RestClient Client() => new RestClient(new RestClientOptions { Timeout = TimeSpan.FromMilliseconds(TimeoutMs), ThrowOnAnyError = false, UserAgent = null });
 
         public async Task<RestResponse> GetHttpRequestAsync(string url)
         {
