@@ -22,6 +22,7 @@ namespace Main.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "bt" + Guid.NewGuid().ToString("N"));
         private Uoi f;
         private Fpph closed;
+        private readonly string d5 = E.D5;
 
         // A handler's exception would otherwise open Mono's modal error box and stop the run.
         private static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
@@ -77,6 +78,7 @@ namespace Main.Tests
             if (f != null && !f.IsDisposed)
                 f.Dispose();
             site.Close();
+            E.D5 = d5;
             try { Directory.Delete(dir, true); } catch (Exception) { }
             Assert.Empty(Errors);
         }

@@ -6,6 +6,7 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using Tool.Common;
 using Tool.Handler;
 using Tool.Models;
@@ -73,7 +74,8 @@ namespace Main.Tests
             var pv = new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true };
             more?.Invoke(pv);
             var set = Gram.GetEcho(pv, De.Copy);
-            return Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts);
+            // On a pool thread, as the job screen's BackgroundWorker runs it: no test context to post back to.
+            return Task.Run(() => Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts)).Result;
         }
 
         private string Out(string p) => File.ReadAllText(Path.Combine(dir, "out", p));
@@ -180,10 +182,10 @@ namespace Main.Tests
             db.InsertBulk(new List<D12> { new D12 { BgImgUrl = root + "/img/bg.png", LinkFrom = 5 } });
             db.InsertBulk(new List<D14> { new D14 { FlashUrl = root + "/img/logo.png", LinkFrom = 20 } });
             var dym = new Dym();
-            Dh.B(dym, new Cts()).Wait();
+            Task.Run(() => Dh.B(dym, new Cts())).Wait();
             Assert.Single(db.GetList<D13>()); // the Next steps are awaited
-            Dfh.A(dym, new Cts()).Wait();
-            Dlb.Wt(dym).Wait();
+            Task.Run(() => Dfh.A(dym, new Cts())).Wait();
+            Task.Run(() => Dlb.Wt(dym)).Wait();
             Assert.Equal(20, db.GetList<D15>().Single().LinkFrom);
         }
     }

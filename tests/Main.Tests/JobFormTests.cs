@@ -24,6 +24,7 @@ namespace Main.Tests
         private readonly string root;
         private readonly Form form = new Form();
         private int delay;
+        private readonly string d5 = E.D5;
         private readonly System.Collections.Concurrent.ConcurrentBag<string> agents = new System.Collections.Concurrent.ConcurrentBag<string>();
 
         public JobFormTests()
@@ -55,6 +56,8 @@ namespace Main.Tests
         {
             form.Dispose();
             http.Close();
+            E.D5 = d5;
+            E.G9 = default;
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
