@@ -96,14 +96,15 @@ namespace Main.Tests
 
         private WebView2 V => (WebView2)f.tc.TabPages[0].Controls[0];
 
-        /// <summary>Runs act and waits until the browser has finished the navigation it starts.</summary>
+        /// <summary>Runs act and waits until the browser has finished the navigation it starts and the address box,
+        /// which the window fills after it has read the page's cookies (an answer that comes later), shows it.</summary>
         private void Nav(Action act)
         {
             var done = false;
             EventHandler<Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs> h = (s, e) => done = true;
             V.NavigationCompleted += h;
             act();
-            Until(() => done);
+            Until(() => done && f.a.Text == V.Source.ToString());
             V.NavigationCompleted -= h;
         }
 
