@@ -22,6 +22,7 @@ namespace Main.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "bt" + Guid.NewGuid().ToString("N"));
         private Uoi f;
         private Fpph closed;
+        private readonly string d5 = E.D5;
 
         // A handler's exception would otherwise open Mono's modal error box and stop the run.
         private static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
@@ -77,6 +78,7 @@ namespace Main.Tests
             if (f != null && !f.IsDisposed)
                 f.Dispose();
             site.Close();
+            E.D5 = d5;
             try { Directory.Delete(dir, true); } catch (Exception) { }
             Assert.Empty(Errors);
         }
@@ -94,14 +96,15 @@ namespace Main.Tests
 
         private WebView2 V => (WebView2)f.tc.TabPages[0].Controls[0];
 
-        /// <summary>Runs act and waits until the browser has finished the navigation it starts.</summary>
+        /// <summary>Runs act and waits until the browser has finished the navigation it starts and the address box,
+        /// which the window fills after it has read the page's cookies (an answer that comes later), shows it.</summary>
         private void Nav(Action act)
         {
             var done = false;
             EventHandler<Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs> h = (s, e) => done = true;
             V.NavigationCompleted += h;
             act();
-            Until(() => done);
+            Until(() => done && f.a.Text == V.Source.ToString());
             V.NavigationCompleted -= h;
         }
 
