@@ -67,7 +67,7 @@ namespace Tool.Handler
                 return false;
             }
 
-            // Takes over the progress count from detection; it is zero unless detection failed.
+            // Takes over the progress count from detection, which goes on from i while it waits.
             i = tabCount;
 
             string encoding;

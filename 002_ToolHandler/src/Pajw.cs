@@ -35,11 +35,11 @@ namespace Tool.Handler
 
         /// <summary>
         /// Reads the encoding from the cache file first; otherwise fetches the page, detects it and
-        /// writes the cache. n comes back as the progress count only on fetch failure, otherwise 0.
+        /// writes the cache. n comes back as the progress count, i advanced by the waits for the page.
         /// </summary>
         internal static bool DetectEncoding(Vpeba mv, int i, out int n, out string cd)
         {
-            n = 0;
+            n = i;
             string f = string.Format(Myvw.Kq, E.D5, Ind.B);
             if (File.Exists(f))
             {
@@ -114,6 +114,7 @@ namespace Tool.Handler
             // Creates the folder if needed, then writes the cache for the next run.
             File.WriteAllText(ValmeRel.ObjectExt.CreateDirByFilePath(f), x, Encoding.UTF8);
             cd = ec;
+            n = i;
 
             return true;
         }

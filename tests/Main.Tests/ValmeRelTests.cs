@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using DwrRestSharp;
 using HtmlAgilityPack;
 using RestSharp;
@@ -122,6 +123,29 @@ namespace Main.Tests
             var r = css.ReplaceNew(true, new KeyValuePair<string, string>("a.css", "static/long-a.css"),
                 new KeyValuePair<string, string>("b.css", "b"), new KeyValuePair<string, string>("a.css?v=1", "q.css"));
             Assert.Equal("<link href=\"static/long-a.css\"><link href=\"b\"><link href=\"q.css\">", r);
+        }
+
+        [Fact]
+        public void HtmlEditsSeeTheirOwnEarlierEdits()
+        {
+            var t = new ValmeRel.Strings.HtmlTdkBiz("<html><head><title>a</title></head></html>");
+            t.SetTitle("b");
+            t.SetKeywords("k1");
+            var h = t.SetKeywords("k2") + t.SetTitle("c");
+            Assert.Contains("<title>c</title>", h);
+            Assert.DoesNotContain("k1", h);
+            var img = ValmeRel.Strings.HtmlUtility.SetHtmlImgSrc("<p><img src=\"a.png\"><img src=\"\"><img data-src=\"b.png\"></p>", false, s => "x/" + s);
+            Assert.Equal("<p><img src=\"x/a.png\" /><img src=\"\" /><img data-src=\"b.png\" /></p>", img);
+        }
+
+        [Fact]
+        public void BatchRunFailsWhenTheBatchMethodFaults()
+        {
+            var end = false;
+            var run = Task.Run(() => new List<int> { 1, 2, 3 }.RunTaskParallelProcessingAsync(2, 2, i => Task.CompletedTask,
+                rows => Task.FromException(new InvalidOperationException()), new ValmeRel.TaskExt.TaskParallelProcessingMessages<int> { End = () => end = true }));
+            Assert.IsType<InvalidOperationException>(Assert.Throws<AggregateException>(() => run.Wait()).InnerException);
+            Assert.False(end);
         }
     }
 }

@@ -83,8 +83,7 @@ namespace QuavoLix.Cache
             }
             // The span becomes a local absolute time. At 10:00 with a 30-minute span, the entry
             // expires at 10:30.
-            SetCache(cacheKey, objObject, DateTime.Now.Add(timeout));
-            return true;
+            return SetCache(cacheKey, objObject, DateTime.Now.Add(timeout));
         }
 
         /// <summary>

@@ -34,9 +34,19 @@ namespace ValmeRel.Strings
             Html = html ?? string.Empty;
 
             // Comments are stripped into HtmlRc so that a commented-out title, meta or head tag is
-            // not matched. Edits are still applied to Html, the full original text.
+            // not matched. Edits are still applied to Html, the full text, and Sync strips it again.
             Regex cmr = new Regex("<!--.*?-->", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             HtmlRc = cmr.Replace(Html, "");
+        }
+
+        /// <summary>
+        /// Brings HtmlRc and Metas up to date with an edited Html, so a later Get or Set sees the edit.
+        /// </summary>
+        private string Sync()
+        {
+            HtmlRc = Regex.Replace(Html, "<!--.*?-->", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            Metas = null;
+            return Html;
         }
 
         /// <summary>
@@ -164,10 +174,9 @@ namespace ValmeRel.Strings
         {
             if (mc.Success)
             {
-                // Replace swaps every occurrence of the matched tag text in Html. HtmlRc is never
-                // updated, so later Get calls still read the page as it was at construction.
+                // Replace swaps every occurrence of the matched tag text in Html.
                 Html = Html.Replace(mc.Value, code);
-                return Html;
+                return Sync();
             }
             // With no existing tag, the new one goes right after the opening head tag. Failing
             // that, it is put at the very start of the page.
@@ -176,10 +185,10 @@ namespace ValmeRel.Strings
             if (hmc.Success)
             {
                 Html = Html.Replace(hmc.Value, hmc.Value + "\r\n" + code);
-                return Html;
+                return Sync();
             }
             Html = code + "\r\n" + Html;
-            return Html;
+            return Sync();
         }
 
         /// <summary>
@@ -193,8 +202,8 @@ namespace ValmeRel.Strings
             {
                 Regex mr = new Regex("<meta.*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 MatchCollection mc = mr.Matches(HtmlRc);
-                // Meta tags are collected once and cached, one per line. Metas is never refreshed
-                // after a Set call.
+                // Meta tags are collected once and cached, one per line, until a Set call clears
+                // them.
                 Metas = mc.Cast<Match>().Select(m => m.Value).ToList().ToStr("\r\n");
             }
             // The name is inserted into the pattern as is, and quotes around it are optional. So

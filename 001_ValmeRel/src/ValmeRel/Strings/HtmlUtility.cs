@@ -208,7 +208,7 @@ namespace ValmeRel.Strings
                 return html;
             }
             // Text pieces and img tags are interleaved back in order. A tag with no src value
-            // found is not written back.
+            // found is written back with only its end normalized.
             string[] mca = reg1.Split(html);
             var sb = new StringBuilder();
             var reg2 = GetHtmlImgSrcRegex2();
@@ -225,6 +225,11 @@ namespace ValmeRel.Strings
                     {
                         foreach (Match m in mcss)
                         {
+                            // An empty src has nothing to map and stays as it is.
+                            if (m.Length == 0)
+                            {
+                                continue;
+                            }
                             string ntg = replaceSrcVal(m.Value);
                             // Every occurrence of this src value inside the tag is replaced.
                             tag = tag.Replace(m.Value, ntg);
@@ -233,8 +238,8 @@ namespace ValmeRel.Strings
                         {
                             tag = tag.Replace(" />", " loading=\"lazy\" />");
                         }
-                        sb.Append(tag);
                     }
+                    sb.Append(tag);
                 }
             }
             return sb.ToString();

@@ -180,7 +180,17 @@ namespace ValmeRel.TaskExt
                     foreach (var item in rows)
                     {
                         //等待信号量
-                        await semaphore.WaitAsync(cts.Token);
+                        try
+                        {
+                            await semaphore.WaitAsync(cts.Token);
+                        }
+                        catch (OperationCanceledException)
+                        {
+                            // The items already running still release the semaphore, so they end
+                            // before the using disposes it.
+                            await Task.WhenAny(Task.WhenAll(tasks.ToArray()));
+                            throw;
+                        }
 
 
                         //先使用外部变量接中，因为会出现了索引关系问题
@@ -247,12 +257,14 @@ namespace ValmeRel.TaskExt
             }
 
             // Polls once a second and reports i % 10 dots on each miss. After 3 seconds
-            // methodsWait gets "...", and on the tenth second an empty string.
+            // methodsWait gets "...", and on the tenth second an empty string. A fault of tk is
+            // thrown on to the caller.
             for (int i = 1; i < int.MaxValue; i++)
             {
                 var t = await Task.WhenAny(tk, Task.Delay(1000));
                 if (t == tk)
                 {
+                    await tk;
                     break;
                 }
                 var pointString = new string('.', i % 10);
