@@ -17,7 +17,7 @@ namespace Main {
                     return;
                 using (Graphics g = Graphics.FromHwnd(this.Handle)) {
                     g.DrawImage(Img, 98, 1, 16, 16);
-                    g.DrawString(PlaceHolder, this.Font, new SolidBrush(Color.LightGray), 0, 1);
+                    g.DrawString(PlaceHolder, this.Font, Brushes.LightGray, 0, 1);
                 }
             }
         }

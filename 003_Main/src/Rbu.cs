@@ -156,6 +156,7 @@ namespace Main
                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
                 pen.Dispose();
+                graphics.Dispose();
                 m.Result = System.IntPtr.Zero;
                 Mjb.ReleaseDC(m.HWnd, nptrWnd);
             }

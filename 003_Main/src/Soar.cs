@@ -29,10 +29,11 @@ namespace Main
             T item = items[position];
             holder.UserData = item;
             this.DrawBackColor(g, holder);
-            StringFormat format = StringFormat.GenericDefault;
+            // A copy: GenericDefault is one shared object, which the alignments set here would change.
+            using StringFormat format = new StringFormat(StringFormat.GenericDefault);
             format.Alignment = StringAlignment.Center;
             format.LineAlignment = StringAlignment.Center;
-            Pen lpen = new Pen(new SolidBrush(Color.FromArgb(70, 70, 70)), 1);
+            using Pen lpen = new Pen(Color.FromArgb(70, 70, 70), 1);
             switch(gvw.CellBorderStyle)
             {
                 case Cbse.None:
@@ -49,14 +50,17 @@ namespace Main
             {
                 if (!col.Visible) continue;
                 Rectangle rect = new Rectangle(col.Location.X, holder.bounds.Y, col.Width, holder.bounds.Height);
-                SolidBrush brush = new SolidBrush(col.ForeColor);
+                using SolidBrush brush = new SolidBrush(col.ForeColor);
                 switch (col.TextAlign)
                 {
                     case HorizontalAlignment.Left:
-                        format.Alignment = StringAlignment.Far;
+                        format.Alignment = StringAlignment.Near;
                         break;
                     case HorizontalAlignment.Right:
-                        format.Alignment = StringAlignment.Near;
+                        format.Alignment = StringAlignment.Far;
+                        break;
+                    case HorizontalAlignment.Center:
+                        format.Alignment = StringAlignment.Center;
                         break;
                 }
                 // The column is chosen only by BindingData, never by position.

@@ -34,6 +34,9 @@ namespace Main.Tests
             {
                 var one = (ToolStripMenuItem)Kve.Fd(f.a.Items, "searchText");
                 var two = Two(f);
+                var dd = new ToolStripDropDownButton { Name = "dd" };
+                f.a.Items.Add(dd);
+                Nac.A.Add(new Kve { A = "dd", A1 = () => new Mwd(), A2 = n => Kve.Fd(f.a.Items, n), A3 = true });
                 Hyaz.A(f);
                 one.PerformClick();
                 Assert.IsType<SearchTextUC>(f.b.Controls[0]);
@@ -41,6 +44,8 @@ namespace Main.Tests
                 Assert.IsType<Mwd>(f.b.Controls.Cast<Control>().Single());
                 Assert.Equal(System.Drawing.Color.LightBlue, two.BackColor);
                 Assert.NotEqual(System.Drawing.Color.LightBlue, one.BackColor);
+                dd.PerformClick();
+                Assert.NotEqual(System.Drawing.Color.LightBlue, two.BackColor);
                 Rrrdx.Rv = 1;
                 try
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -94,6 +95,31 @@ namespace Main.Tests
             typeof(ToolStripControlHost).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
             Assert.True(clicked);
+        }
+
+        private class Sa : Sadr { internal Sa(Ftbe g) { owner = g; items.Add(new[] { "WW" }); } }
+        private class So : Soar<Tuple<string>> { internal So(Ftbe g) { owner = g; items.Add(Tuple.Create("WW")); } }
+
+        [Fact]
+        public void Grid_rows_draw_each_column_at_its_own_alignment()
+        {
+            var g = new Ftbe();
+            var al = new[] { HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Center };
+            for (var i = 0; i < 3; i++)
+                g.Columns.Add(new Tcun { Location = new Point(100 * i, 0), Width = 100, TextAlign = al[i], BindingData = "Item1" });
+            foreach (var paint in new Action<int, Vher, Graphics>[] { new Sa(g).GetView, new So(g).GetView })
+                using (var b = new Bitmap(300, 40))
+                {
+                    using (var gr = Graphics.FromImage(b))
+                    {
+                        gr.Clear(Color.White);
+                        paint(0, new Vher { bounds = new Rectangle(0, 0, 300, 40) }, gr);
+                    }
+                    var xs = Enumerable.Range(0, 300).Where(x => Enumerable.Range(0, 40).Any(y => b.GetPixel(x, y).R < 128)).ToList();
+                    Assert.True(xs.Where(x => x < 100).Max() < 50);
+                    Assert.True(xs.Where(x => x >= 100 && x < 200).Min() > 150);
+                    Assert.InRange((xs.Where(x => x >= 200).Min() + xs.Max()) / 2, 240, 260);
+                }
         }
 
         [Fact]
