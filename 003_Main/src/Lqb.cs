@@ -47,7 +47,7 @@ namespace Main
             pm.S2.Text = string.Format("页面自动访问：{0}/{1}秒", 0, tt);
             var num = 0;
             // This timer only updates the seconds shown in the label. The real wait is the Delay
-            // below.
+            // below; the timer is stopped and released when it ends, also when it throws.
             var tmr = new Timer();
             tmr.Interval = 1000;
             tmr.Enabled = true;
@@ -60,8 +60,15 @@ namespace Main
             // D4 is in seconds and is converted to milliseconds. For example, 3 gives a 3000 ms
             // wait.
             var sp = (pm.H.D4 * 1000).ToInt(1);
-            await pm.Delay(sp);
-            tmr.Stop();
+            try
+            {
+                await pm.Delay(sp);
+            }
+            finally
+            {
+                tmr.Stop();
+                tmr.Dispose();
+            }
             // The label is forced to the full count because the tick count can fall one short of
             // it.
             pm.S2.Text = string.Format("页面自动访问：{0}/{1}秒", tt, tt);

@@ -180,7 +180,7 @@ namespace Main
 
             try
             {
-                Stream ss = await res.GetContentAsync();
+                using Stream ss = await res.GetContentAsync();
                 if (ss != null && ss.CanRead)
                 {
                     // The buffer is sized from ss.Length and filled in a loop because ReadAsync
@@ -233,9 +233,9 @@ namespace Main
                 });
             }
             // UseRequest keeps J in the store. Count and status refresh only when D stored the
-            // record.
+            // record. A record without bytes is written as an empty file.
             db.UseRequest = pr.J;
-            if (Wll.D(pm, pr.E, ext, pr.A, db, false))
+            if (Wll.D(pm, pr.E, ext, pr.A ?? new Byte[0], db, false))
             {
                 Opza.Sv(pm, db.Url);
             }
@@ -919,10 +919,10 @@ namespace Main
             System.DateTime dateTime = System.DateTime.Today.AddMonths(1);
             for (int i = 0; i < strs.Count; i++)
             {
-                // Entries that do not split into exactly two parts are skipped. Cookies go to the
-                // current Source host. The entry at index 2 expires one month from today plus 2
-                // minutes.
-                System.Collections.Generic.List<String> strs2 = strs[i].Split(new Char[] { Qow.Fe }, Co.Ree).ToList();
+                // An entry splits once, after its name, so a Qow.Fe inside the value stays; one
+                // without a name or a value is skipped. Cookies go to the current Source host. The
+                // entry at index 2 expires one month from today plus 2 minutes.
+                System.Collections.Generic.List<String> strs2 = strs[i].Split(new Char[] { Qow.Fe }, 2, Co.Ree).ToList();
                 if (strs2.Count != 2)
                 {
                     continue;

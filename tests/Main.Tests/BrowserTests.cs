@@ -184,6 +184,23 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_redirect_without_a_body_is_recorded_as_an_empty_file()
+        {
+            Open();
+            Record();
+            // The stand-in follows a site's redirects itself, so the page answers this one.
+            V.CoreWebView2.WebResourceRequested += (s, e) =>
+            {
+                if (e.Request.Uri == root + "r")
+                    e.Response = V.CoreWebView2.Environment.CreateWebResourceResponse(null, 302, "Found", "Location: /a");
+            };
+            Go(root + "r");
+            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Url == root + "r"));
+            var r = new VdDa(Gv.Dr).GetList().Single(p => p.Url == root + "r");
+            Assert.Equal(0, new FileInfo(Files().Single(p => p.EndsWith(r.FileMd5Len))).Length);
+        }
+
+        [Fact]
         public void A_navigation_outside_the_rules_gives_its_message()
         {
             Open();
