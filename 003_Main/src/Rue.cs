@@ -226,7 +226,7 @@ namespace Main
                     // Mono's RichTextBox paints no back colour, so there the match keeps the colour as text.
                     self.r.b.SelectionColor = Type.GetType("Mono.Runtime") == null ? Color.White : Color.FromArgb(255, 87, 34);
                 }
-                if (e.ProgressPercentage == 20)
+                if (e.ProgressPercentage == 20 && !bgw.CancellationPending)
                 {
                     var count = (int)e.UserState;
                     self.r.Msg = string.Format(Zz.Pd, count);

@@ -29,7 +29,7 @@ namespace Main
                 case Gvt.SizeLetter:
                     // a is also unchecked, so the saved Mc is false for letter case.
                     self.a.Visible = self.a.Checked = self.j.Visible = false;
-                    self.m.Text = string.Format(tip, "");
+                    self.m.Text = tip = string.Format(tip, "");
                     break;
                 case Gvt.Number:
                     self.a.Visible = self.j.Visible = true;

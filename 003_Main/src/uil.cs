@@ -46,6 +46,7 @@ namespace Main
             model.LongDesc = m.LongDesc;
             model.Echar = m.Echar;
             model.Elong = m.Elong;
+            model.SimDesc = m.SimDesc;
 
             self.Md.Action(model);
             self.Close();
@@ -692,16 +693,16 @@ namespace Main
                 int num_a;
                 if (!int.TryParse(t, out num_a) || num_a < 0)
                 {
-                    self.q.Focus();
+                    if (!self.i.Focused) self.q.Focus();
                     msg = Nz.Kl;
                     return null;
                 }
 
                 // An equal minimum and maximum, such as 3 and 3, is accepted. Only a minimum above
-                // the maximum is rejected, and focus goes to q.
+                // the maximum is rejected, and focus goes to q unless the minimum is being typed.
                 if (num > num_a)
                 {
-                    self.q.Focus();
+                    if (!self.i.Focused) self.q.Focus();
                     msg = Nz.Rc;
                     return null;
                 }

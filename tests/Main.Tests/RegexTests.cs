@@ -156,6 +156,9 @@ namespace Main.Tests
             Pump(() => f.i.Focused, 500);
             f.i.Text = "1";
             Assert.True(f.i.Focused);
+            f.q.Text = "3";
+            f.i.Text = "25";
+            Assert.True(f.i.Focused);
             f.Close();
         }
 
