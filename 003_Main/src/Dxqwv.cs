@@ -33,6 +33,7 @@ namespace Main
                 }
             }
 
+            HashSet<string> taken = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             foreach (var iof in groupBy)
             {
                 string src = Path.GetFullPath(iof.FullPath);
@@ -45,8 +46,8 @@ namespace Main
                     continue;
                 }
 
-                //目标文件已经存在或者名长度超过40位
-                if (File.Exists(string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName)) || iof.FileName.Length > 40)
+                //目标文件已经存在, 本次已有别的文件移到这里, 或者名长度超过40位
+                if (File.Exists(string.Format(Dsv.Fc, root, iof.DirPath, iof.FileName)) || !taken.Add(dest) || iof.FileName.Length > 40)
                 {
                     do
                     {

@@ -99,7 +99,11 @@ namespace Main
                     t.TbxInput.Focus();
                     return;
                 }
-                bgw.RunWorkerAsync(val);
+                // A click while the worker still runs starts nothing.
+                if (!bgw.IsBusy)
+                {
+                    bgw.RunWorkerAsync(val);
+                }
             };
             if (!Svth.G())
             {

@@ -61,7 +61,7 @@ namespace Main
                         // Strips the chosen root so the path is relative to it, then builds an
                         // absolute Uri so relative hits resolve against this file's location. If
                         // the formatted string is not a valid absolute URI, the Uri constructor
-                        // throws and the worker ends.
+                        // throws, the worker ends and the error is shown.
                         var file = f.Replace(conf.Dir.TrimEndSlash(), "").Replace(Zeckh.Le, Vute.W1);
                         var uri = new Uri(string.Format(Yrmq.Y, file));
                         var urls = news.Select(p => RelativeHelper.RelativePathToUrl(uri, p)).ToList();
@@ -124,10 +124,15 @@ namespace Main
                 }
             };
 
-            // This handler also runs when DoWork throws, so the button always comes back.
+            // This handler also runs when DoWork throws, so the button always comes back and the
+            // error is shown.
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
                 m.BtnSearch.Text = Nz.Kt;
+                if (b.Error != null)
+                {
+                    Oen.Alert(self, b.Error.Message);
+                }
             };
 
             m.BtnSearch.Click += (a, b) => {

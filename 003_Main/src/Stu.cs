@@ -52,8 +52,8 @@ namespace Main
                 {
                     pts = new Pts();
 
-                    // Exceptions from Dw are logged and swallowed, so RunWorkerCompleted sees no
-                    // error for them and Mrk.Cm(set) still runs after a failed pass.
+                    // Exceptions from Dw are logged and swallowed; the run's result becomes Sg.Wb,
+                    // so the completion shows the failure, and Mrk.Cm(set) still runs after it.
                     try
                     {
                         self.Dw(bgw, set, pts, e);
@@ -61,6 +61,7 @@ namespace Main
                     catch (Exception ex)
                     {
                         Loh.Log(Sg.Wb, ex);
+                        e.Result = Sg.Wb;
                     }
                     Mrk.Cm(set);
                 }, dte);

@@ -106,6 +106,21 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Check_gives_two_assets_bound_for_one_name_two_names()
+        {
+            Put("e.js", "one");
+            Put("a/e.js", "two");
+            Put("p.html", "<script src=\"e.js\"></script><script src=\"x.js\"></script>");
+            Configs("{ \"x.js\": \"a/e.js\" }");
+
+            Run();
+
+            var refs = System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(P("p.html")), "src=\"([^\"]+)\"")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(new[] { "one", "two" }, refs.Select(r => File.ReadAllText(P(r))));
+        }
+
+        [Fact]
         public void Link_selector_shows_the_custom_box_for_value_2()
         {
             using (var form = new Form())

@@ -95,6 +95,13 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void QrScreensOpenWithoutADefaultModel()
+        {
+            Assert.Equal(De.QrWatermark, Open(De.QrWatermark).K);
+            Assert.Equal(De.QrLaser, Open(De.QrLaser).K);
+        }
+
+        [Fact]
         public void StartCopiesTheSiteAndShowsTheSummary()
         {
             var uc = Open(De.Copy);

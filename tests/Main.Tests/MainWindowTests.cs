@@ -205,6 +205,24 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void SearchShowsTheErrorOfAFileThatCannotBeRead()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "mw-search-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.css"), "logo.png");
+            // A link whose target is gone: listed with the files, but reading it throws.
+            Process.Start("ln", "-s " + Path.Combine(dir, "gone.css") + " " + Path.Combine(dir, "b.css")).WaitForExit();
+            using (var host = new Form())
+            {
+                var uc = Search(host, dir, "logo.png", false);
+                Assert.True(((Button)uc.Controls["btnSearch"]).Enabled);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text.Contains("b.css"));
+            }
+
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void SearchWithBlankKeywordOnlyTellsTheUser()
         {
             using (var host = new Form())

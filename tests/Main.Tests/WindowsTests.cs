@@ -69,6 +69,8 @@ namespace Main.Tests
                 Assert.False(y.C.Worked);
                 y.C.TbxInput.Text = "eyJhbGciOiJIUzI1NiJ9.eyJNY0lkIjoieCJ9.c2ln";
                 y.C.BtnParse.PerformClick();
+                // A second click while the check still runs starts nothing.
+                y.C.BtnParse.PerformClick();
                 var refused = Oe.ToStirng(null).Value;
                 Assert.NotEmpty(refused);
                 Ui.Pump(3000, () => Application.OpenForms.Cast<Form>().Any(p => p.Text == refused));
