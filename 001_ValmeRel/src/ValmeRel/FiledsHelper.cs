@@ -172,14 +172,12 @@ namespace ValmeRel
                 // field. Names that match neither are not cached, so every such lookup runs again.
                 if (valueFieldInfo.Key != null)
                 {
-                    var objlValue = valueFieldInfo.Key.GetValue(obj);
-                    return objlValue;
+                    return valueFieldInfo.Key.GetValue(obj);
                 }
 
                 if (valueFieldInfo.Value != null)
                 {
-                    var objlValue = valueFieldInfo.Value.GetValue(obj);
-                    return objlValue;
+                    return valueFieldInfo.Value.GetValue(obj);
                 }
             }
             var pi = type.GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -36,8 +36,7 @@ namespace QuavoLix.Cache
             // absent entry.
             if (objCache is T)
             {
-                var t = (T)objCache;
-                m = t;
+                m = (T)objCache;
                 return true;
             }
 

@@ -209,8 +209,7 @@ namespace ValmeRel.Strings
             // The name is inserted into the pattern as is, and quotes around it are optional. So
             // name="keywords" and name=keywords both match.
             Regex nr = new Regex("<meta[^>]+?name[=\\ ]+['\"]*" + name + "['\"]*[^>]*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            Match mc2 = nr.Match(Metas);
-            return mc2;
+            return nr.Match(Metas);
         }
     }
 }

@@ -267,8 +267,7 @@ namespace ValmeRel.TaskExt
                     await tk;
                     break;
                 }
-                var pointString = new string('.', i % 10);
-                methodsWait?.Invoke(pointString);
+                methodsWait?.Invoke(new string('.', i % 10));
             }
         }
     }
