@@ -234,7 +234,7 @@ namespace Tool.Handler
             if (rows.Count == 0) return null;
             // Page links are kept only when E.G9 is state 1 or 3. Otherwise null is returned and
             // nothing is crawled.
-            if (E.G9 != (De)1 && E.G9 != (De)3) return null;
+            if (E.G9 != De.Copy && E.G9 != De.CopyMuch) return null;
             var src = rows.Where(p => Obe.Mht(p.ToUrl)).ToList();
             var src1 = src.Where(g => Ygh.Exi(g.ToUrl, true, true));
             return src1.ToList();

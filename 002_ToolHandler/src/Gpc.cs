@@ -18,8 +18,7 @@ namespace Tool.Handler
             // sees the value it had before.
             if (Common.E.G9 == De.OracleAthena)
             {
-                var fp = Dbu.Gp(item.FilePath);
-                item.FilePath = fp;
+                item.FilePath = Dbu.Gp(item.FilePath);
             }
         }
 

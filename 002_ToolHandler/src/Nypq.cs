@@ -29,8 +29,7 @@ namespace Tool.Handler
             li1.AddRange(li3);
             // OrderByDescending is stable, so keys of equal length keep their order, first list
             // first.
-            var li4 = li1.OrderByDescending(p => p.Key.Length).ToList();
-            return li4;
+            return li1.OrderByDescending(p => p.Key.Length).ToList();
         }
     }
 }

@@ -16,9 +16,7 @@ namespace Tool.Handler
 
             var list = db.GetList();
 
-            var names = list.Select(p => p.B).Where(p => p != null).ToList();
-
-            return names;
+            return list.Select(p => p.B).Where(p => p != null).ToList();
         }
 
 

@@ -84,7 +84,7 @@ namespace Tool.Handler
                 d.A3.AddRange(c.A3);
                 d.A5.AddRange(c.A5);
             }
-            var crawl = E.G9 == (De)1 || E.G9 == (De)3;
+            var crawl = E.G9 == De.Copy || E.G9 == De.CopyMuch;
             foreach (var (href, to) in Links(doc, u, "//a[@href]|//area[@href]", "href"))
             {
                 var h = to.ToUri().Host;

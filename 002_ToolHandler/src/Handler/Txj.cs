@@ -81,8 +81,7 @@ namespace Tool.Handler
 
         private static IOb Find<T>(Dictionary<string, T> d, string url) where T : class, IOb
         {
-            T o = null;
-            return d != null && url != null && d.TryGetValue(url, out o) && o.FileName != null ? o : null;
+            return d != null && url != null && d.TryGetValue(url, out T o) && o.FileName != null ? o : null;
         }
 
         private static string Rel(D6 obj, IOb target)
