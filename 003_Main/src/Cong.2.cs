@@ -16,7 +16,7 @@ namespace Main
         /// Copies only R, G and B, so alpha is 255. TitleBgColor must be initialised above in this
         /// file.
         /// </summary>
-        private static Color TitleBgColorDv { get; set; } = Color.FromArgb((int)TitleBgColor.R, (int)TitleBgColor.G, (int)TitleBgColor.B);
+        private static Color TitleBgColorDv { get; set; } = Color.FromArgb(TitleBgColor.R, TitleBgColor.G, TitleBgColor.B);
 
     }
 }

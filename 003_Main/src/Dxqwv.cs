@@ -84,8 +84,7 @@ namespace Main
                     }
                 }
 
-                string txt = fileText.ToString();
-                File.WriteAllText(file.TextPath, txt, encoding);
+                File.WriteAllText(file.TextPath, fileText.ToString(), encoding);
             }
 
             foreach (var iof in groupBy)

@@ -53,7 +53,7 @@ namespace Main
                 Ckthf.C(pm, pv, true);
                 await Ckthf.G(pm, pv);
                 Ilvn.Success(pm, Ss.Qp);
-                ((Control)pm.B5).Focus();
+                pm.B5.Focus();
             };
 
             pm.C8.Click += async delegate
@@ -61,7 +61,7 @@ namespace Main
                 Ckthf.D(pm, pv, true);
                 await Ckthf.G(pm, pv);
                 Ilvn.Success(pm, Ss.Zo);
-                ((Control)pm.B5).Focus();
+                pm.B5.Focus();
             };
 
             pm.C9.Click += async delegate
@@ -69,7 +69,7 @@ namespace Main
                 Ckthf.E(pm, pv, true);
                 await Ckthf.G(pm, pv);
                 Ilvn.Success(pm, Ss.Hr);
-                ((Control)pm.B5).Focus();
+                pm.B5.Focus();
             };
 
             //跳转
@@ -77,8 +77,8 @@ namespace Main
             //跳转
             pm.C5.KeyPress += async delegate(object s, KeyPressEventArgs e)
             {
-                // Char 13 is Enter. Other keys never navigate.
-                if (e.KeyChar == 13)
+                // Other keys never navigate.
+                if (e.KeyChar == (char)Keys.Enter)
                     await Navigate(pm, pv);
             };
 
@@ -90,10 +90,10 @@ namespace Main
         /// </summary>
         private static async Task Navigate(Exwg pm, Eedx pv)
         {
-            var url = ((Control)pm.C5).Text.Trim();
+            var url = pm.C5.Text.Trim();
             if (ObjectExt.IsWhiteSpace(url))
             {
-                ((Control)pm.C5).Focus();
+                pm.C5.Focus();
                 return;
             }
             if (!Obe.Ihu(url))
@@ -101,7 +101,7 @@ namespace Main
                 // Input that Obe.Ihu rejects is rewritten with Grvt.K and Ro.Qx, and the box shows
                 // the rewritten text.
                 url = string.Format(Grvt.K, Ro.Qx, url);
-                ((Control)pm.C5).Text = url;
+                pm.C5.Text = url;
             }
             if (Uri.TryCreate(url,UriKind.RelativeOrAbsolute, out var su))
             {

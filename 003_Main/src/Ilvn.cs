@@ -81,8 +81,7 @@ namespace Main
 
         internal static void TagSet(this WebView2 wv,Action<Iojc> act)
         {
-            var t = wv.TagGet();
-            act.Invoke(t);
+            act.Invoke(wv.TagGet());
         }
 
 

@@ -77,7 +77,7 @@ namespace Main
                     // This check sees the previous address text, because the box is only updated
                     // after it. Empty text applies stored values, and non-empty text reads new
                     // ones.
-                    if (ObjectExt.HasValue(((Control)pm.C5).Text))
+                    if (ObjectExt.HasValue(pm.C5.Text))
                     {
                         await Ihcc.C(pm, pv);
                     }
@@ -86,7 +86,7 @@ namespace Main
                         Ihcc.A(pm, pv);
                     }
 
-                    ((Control)pm.C5).Text = pv.V.Source.ToString();
+                    pm.C5.Text = pv.V.Source.ToString();
                 };
 
                 //注入JS代码
@@ -114,7 +114,7 @@ namespace Main
                 if (!pm.H.C2)
                 {
                     Ilvn.Message(pm, Oelaf.Ry, 8000);
-                    ((Control)pm.B1).Focus();
+                    pm.B1.Focus();
                     return;
                 }
                 string msg;

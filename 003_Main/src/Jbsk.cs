@@ -46,8 +46,7 @@ namespace Main
                         if (keys.Count > 0)
                             foreach (var p in keys)
                             {
-                                Gbl g = new Gbl() { TextPath = file, Ps = p };
-                                result.Add(g);
+                                result.Add(new Gbl() { TextPath = file, Ps = p });
                             }
                         return Task.CompletedTask;
                     }

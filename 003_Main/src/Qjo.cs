@@ -24,8 +24,7 @@ internal class Qjo
          * 事件声明 +使用
          */
         Kmdth.En(form);
-        var init = Leyx.A;
-        foreach (var item in init)
+        foreach (var item in Leyx.A)
         {
             if (item.A1(item.A) is ToolStripMenuItem tool)
             {

@@ -232,8 +232,7 @@ namespace Main
                     self.r.Msg = string.Format(Zz.Pd, count);
                 }
             };
-            int sc = Slp(mcs.Count, content.Length);
-            bgw.RunWorkerAsync(sc);
+            bgw.RunWorkerAsync(Slp(mcs.Count, content.Length));
             _bgws.Add(bgw);
         }
 

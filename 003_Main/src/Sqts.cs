@@ -38,9 +38,8 @@ namespace Main {
                     else
                         e.Graphics.FillRectangle(SystemBrushes.Window, e.Bounds);
 
-                    Font txtFont = tbx.Font;
                     // 自定义绘制项文本
-                    e.Graphics.DrawString(tx, txtFont, Brushes.Black, e.Bounds.Left, e.Bounds.Top);
+                    e.Graphics.DrawString(tx, tbx.Font, Brushes.Black, e.Bounds.Left, e.Bounds.Top);
                     // 自定义绘制删除按钮
                     Rectangle deleteButtonBounds = new Rectangle(e.Bounds.Right - 25, e.Bounds.Top + 7, 16, 16);
                     e.Graphics.DrawImage(deleteIcon, deleteButtonBounds);

@@ -77,8 +77,7 @@ namespace Main
                 // Xeq.D5; D2 is always re-enabled and the cancel button C9 disabled.
                 if (m.D1 != null)
                 {
-                    var tl = Cftz.M7.IsContains(Xeq.D5);
-                    m.D1.Ea(tl);
+                    m.D1.Ea(Cftz.M7.IsContains(Xeq.D5));
                 }
 
                 if (m.D2 != null)

@@ -222,14 +222,14 @@ namespace Main
             {
                 pv.V.TagSet((p) =>
                 {
-                    p.B = db.FileType == 1;
+                    p.B = db.FileType == (Int32)ValmeRel.FileTypeEnum.Html;
                 });
             }
             else if (db.UrlDc != null && db.UrlDc.IsEquals(Fzgx.A(url2)))
             {
                 pv.V.TagSet((p) =>
                 {
-                    p.B = db.FileType == 1;
+                    p.B = db.FileType == (Int32)ValmeRel.FileTypeEnum.Html;
                 });
             }
             // UseRequest keeps J in the store. Count and status refresh only when D stored the
@@ -268,7 +268,7 @@ namespace Main
                 {
                     // Qzcom.A rewrites the bytes only when SecFetchDest is set and FileTypeReq is
                     // 100 or equal to FileType; every other case writes bts unchanged.
-                    if (item.FileTypeReq != 100 && item.FileTypeReq != item.FileType)
+                    if (item.FileTypeReq != (Int32)ValmeRel.FileTypeEnum.Other && item.FileTypeReq != item.FileType)
                     {
                         File.WriteAllBytes(filePath.CreateDirByFilePath(), bts);
                     }
@@ -572,11 +572,11 @@ namespace Main
             }
             Qzcom.Hs = new System.Collections.Generic.HashSet<Int32>()
             {
-                1, 2,
-                7,
-                11,
-                9,
-                8
+                (Int32)ValmeRel.FileTypeEnum.Html, (Int32)ValmeRel.FileTypeEnum.Js,
+                (Int32)ValmeRel.FileTypeEnum.Json,
+                (Int32)ValmeRel.FileTypeEnum.Svg,
+                (Int32)ValmeRel.FileTypeEnum.Txt,
+                (Int32)ValmeRel.FileTypeEnum.Xml
             };
         }
 
@@ -586,7 +586,7 @@ namespace Main
             {
                 return H(m, bts);
             }
-            if (m.FileType == 3)
+            if (m.FileType == (Int32)ValmeRel.FileTypeEnum.Css)
             {
                 return C(m, bts);
             }
@@ -638,7 +638,7 @@ namespace Main
             }
             else
             {
-                m.FileType = 100;
+                m.FileType = (Int32)ValmeRel.FileTypeEnum.Other;
                 m.Ext = String.Empty;
                 m.IsTxt = false;
             }

@@ -83,9 +83,7 @@ namespace Main
         {
             try
             {
-                var script = Resx.GetAllUrls;
-                var str = await wv.ExecuteScriptAsync(script);
-                return str;
+                return await wv.ExecuteScriptAsync(Resx.GetAllUrls);
             }
             catch (Exception)
             {

@@ -18,20 +18,19 @@ namespace Main
             // The loader runs on the thread pool; its exceptions surface from this await, before
             // any Sqi exists.
             var data = await Task.Run(pm);
-            var tmpData = data;
             return new Sqi()
             {
-                A = new Action<Bfm>(f =>
+                A = f =>
                 {
-                    var ff = new Zdg<T>(tmpData);
+                    var ff = new Zdg<T>(data);
                     // Size is set only when F has a value; otherwise the window keeps its default.
-                    if (tmpData.F.HasValue)
+                    if (data.F.HasValue)
                     {
-                        ff.Size = tmpData.F.Value;
+                        ff.Size = data.F.Value;
                     }
-                    ff.DragSize = tmpData.G;
-                    Oen.Of(f, ff, null, true, tmpData.Pt);
-                }),
+                    ff.DragSize = data.G;
+                    Oen.Of(f, ff, null, true, data.Pt);
+                },
             };
         }
     }

@@ -59,8 +59,7 @@ namespace Main
 
         static HashSet<string> Get()
         {
-            string img = Mpqp.Jg;
-            return img.Split(Fqy.B).ToHashSetNew();
+            return Mpqp.Jg.Split(Fqy.B).ToHashSetNew();
         }
 
         /// <summary>

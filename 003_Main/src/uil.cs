@@ -177,7 +177,7 @@ namespace Main
                 foreach (var c in self.ff.Controls)
                 {
                     // Radio buttons are matched by control Name, the same key that Cnv.Name uses.
-                    if (c is RadioButton rdo && ((Control)rdo).Name.IsEquals(pn.Name))
+                    if (c is RadioButton rdo && rdo.Name.IsEquals(pn.Name))
                     {
                         rdo.Checked = true;
                         break;
@@ -227,7 +227,7 @@ namespace Main
             {
                 if (c is RadioButton rdo && rdo.Checked)
                 {
-                    var t = self.Cnvs.Find(p => p.Name == ((Control)rdo).Name);
+                    var t = self.Cnvs.Find(p => p.Name == rdo.Name);
                     if (t != null)
                     {
                         cnv = t;
