@@ -27,7 +27,7 @@ namespace Tool.Handler
 
                 A5 = DwrRestSharp.CookieUtility.EncodeNotAsciiChar(Obe.Rcp(pv.A5)),
                 A3 = pv.A6,
-                A6 = pv.A8.Rua(),
+                A6 = pv.A8.ToUserAgent(),
                 A9 = pv.B1,
 
                 A11 = pv.B2,

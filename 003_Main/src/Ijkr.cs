@@ -22,7 +22,7 @@ internal class Ijkr
         // set shows a 2-second message instead.
         if (Kylxg.W0)
         {
-            form.rr.Vs(true);
+            form.rr.SetVisible(true);
             form.rr.Click += (s, e) =>
             {
                 if (!Sta.IsRn)

@@ -75,9 +75,9 @@ namespace Main
 
             var cfm = Gram.GetEcho(pv, dte);
 
-            m.D1.Ea(false);
-            m.D2.Ea(false);
-            m.C9.Ea(true);
+            m.D1.SetEnabled(false);
+            m.D2.SetEnabled(false);
+            m.C9.SetEnabled(true);
             if (m.D4 != null)
             {
                 m.D4.Text = string.Empty;

@@ -37,7 +37,7 @@ namespace Main {
                 // Only the menu item name is saved. Siu matches on it.
                 var m = new Msfa { N = c.Name };
                 //存储至cache中
-                var msg = m.Tos().EncryptDes(Iymy.B);
+                var msg = m.ToJson().EncryptDes(Iymy.B);
                 // The folder is created first because File.WriteAllText does not create missing
                 // directories.
                 Iymy.A.CreateDirByFilePath();

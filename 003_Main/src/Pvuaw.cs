@@ -55,7 +55,7 @@ namespace Main {
             // A missing, unreadable or blank file gives an empty list.
             if (!FileHelper.TxtRead(P(de), out string result, true) || result.IsWhiteSpace()) 
                 return new List<string>();
-            return result.Tod<List<string>>() ?? new List<string>();
+            return result.FromJson<List<string>>() ?? new List<string>();
         }
         private static void R(De de, string u) {
             var hrs = G(de);
@@ -81,7 +81,7 @@ namespace Main {
                 FileHelper.DeleteFile(path, false);
                 return;
             }
-            var str = list.Tos();
+            var str = list.ToJson();
             FileHelper.TxtWrite(path, str, true);
         }
     }

@@ -24,12 +24,12 @@ namespace Main
                 return default(T);
             }
 
-            return s.Tod<T>();
+            return s.FromJson<T>();
         }
 
         internal static void A1<T>(string key, T value)
         {
-            FileHelper.TxtWrite(P(key).CreateDirByFilePath(), value.Tos(), true);
+            FileHelper.TxtWrite(P(key).CreateDirByFilePath(), value.ToJson(), true);
         }
     }
 }

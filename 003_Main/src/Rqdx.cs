@@ -9,7 +9,7 @@ namespace Main {
         /// </summary>
         internal static bool A(List<ToolStripMenuItem> rs) {
             foreach(var tc in rs)    
-                tc.Vs(false);
+                tc.SetVisible(false);
             return true;
         }
     }

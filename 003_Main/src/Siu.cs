@@ -18,7 +18,7 @@ namespace Main {
             if (System.IO.File.Exists(Iymy.A)) {
                 var msg = System.IO.File.ReadAllText(Iymy.A, Encoding.UTF8);
                 try {
-                    var m = msg.DecryptDes(Iymy.B).Tod<Msfa>();
+                    var m = msg.DecryptDes(Iymy.B).FromJson<Msfa>();
                     if (m != null) {
                         foreach (var c in us) {
                             var mmx = c.A2(c.A) as ToolStripMenuItem;

@@ -77,17 +77,17 @@ namespace Main
                 // Xeq.D5; D2 is always re-enabled and the cancel button C9 disabled.
                 if (m.D1 != null)
                 {
-                    m.D1.Ea(Cftz.M7.IsContains(Xeq.D5));
+                    m.D1.SetEnabled(Cftz.M7.IsContains(Xeq.D5));
                 }
 
                 if (m.D2 != null)
                 {
-                    m.D2.Ea(true);
+                    m.D2.SetEnabled(true);
                 }
 
                 if (m.C9 != null)
                 {
-                    m.C9.Ea(false);
+                    m.C9.SetEnabled(false);
                 }
 
                 // When Ucxt.Cc(pts) is true, the bars are reset to 0 and the handler returns
@@ -219,13 +219,13 @@ namespace Main
             // decided by the Jmmt.Xk block further down.
             if (m.A6 != null)
             {
-                m.A6.Ro(true);
+                m.A6.SetReadOnly(true);
                 m.A6.MaxLength = 7;
             }
 
             if (m.A7 != null)
             {
-                m.A7.Ro(true);
+                m.A7.SetReadOnly(true);
                 m.A7.MaxLength = 7;
             }
 
@@ -698,12 +698,12 @@ namespace Main
             {
                 if (m.A6 != null)
                 {
-                    m.A6.Ro(false);
+                    m.A6.SetReadOnly(false);
                 }
 
                 if (m.A7 != null)
                 {
-                    m.A7.Ro(false);
+                    m.A7.SetReadOnly(false);
                 }
             }
             else
@@ -714,13 +714,13 @@ namespace Main
                 if (m.A6 != null)
                 {
                     m.A6.Text = al[0];
-                    m.A6.Ro(true);
+                    m.A6.SetReadOnly(true);
                 }
 
                 if (m.A7 != null)
                 {
                     m.A7.Text = al[1];
-                    m.A7.Ro(true);
+                    m.A7.SetReadOnly(true);
                 }
             }
 
@@ -731,32 +731,32 @@ namespace Main
             {
                 if (m.B9 != null)
                 {
-                    m.B9.Ro(false);
+                    m.B9.SetReadOnly(false);
                 }
 
                 if (m.C1 != null)
                 {
-                    m.C1.Ro(false);
+                    m.C1.SetReadOnly(false);
                 }
 
                 if (m.C2 != null)
                 {
-                    m.C2.Ro(false);
+                    m.C2.SetReadOnly(false);
                 }
 
                 if (m.C3 != null)
                 {
-                    m.C3.Ro(false);
+                    m.C3.SetReadOnly(false);
                 }
 
                 if (m.C4 != null)
                 {
-                    m.C4.Ro(false);
+                    m.C4.SetReadOnly(false);
                 }
 
                 if (m.C5 != null)
                 {
-                    m.C5.Ro(false);
+                    m.C5.SetReadOnly(false);
                 }
             }
             else
@@ -764,42 +764,42 @@ namespace Main
                 if (m.B9 != null)
                 {
                     m.B9.Tip(Wa.Tg);
-                    m.B9.Ro(true);
+                    m.B9.SetReadOnly(true);
                     m.B9.Text = Wa.Ql;
                 }
 
                 if (m.C1 != null)
                 {
                     m.C1.Tip(Wa.Tg);
-                    m.C1.Ro(true);
+                    m.C1.SetReadOnly(true);
                     m.C1.Text = Wa.Aw;
                 }
 
                 if (m.C2 != null)
                 {
                     m.C2.Tip(Wa.Tg);
-                    m.C2.Ro(true);
+                    m.C2.SetReadOnly(true);
                     m.C2.Text = Wa.Ql;
                 }
 
                 if (m.C3 != null)
                 {
                     m.C3.Tip(Wa.Tg);
-                    m.C3.Ro(true);
+                    m.C3.SetReadOnly(true);
                     m.C3.Text = Wa.Aw;
                 }
 
                 if (m.C4 != null)
                 {
                     m.C4.Tip(Wa.Tg);
-                    m.C4.Ro(true);
+                    m.C4.SetReadOnly(true);
                     m.C4.Text = Wa.Ql;
                 }
 
                 if (m.C5 != null)
                 {
                     m.C5.Tip(Wa.Tg);
-                    m.C5.Ro(true);
+                    m.C5.SetReadOnly(true);
                     m.C5.Text = Wa.Jc;
                 }
             }
@@ -812,7 +812,7 @@ namespace Main
                 m.D1.TextImageRelation = TextImageRelation.ImageBeforeText;
                 // The start button hands the worker, form, type and timer to Mseu.Bne, which
                 // starts the job.
-                m.D1.Ck(() =>
+                m.D1.AddClickHandler(() =>
                 {
                     Mseu.Bne(bgw, m, dte, tm);
                 });
@@ -887,7 +887,7 @@ namespace Main
             {
                 // The cancel button starts disabled and is disabled again by the completion
                 // handler.
-                m.C9.Ea(false);
+                m.C9.SetEnabled(false);
                 m.C9.Image = Recs.e;
                 m.C9.ImageAlign = ContentAlignment.MiddleLeft;
                 m.C9.TextAlign = ContentAlignment.MiddleRight;
@@ -908,15 +908,15 @@ namespace Main
                         pts?.P.Cancel(false);
                         Dph.Ca();
                         bgw.CancelAsync();
-                        m.C9.Ea(false);
+                        m.C9.SetEnabled(false);
                         if (m.D2 != null)
                         {
-                            m.D2.Ea(true);
+                            m.D2.SetEnabled(true);
                         }
 
                         if (m.D1 != null)
                         {
-                            m.D1.Ea(true);
+                            m.D1.SetEnabled(true);
                         }
                     });
                 };
@@ -946,7 +946,7 @@ namespace Main
                     if (!ip)
                     {
                         m.D5.Text = Tz.Nk;
-                        m.D5.Ea(false);
+                        m.D5.SetEnabled(false);
                         return;
                     }
 

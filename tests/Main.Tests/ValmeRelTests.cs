@@ -20,10 +20,10 @@ namespace Main.Tests
         public void LastModuleFileRoundTripsThroughDes()
         {
             var m = new Dictionary<string, string> { { "A", "模块 1" } };
-            var text = m.Tos().EncryptDes("k1");
+            var text = m.ToJson().EncryptDes("k1");
             Assert.DoesNotContain("模块", text);
-            Assert.Equal("模块 1", text.DecryptDes("k1").Tod<Dictionary<string, string>>()["A"]);
-            Assert.Null("not json".Tod<Dictionary<string, string>>());
+            Assert.Equal("模块 1", text.DecryptDes("k1").FromJson<Dictionary<string, string>>()["A"]);
+            Assert.Null("not json".FromJson<Dictionary<string, string>>());
         }
 
         [Fact]

@@ -208,12 +208,12 @@ namespace ValmeRel
         /// <summary>
         /// 对象转JSON
         /// </summary>
-        public static string Tos(this object obj) => JsonConvert.SerializeObject(obj);
+        public static string ToJson(this object obj) => JsonConvert.SerializeObject(obj);
 
         /// <summary>
         /// JSON转对象，失败返回默认值
         /// </summary>
-        public static T Tod<T>(this string json)
+        public static T FromJson<T>(this string json)
         {
             if (json.IsWhiteSpace())
             {

@@ -14,7 +14,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="c"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Vs(this Form c, bool b)
+        public static void SetVisible(this Form c, bool b)
         {
             // Form is a Control, so this overload exists only for static-type resolution; it
             // behaves like the Control one.
@@ -27,7 +27,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="c"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Vs(this ToolStripItem c, bool b)
+        public static void SetVisible(this ToolStripItem c, bool b)
         {
             // ToolStripItem is not a Control, so menu and toolbar items need their own overload.
             if (c == null) return;
@@ -38,7 +38,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="c"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Vs(this Control c, bool b)
+        public static void SetVisible(this Control c, bool b)
         {
             if (c == null) return;
             c.Visible = b;
@@ -49,7 +49,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="c"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Ro(this TextBox c, bool b)
+        public static void SetReadOnly(this TextBox c, bool b)
         {
             if (c == null) return;
             c.ReadOnly = b;
@@ -60,7 +60,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="c"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Ea(this Control c, bool b)
+        public static void SetEnabled(this Control c, bool b)
         {
             if (c == null) return;
             c.Enabled = b;
@@ -71,7 +71,7 @@ namespace ValmeRel
         /// </summary>
         /// <param name="cs"> 控件 </param>
         /// <param name="b"> bool类型参数 </param>
-        public static void Ea(this Control[] cs, bool b)
+        public static void SetEnabled(this Control[] cs, bool b)
         {
             if (cs == null) return;
             // Foreach is an extension not shown here; a null element in the array would fail
@@ -83,7 +83,7 @@ namespace ValmeRel
         /// Each call adds another handler and none is ever removed, so calling twice runs the
         /// action twice per click.
         /// </summary>
-        public static void Ck(this Control c, Action act)
+        public static void AddClickHandler(this Control c, Action act)
         {
             if (c == null) return;
             c.Click += (s, e) => { act?.Invoke(); };

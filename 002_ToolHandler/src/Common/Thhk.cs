@@ -13,7 +13,7 @@ namespace Tool.Common
         /// <summary>The object of the JSON text; default when the text is blank or not JSON of T.</summary>
         internal static T Tod<T>(string s)
         {
-            return ValmeRel.ObjectExt.Tod<T>(s);
+            return ValmeRel.ObjectExt.FromJson<T>(s);
         }
     }
 }

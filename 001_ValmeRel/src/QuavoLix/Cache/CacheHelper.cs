@@ -14,7 +14,7 @@ namespace QuavoLix.Cache
         /// One lock is shared by every key in TryGetFromCache, so a slow loader for one key holds
         /// up misses on all other keys.
         /// </summary>
-        private static readonly object Obj = new Object();
+        private static readonly object LoadLock = new Object();
 
         /// <summary>
         /// 获取缓存
@@ -167,7 +167,7 @@ namespace QuavoLix.Cache
                 return default(T);
             }
 
-            lock (Obj)
+            lock (LoadLock)
             {
                 if (GetCache(key, out t))
                 {

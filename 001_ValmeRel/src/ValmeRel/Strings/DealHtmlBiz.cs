@@ -12,7 +12,7 @@ namespace ValmeRel.Strings
         /// <summary>
         /// 处理步骤
         /// </summary>
-        List<DealHtmlEnum> Cps { get; }
+        List<DealHtmlEnum> Steps { get; }
 
         /// <summary>
         /// 正则表达式缓存，公共使用
@@ -27,7 +27,7 @@ namespace ValmeRel.Strings
         /// </summary>
         public DealHtmlBiz(List<DealHtmlEnum> cps)
         {
-            Cps = cps;
+            Steps = cps;
 
             //去HTML标签、去空格使用（很重要）
             Dict = new Dictionary<DealHtmlEnum, Regex>
@@ -63,12 +63,12 @@ namespace ValmeRel.Strings
                 return null;
             }
 
-            if (Cps == null || Cps.Count == 0)
+            if (Steps == null || Steps.Count == 0)
             {
                 return html;
             }
 
-            foreach (var item in Cps)
+            foreach (var item in Steps)
             {
                 if (item == DealHtmlEnum.RemoveComment)
                 {

@@ -41,7 +41,7 @@ namespace ValmeRel.Strings
                 //5%几率生成段落
                 if (r < 5 && sbDl.Length > 50)
                 {
-                    AddDuanluo(sb, sbDl);
+                    AddParagraph(sb, sbDl);
                     continue;
                 }
 
@@ -68,7 +68,7 @@ namespace ValmeRel.Strings
             if (sbDl.Length > 0)
             {
                 // Flushes the last buffered text so it is not lost.
-                AddDuanluo(sb, sbDl);
+                AddParagraph(sb, sbDl);
             }
 
             // The wrapper opens the first paragraph, and each flush closes one and opens the next,
@@ -77,7 +77,7 @@ namespace ValmeRel.Strings
             return $"<p style=\"text-indent: 2em;\">{sb}</p>";
         }
 
-        private static void AddDuanluo(StringBuilder sb, StringBuilder sbDl)
+        private static void AddParagraph(StringBuilder sb, StringBuilder sbDl)
         {
             // Every Bosh fragment ends in punctuation and is always the last thing appended, so
             // dropping the final character swaps it for "。". This needs a non-empty buffer, which

@@ -17,7 +17,7 @@ namespace ValmeRel.Strings
         /// <summary>
         /// Html
         /// </summary>
-        private string HtmlRc { get; set; }
+        private string HtmlWithoutComments { get; set; }
 
         /// <summary>
         /// Metas
@@ -35,8 +35,8 @@ namespace ValmeRel.Strings
 
             // Comments are stripped into HtmlRc so that a commented-out title, meta or head tag is
             // not matched. Edits are still applied to Html, the full text, and Sync strips it again.
-            Regex cmr = new Regex("<!--.*?-->", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            HtmlRc = cmr.Replace(Html, "");
+            Regex commentRegex = new Regex("<!--.*?-->", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            HtmlWithoutComments = commentRegex.Replace(Html, "");
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace ValmeRel.Strings
         /// </summary>
         private string Sync()
         {
-            HtmlRc = Regex.Replace(Html, "<!--.*?-->", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            HtmlWithoutComments = Regex.Replace(Html, "<!--.*?-->", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             Metas = null;
             return Html;
         }
@@ -83,7 +83,7 @@ namespace ValmeRel.Strings
         /// <returns></returns>
         private Match GetTitleMatch()
         {
-            return Regex.Match(HtmlRc, "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return Regex.Match(HtmlWithoutComments, "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
 
         /// <summary>
@@ -138,17 +138,17 @@ namespace ValmeRel.Strings
             }
             // The quoted form is tried first and returns the text between the quotes, so
             // content="a,b" gives a,b.
-            var mcc = Regex.Match(mc.Value, "(?<=content[=\\ ]+').*?(?=')|(?<=content[=\\ ]+\").*?(?=\")", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            if (mcc.Success)
+            var contentMatch = Regex.Match(mc.Value, "(?<=content[=\\ ]+').*?(?=')|(?<=content[=\\ ]+\").*?(?=\")", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (contentMatch.Success)
             {
-                return mcc.Value;
+                return contentMatch.Value;
             }
             // The unquoted fallback takes the value up to the first space, slash or '>', so
             // content=abc /> gives abc.
-            mcc = Regex.Match(mc.Value, "content[\\ ]*=[\\ ]*(.*?)[\\ />]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            if (mcc.Success)
+            contentMatch = Regex.Match(mc.Value, "content[\\ ]*=[\\ ]*(.*?)[\\ />]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (contentMatch.Success)
             {
-                return mcc.Result("$1").TrimEnd();
+                return contentMatch.Result("$1").TrimEnd();
             }
             return string.Empty;
         }
@@ -180,11 +180,11 @@ namespace ValmeRel.Strings
             }
             // With no existing tag, the new one goes right after the opening head tag. Failing
             // that, it is put at the very start of the page.
-            Regex hr = new Regex("<head.*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            Match hmc = hr.Match(HtmlRc);
-            if (hmc.Success)
+            Regex headRegex = new Regex("<head.*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            Match headMatch = headRegex.Match(HtmlWithoutComments);
+            if (headMatch.Success)
             {
-                Html = Html.Replace(hmc.Value, hmc.Value + "\r\n" + code);
+                Html = Html.Replace(headMatch.Value, headMatch.Value + "\r\n" + code);
                 return Sync();
             }
             Html = code + "\r\n" + Html;
@@ -200,16 +200,16 @@ namespace ValmeRel.Strings
         {
             if (Metas == null)
             {
-                Regex mr = new Regex("<meta.*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                MatchCollection mc = mr.Matches(HtmlRc);
+                Regex metaRegex = new Regex("<meta.*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                MatchCollection mc = metaRegex.Matches(HtmlWithoutComments);
                 // Meta tags are collected once and cached, one per line, until a Set call clears
                 // them.
                 Metas = mc.Cast<Match>().Select(m => m.Value).ToList().ToStr("\r\n");
             }
             // The name is inserted into the pattern as is, and quotes around it are optional. So
             // name="keywords" and name=keywords both match.
-            Regex nr = new Regex("<meta[^>]+?name[=\\ ]+['\"]*" + name + "['\"]*[^>]*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            return nr.Match(Metas);
+            Regex nameRegex = new Regex("<meta[^>]+?name[=\\ ]+['\"]*" + name + "['\"]*[^>]*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return nameRegex.Match(Metas);
         }
     }
 }

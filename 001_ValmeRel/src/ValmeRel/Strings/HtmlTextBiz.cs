@@ -111,13 +111,13 @@ namespace ValmeRel.Strings
             }
 
             // tdk/img
-            var iMap = new List<HtmlTextModel>();
+            var attributeModels = new List<HtmlTextModel>();
             // Title, keywords, description and the alt and title attributes are tokenized first.
             // Doing so before tags are hidden keeps their text translatable; the RegTag pass would
             // otherwise swallow it.
-            html = GetTdk(html, ref iMap);
-            html = GetImage(html, ref iMap);
-            html = GetAhref(html, ref iMap);
+            html = GetTdk(html, ref attributeModels);
+            html = GetImage(html, ref attributeModels);
+            html = GetAhref(html, ref attributeModels);
 
             //过滤掉某个类型
             var rcmp = new List<HtmlTextModel>();
@@ -130,7 +130,7 @@ namespace ValmeRel.Strings
             html = GetReg(html, ref rcmp, RegTag);
             html = GetReg(html, ref rcmp, RegSpace);
 
-            var tl = new List<HtmlTextModel>();
+            var textModels = new List<HtmlTextModel>();
             // Split and Matches use the same regex, so geo has one more element than rpl.
             // Interleaving the two rebuilds the page with every text run, including empty ones,
             // swapped for a fresh token.
@@ -141,7 +141,7 @@ namespace ValmeRel.Strings
             for (var i = 0; i < geo.Length; i++)
             {
                 var hm = new HtmlTextModel(geo[i]);
-                tl.Add(hm);
+                textModels.Add(hm);
                 sb.Append(hm.Token);
                 if (i < rpl.Count)
                 {
@@ -153,14 +153,14 @@ namespace ValmeRel.Strings
             // The callback runs twice: first for attribute and head values, then for text runs.
             // Whitespace-only entries are not passed in, and those are later restored from
             // OldValue.
-            action(iMap.Where(p => !p.OldValue.IsWhiteSpace()).ToList());
-            action(tl.Where(p => !p.OldValue.IsWhiteSpace()).ToList());
+            action(attributeModels.Where(p => !p.OldValue.IsWhiteSpace()).ToList());
+            action(textModels.Where(p => !p.OldValue.IsWhiteSpace()).ToList());
 
             // Tokens are restored in reverse of their creation: text runs, then hidden markup,
             // then attribute values. Attribute tokens sit inside the tags hidden by rcmp, so they
             // only reappear once rcmp is undone.
-            tl.Reverse();
-            foreach (HtmlTextModel md in tl)
+            textModels.Reverse();
+            foreach (HtmlTextModel md in textModels)
             {
                 // 处理替换后的文本
                 html = html.Replace(md.Token, md.Success ? md.NewValue : md.OldValue);
@@ -172,8 +172,8 @@ namespace ValmeRel.Strings
                 html = html.Replace(md.Token, md.OldValue); // 将注释/头部/js/style/各种标签，换行还原
             }
 
-            iMap.Reverse();
-            foreach (var md in iMap)
+            attributeModels.Reverse();
+            foreach (var md in attributeModels)
             {
                 html = html.Replace(md.Token, md.Success ? md.NewValue : md.OldValue);
             }
@@ -208,11 +208,11 @@ namespace ValmeRel.Strings
             {
                 string nta = mc.Value;
                 // Links only have their title attribute extracted, never alt.
-                var tmp = GetImgTitle(nta, out var nti);
-                if (tmp != null)
+                var titleModel = GetImgTitle(nta, out var newTag);
+                if (titleModel != null)
                 {
-                    nta = nti;
-                    map.Add(tmp);
+                    nta = newTag;
+                    map.Add(titleModel);
                 }
                 html = html.Replace(mc.Value, nta);
             }
@@ -230,17 +230,17 @@ namespace ValmeRel.Strings
             foreach (Match mc in RegImg.Matches(html))
             {
                 var nta = mc.Value;
-                var mda = GetImgAlt(nta, out var nia);
-                if (mda != null)
+                var altModel = GetImgAlt(nta, out var tagAfterAlt);
+                if (altModel != null)
                 {
-                    nta = nia;
-                    map.Add(mda);
+                    nta = tagAfterAlt;
+                    map.Add(altModel);
                 }
-                var mdt = GetImgTitle(nta, out var nit);
-                if (mdt != null)
+                var titleModel = GetImgTitle(nta, out var tagAfterTitle);
+                if (titleModel != null)
                 {
-                    nta = nit;
-                    map.Add(mdt);
+                    nta = tagAfterTitle;
+                    map.Add(titleModel);
                 }
                 html = html.Replace(mc.Value, nta);
             }

@@ -14,12 +14,12 @@ namespace ValmeRel.Strings
         /// <summary>
         /// 变量
         /// </summary>
-        private static Regex RegexHtml1 { get; set; }
+        private static Regex MarkupRegex { get; set; }
 
         /// <summary>
         /// 变量
         /// </summary>
-        private static Regex RegexHtml2 { get; set; }
+        private static Regex SpacesRegex { get; set; }
 
         /// <summary>
         /// 清理所有html标签
@@ -35,21 +35,21 @@ namespace ValmeRel.Strings
             }
 
             // The regexes are created on first use and cached in statics shared by all callers.
-            if (RegexHtml1 is null)
+            if (MarkupRegex is null)
             {
                 // This removes comments, script and style blocks, every tag, and entities such as
                 // &amp;.
-                RegexHtml1 = new Regex("<!--.*?-->|<script[^>]*?>.*?</script>|<style[^>]*?>.*?</style>|<[^>]+>|&[^;]+;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                MarkupRegex = new Regex("<!--.*?-->|<script[^>]*?>.*?</script>|<style[^>]*?>.*?</style>|<[^>]+>|&[^;]+;", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             }
-            if (RegexHtml2 is null)
+            if (SpacesRegex is null)
             {
-                RegexHtml2 = new Regex("[ ]+", RegexOptions.Singleline);
+                SpacesRegex = new Regex("[ ]+", RegexOptions.Singleline);
             }
 
-            var str = RegexHtml1.Replace(html, "");
+            var str = MarkupRegex.Replace(html, "");
             // clearEmpty deletes all spaces and line breaks rather than collapsing them, so "a
             // b\r\nc" becomes "abc".
-            str = clearEmpty ? RegexHtml2.Replace(str, "").Replace("\r", "").Replace("\n", "") : str;
+            str = clearEmpty ? SpacesRegex.Replace(str, "").Replace("\r", "").Replace("\n", "") : str;
             return str;
         }
 
@@ -114,7 +114,7 @@ namespace ValmeRel.Strings
         /// 变量
         /// </summary>
         /// <returns></returns>
-        private static Regex GetHtmlImgSrcRegex1()
+        private static Regex GetImgTagRegex()
         {
             return new Regex("<img[^>]*?>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
@@ -123,7 +123,7 @@ namespace ValmeRel.Strings
         /// 变量
         /// </summary>
         /// <returns></returns>
-        private static Regex GetHtmlImgSrcRegex2()
+        private static Regex GetImgSrcRegex()
         {
             // The alternatives cover double-quoted, single-quoted and unquoted src. Both quoted
             // forms need a space before src, so an attribute like data-src is not taken by them.
@@ -150,8 +150,8 @@ namespace ValmeRel.Strings
             }
             else
             {
-                string jc = tag.IsEndsWith(" >") ? " >" : ">";
-                tag = tag.Replace(jc, " />");
+                string tagEnd = tag.IsEndsWith(" >") ? " >" : ">";
+                tag = tag.Replace(tagEnd, " />");
             }
             return tag;
         }
@@ -167,19 +167,19 @@ namespace ValmeRel.Strings
                 return new List<string>();
             }
             var lstSrc = new List<string>();
-            var mcs = GetHtmlImgSrcRegex1().Matches(html);
-            if (mcs.Count == 0)
+            var imgTags = GetImgTagRegex().Matches(html);
+            if (imgTags.Count == 0)
             {
                 return lstSrc;
             }
-            var reg = GetHtmlImgSrcRegex2();
-            foreach (Match mc in mcs)
+            var reg = GetImgSrcRegex();
+            foreach (Match mc in imgTags)
             {
                 var tag = FormatImgTag(mc.Value);
-                var mcc = reg.Matches(tag);
-                if (mcc.Count != 0)
+                var srcs = reg.Matches(tag);
+                if (srcs.Count != 0)
                 {
-                    foreach (Match m in mcc)
+                    foreach (Match m in srcs)
                     {
                         lstSrc.Add(m.Value);
                     }
@@ -201,40 +201,40 @@ namespace ValmeRel.Strings
             {
                 return html;
             }
-            Regex reg1 = GetHtmlImgSrcRegex1();
-            MatchCollection mcs = reg1.Matches(html);
-            if (mcs.Count == 0)
+            Regex imgTagRegex = GetImgTagRegex();
+            MatchCollection imgTags = imgTagRegex.Matches(html);
+            if (imgTags.Count == 0)
             {
                 return html;
             }
             // Text pieces and img tags are interleaved back in order. A tag with no src value
             // found is written back with only its end normalized.
-            string[] mca = reg1.Split(html);
+            string[] mca = imgTagRegex.Split(html);
             var sb = new StringBuilder();
-            var reg2 = GetHtmlImgSrcRegex2();
+            var srcRegex = GetImgSrcRegex();
             // This detects an existing loading=lazy so that it is not added twice.
-            var reg3 = new Regex("[ ]loading[ ='\"]+lazy[ '\"/>]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var lazyRegex = new Regex("[ ]loading[ ='\"]+lazy[ '\"/>]", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             for (var i = 0; i < mca.Length; i++)
             {
                 sb.Append(mca[i]);
-                if (mcs.Count > i)
+                if (imgTags.Count > i)
                 {
-                    string tag = FormatImgTag(mcs[i].Value);
-                    MatchCollection mcss = reg2.Matches(tag);
-                    if (mcss.Count != 0)
+                    string tag = FormatImgTag(imgTags[i].Value);
+                    MatchCollection srcs = srcRegex.Matches(tag);
+                    if (srcs.Count != 0)
                     {
-                        foreach (Match m in mcss)
+                        foreach (Match m in srcs)
                         {
                             // An empty src has nothing to map and stays as it is.
                             if (m.Length == 0)
                             {
                                 continue;
                             }
-                            string ntg = replaceSrcVal(m.Value);
+                            string newSrc = replaceSrcVal(m.Value);
                             // Every occurrence of this src value inside the tag is replaced.
-                            tag = tag.Replace(m.Value, ntg);
+                            tag = tag.Replace(m.Value, newSrc);
                         }
-                        if (isAddLoadingLazy && !reg3.IsMatch(tag))
+                        if (isAddLoadingLazy && !lazyRegex.IsMatch(tag))
                         {
                             tag = tag.Replace(" />", " loading=\"lazy\" />");
                         }
@@ -258,19 +258,19 @@ namespace ValmeRel.Strings
             var lst = new List<string>();
             // These are the boundary characters, including the full-width space and CJK
             // punctuation. The same set is used on both sides.
-            var lfs = "\"()'<>| \u3000，。；,".ToCharArray();
-            var rts = lfs;
-            var tgs = new List<char[]> {
+            var leftStops = "\"()'<>| \u3000，。；,".ToCharArray();
+            var rightStops = leftStops;
+            var entityQuotes = new List<char[]> {
                                         "&quot;".ToCharArray(),
                                         "&#34;".ToCharArray(),
                                         "&#x22;".ToCharArray()
                                        };
             // If the expanded text holds an entity-quoted section, only the part inside the quotes
             // is kept.
-            var rex = new Regex("(?<=(&quot;)).*?(?=(&quot;))|(?<=(&#34;)).*?(?=&#34;)|(?<=(&apos;)).*?(?=(&apos;))|(?<=(&#x27;)).*?(?=(&#x27;))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var quotedRegex = new Regex("(?<=(&quot;)).*?(?=(&quot;))|(?<=(&#34;)).*?(?=&#34;)|(?<=(&apos;)).*?(?=(&apos;))|(?<=(&#x27;)).*?(?=(&#x27;))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             foreach (var l in ls)
             {
-                List<string> list = GetLink(l, keys, lfs, rts, tgs, rex);
+                List<string> list = GetLink(l, keys, leftStops, rightStops, entityQuotes, quotedRegex);
                 if (list != null && list.Count != 0)
                 {
                     lst.AddRange(list);
@@ -280,7 +280,7 @@ namespace ValmeRel.Strings
             return lst.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
         }
 
-        private static List<string> GetLink(string l, List<string> b, char[] lcs, char[] rcs, List<char[]> tcs, Regex rbd)
+        private static List<string> GetLink(string l, List<string> b, char[] leftStops, char[] rightStops, List<char[]> entityQuotes, Regex quotedRegex)
         {
             if (l.IsWhiteSpace())
             {
@@ -300,14 +300,14 @@ namespace ValmeRel.Strings
                     {
                         a = l.ToCharArray();
                     }
-                    var r = Link(a, j, out i, out char lftch, out char rgtch, lcs, rcs, tcs, rbd);
+                    var r = ExpandLink(a, j, out i, out char leftStop, out char rightStop, leftStops, rightStops, entityQuotes, quotedRegex);
                     if (r == null)
                     {
                         i += k.Length;
                         if (i < l.Length) { continue; }
                         break;
                     }
-                    if (Al(r, k))
+                    if (IsHttpLinkContaining(r, k))
                     {
                         lst.Add(r);
                     }
@@ -316,7 +316,7 @@ namespace ValmeRel.Strings
             return lst;
         }
 
-        private static bool Al(string s, string sp)
+        private static bool IsHttpLinkContaining(string s, string sp)
         {
             if (s.Length <= sp.Length)
             {
@@ -337,79 +337,79 @@ namespace ValmeRel.Strings
         /// This expands left from position b until a boundary character or the end of an entity
         /// quote, then right the same way. s ends one past the last character examined.
         /// </summary>
-        private static string Link(char[] a, int b, out int s, out char lft, out char rit, char[] lcs, char[] rcs, List<char[]> tcs, Regex rbd)
+        private static string ExpandLink(char[] a, int b, out int s, out char leftStop, out char rightStop, char[] leftStops, char[] rightStops, List<char[]> entityQuotes, Regex quotedRegex)
         {
-            char ltch = '\0', rtch = '\0';
-            lft = rit = '\0';
+            char beforeLeftStop = '\0', beforeRightStop = '\0';
+            leftStop = rightStop = '\0';
             s = b;
-            var li = new List<char>();
+            var leftChars = new List<char>();
             for (var j = b - 1; j >= 0; j--)
             {
                 var c = a[j];
-                if (lcs.Contains(c))
+                if (leftStops.Contains(c))
                 {
-                    lft = c;
+                    leftStop = c;
                     if (j - 1 < 0)
                     {
                         break;
                     }
-                    ltch = a[j - 1];
+                    beforeLeftStop = a[j - 1];
                     break;
                 }
-                if (c == ';' && a.RightToLeftEqualChars(j, tcs))
+                if (c == ';' && a.RightToLeftEqualChars(j, entityQuotes))
                 {
                     break;
                 }
-                li.Add(c);
+                leftChars.Add(c);
                 if (j == 0)
                 {
                     break;
                 }
             }
-            li.Reverse();
-            var ls = string.Join("", li);
-            var ri = new List<char>();
+            leftChars.Reverse();
+            var ls = string.Join("", leftChars);
+            var rightChars = new List<char>();
             for (var j = b; j < a.Length; j++)
             {
                 s++;
                 var c = a[j];
-                if (rcs.Contains(c))
+                if (rightStops.Contains(c))
                 {
-                    rit = c;
+                    rightStop = c;
                     if (j - 1 < 0)
                     {
                         break;
                     }
-                    rtch = a[j - 1];
+                    beforeRightStop = a[j - 1];
                     break;
                 }
-                if (c == '&' && a.LeftToRightEqualChars(j, tcs))
+                if (c == '&' && a.LeftToRightEqualChars(j, entityQuotes))
                 {
                     break;
                 }
-                ri.Add(c);
+                rightChars.Add(c);
                 if (j == a.Length - 1)
                 {
                     break;
                 }
             }
-            var rs = string.Join("", ri);
-            var rg = Rq(ls + rs, rbd);
-            if (ltch == rtch && lft == rit)
+            var rs = string.Join("", rightChars);
+            var rg = ExtractEntityQuoted(ls + rs, quotedRegex);
+            if (beforeLeftStop == beforeRightStop && leftStop == rightStop)
             {
-                rg = rg.TrimEnd(rtch);
+                rg = rg.TrimEnd(beforeRightStop);
             }
             return rg;
         }
 
-        private static string Rq(string a, Regex rbd)
+        private static string ExtractEntityQuoted(string a, Regex quotedRegex)
         {
             if (a.IsWhiteSpace())
             {
                 return a;
             }
             a = a.Trim();
-            var m = rbd.Match(a);
+            var m = quotedRegex.Match(a);
             if (!m.Success)
             {
                 return a;

@@ -20,12 +20,12 @@ namespace ValmeRel.Strings
         {
             Input = input;
             IgnoreCase = ignoreCase;
-            Rs = new List<KeyValuePair<string, string>>();
+            Rules = new List<KeyValuePair<string, string>>();
         }
 
         private string Input { get; }
         private bool IgnoreCase { get; }
-        private List<KeyValuePair<string, string>> Rs { get; }
+        private List<KeyValuePair<string, string>> Rules { get; }
 
         /// <summary>
         /// 替换
@@ -34,7 +34,7 @@ namespace ValmeRel.Strings
         public void Replace(params KeyValuePair<string, string>[] kvp)
         {
             // Rules accumulate across calls. Nothing is applied until GetResult.
-            Rs.AddRange(kvp);
+            Rules.AddRange(kvp);
         }
 
         /// <summary>
@@ -44,14 +44,14 @@ namespace ValmeRel.Strings
         public string GetResult()
         {
             // With no rules the input is returned as is.
-            if (Rs.Count == 0)
+            if (Rules.Count == 0)
             {
                 return Input;
             }
 
             // Longest keys come first. Among keys equal under the comparer, the first one added
             // keeps its value, because the ordering is stable and later duplicates are skipped.
-            var lst = Rs.OrderByDescending(p => p.Key.Length).ToList();
+            var lst = Rules.OrderByDescending(p => p.Key.Length).ToList();
 
             var rows = new Dictionary<string, string>(IgnoreCase ? StringComparer.OrdinalIgnoreCase : StringComparer.Ordinal);
             foreach (var kvp in lst.Where(r => !rows.ContainsKey(r.Key)))

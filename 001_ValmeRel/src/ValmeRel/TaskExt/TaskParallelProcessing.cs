@@ -160,7 +160,7 @@ namespace ValmeRel.TaskExt
 
             var processed = msg?.Processed;
             var methodsWait = msg?.MethodsWait;
-            Task tks = null;
+            Task methodsTask = null;
             // Batches run one after another, and each starts only when every item of the previous
             // one is done. For example, 25 items with batchSize 10 give ranges 0–9, 10–19 and
             // 20–24.
@@ -229,15 +229,15 @@ namespace ValmeRel.TaskExt
                 {
                     // The previous batch's methods task must finish first, so at most one methods
                     // call overlaps the next batch's items.
-                    await AwaitMethods(tks, methodsWait);
+                    await AwaitMethods(methodsTask, methodsWait);
 
                     //开新的线程跑 不用await，继续抓下一个批处理，跑完再解释
-                    tks = methods(rows);
+                    methodsTask = methods(rows);
                 }
             }
 
             //结束
-            await AwaitMethods(tks, methodsWait);
+            await AwaitMethods(methodsTask, methodsWait);
 
             // The last methods task has been awaited above, so End fires after all work.
             msg?.End?.Invoke();
