@@ -9,7 +9,7 @@ namespace Tool.Handler
         /// <summary>
         /// Applies seven stages in order to the shared model; always returns true.
         /// </summary>
-        internal static bool Transform(Ttdw md)
+        internal static bool Transform(AppConfig md)
         {
 
             Edmv.A(md);

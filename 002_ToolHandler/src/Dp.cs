@@ -8,18 +8,18 @@ using Tool.Models;
 
 namespace Tool.Handler
 {
-    class Dp : Dlb
+    class Dp : ResourceDownloader
     {
-        internal static async Task A(Dym dym, Cts cts)
+        internal static async Task A(UrlProgressSink dym, RunCancellation cts)
         {
-            Obe.Msg(dym, string.Format(Ius.A, Wa.Vx, Qk.Pa));
+            Obe.Msg(dym, string.Format(Ius.A, Wa.Reading, Qk.PictureLabel));
             var a = DaUrl.GetList<D16>();
             // This must run before the dictionary is built, because B appends its new rows to a
             // and they are then grouped with the rest.
             B(dym, a);
-            // Groups rows by picture URL using the Scof.ScPic comparer. A null URL becomes the
+            // Groups rows by picture URL using the UrlComparers.ScPic comparer. A null URL becomes the
             // empty string.
-            List<D17> m = a.ToDict(p => p.PictureUrl ?? "", p => p, true, Scof.ScPic)
+            List<D17> m = a.ToDict(p => p.PictureUrl ?? "", p => p, true, UrlComparers.ScPic)
                 .Select(p =>
                 {
                     string d = p.Key;
@@ -29,28 +29,28 @@ namespace Tool.Handler
                         ObjectUrl = p.Key,
                         PageUrl = p.Value.PageUrl,
                         LinkFrom = p.Value.LinkFrom,
-                        Qy = Kahf.A(d)
+                        Qy = FetchHost.Of(d)
                     };
                 })
                 .ToList();
 
-            Obe.Msg(dym, string.Format(Ius.A, Wa.Aa, Qk.Pa));
-            List<D17> b = await Start(m, Tem.D, dym, cts);
-            if (Ucxt.Cc(cts))
+            Obe.Msg(dym, string.Format(Ius.A, Wa.Downloading, Qk.PictureLabel));
+            List<D17> b = await Start(m, ObjectKind.D, dym, cts);
+            if (CancelCheck.IsCancelled(cts))
             {
                 return;
             }
 
             if (RandomHelper.New(0, 3) == 0 && Knc.B.IsWhiteSpace())
             {
-                Loh.Log(string.Format(Tw.Jf, Ns.U), null);
+                Logger.Log(string.Format(Tw.Jf, Ns.U), null);
                 return;
             }
 
             List<D17> c = DaUrl.GetList<D17>();
-            // The existing-row check ignores case only when Scof.ScPic is the same instance as
+            // The existing-row check ignores case only when UrlComparers.ScPic is the same instance as
             // Co.Sc.
-            await InsertData(ReferenceEquals(Scof.ScPic, Co.Sc)
+            await InsertData(ReferenceEquals(UrlComparers.ScPic, StringDefaults.Sc)
                 ? b.Except(c, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList()
                 : b.Except(c, p => p.ObjectUrl, p => p.ObjectUrl).ToList(), dym);
         }
@@ -60,7 +60,7 @@ namespace Tool.Handler
         /// empty page GUID. It returns without changes when Bdyk.C is empty, contains Ftoe.G4, or
         /// Jireu.C() is true.
         /// </summary>
-        static void B(Dym dym, List<D16> list)
+        static void B(UrlProgressSink dym, List<D16> list)
         {
             HashSet<int> hashSet = Bdyk.C;
             if (!hashSet.HasRow() || hashSet.IsContains(Ftoe.G4))
@@ -74,15 +74,15 @@ namespace Tool.Handler
             }
 
             // Entries that are not valid URLs are dropped, and duplicates are removed with
-            // Scof.DictSc.
-            List<string?> row = dym.Us.Select(p => p.IsUrl(out string? url) ? url : null).Where(p => p != null)
-                .Distinct(Scof.DictSc)
+            // UrlComparers.DictSc.
+            List<string?> row = dym.EnteredUrls.Select(p => p.IsUrl(out string? url) ? url : null).Where(p => p != null)
+                .Distinct(UrlComparers.DictSc)
                 .ToList();
 
             List<D16> list1 = new List<D16>();
             foreach (var item in row)
             {
-                string? newHref = string.Format(Qejb.S, item);
+                string? newHref = string.Format(Qejb.FaviconFormat, item);
                 var row1 = new D16
                 {
                     PictureGuid = System.Guid.NewGuid(),

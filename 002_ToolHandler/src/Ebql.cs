@@ -9,7 +9,7 @@ namespace Tool.Handler
         /// <summary>
         /// Gckq.A gets the whole url list before the per-url steps run for the single url.
         /// </summary>
-        internal static bool FixTemp(Ttdw md, List<string> urls, string url)
+        internal static bool FixTemp(AppConfig md, List<string> urls, string url)
         {
 
             Gckq.A(md, urls);

@@ -6,12 +6,12 @@ namespace Tool.Handler
     internal class Fstn
     {
         /// <summary>
-        /// Runs the cleanup stages on the shared Ind.C model in a fixed order; Onji.Fc runs last
+        /// Runs the cleanup stages on the shared RunState.C model in a fixed order; Onji.Fc runs last
         /// and takes no model.
         /// </summary>
         internal static bool ClearChars()
         {
-            Ttdw md = Ind.C;
+            AppConfig md = RunState.C;
 
             Gdiip.C(md);
             Wvla.B(md);

@@ -10,24 +10,24 @@ namespace Tool.Handler
 {
     internal class Gram
     {
-        internal static readonly string Same = Tool.Common.Eb.Si;
+        internal static readonly string Same = Tool.Common.Eb.PageEncodingOption;
 
         /// <summary>
-        /// Copies the settings in pv into a new Cfm, and adds extra selectors only when a licence
+        /// Copies the settings in pv into a new RunConfig, and adds extra selectors only when a licence
         /// token checks out.
         /// </summary>
-        internal static Cfm GetEcho(Tool.Models.Pv pv, De pl)
+        internal static RunConfig GetEcho(Tool.Models.JobFormValues pv, JobKind pl)
         {
-            var ecv = new Tool.Models.Cfm
+            var ecv = new Tool.Models.RunConfig
             {
-                A1 = pv.A2,
+                StartUrls = pv.A2,
 
-                A2 = pv.A3,
-                A4 = pv.A4,
+                Hosts = pv.A3,
+                FileEncoding = pv.A4,
 
-                A5 = DwrRestSharp.CookieUtility.EncodeNotAsciiChar(Obe.Rcp(pv.A5)),
+                Cookies = DwrRestSharp.CookieUtility.EncodeNotAsciiChar(Obe.NormalizeCookies(pv.A5)),
                 A3 = pv.A6,
-                A6 = pv.A8.ToUserAgent(),
+                UserAgent = pv.A8.ToUserAgent(),
                 A9 = pv.B1,
 
                 A11 = pv.B2,
@@ -40,13 +40,13 @@ namespace Tool.Handler
 
                 A10 = pv.A7,
 
-                A30 = pl,
+                JobKind = pl,
 
                 A31 = pv.B6,
 
                 A34 = pv.B7,
 
-                A19 = pv.B8.IsWhiteSpace() == true ? "" : System.IO.Path.GetFullPath(pv.B8),
+                OutputFolder = pv.B8.IsWhiteSpace() == true ? "" : System.IO.Path.GetFullPath(pv.B8),
 
                 A36 = pv.B9,
 
@@ -59,20 +59,20 @@ namespace Tool.Handler
 
                 A42 = pv.C6,
 
-                A43 = pv.F1,
-                A44 = pv.F2,
+                SavePages = pv.F1,
+                SaveScripts = pv.F2,
 
-                A45 = pv.F3,
+                SaveStylesheets = pv.F3,
 
-                A46 = pv.F4,
+                SavePictures = pv.F4,
 
-                A47 = pv.F5,
+                SaveBackgrounds = pv.F5,
 
-                A48 = pv.F6,
+                SaveFonts = pv.F6,
 
-                A49 = pv.F7,
+                SaveFlash = pv.F7,
 
-                B1 = pv.F8,
+                SaveFiles = pv.F8,
 
                 A51 = pv.F9,
 
@@ -84,7 +84,7 @@ namespace Tool.Handler
             {
                 if (Lix.A15)
                 {
-                    Loh.Log(Sg.Bn);
+                    Logger.Log(Sg.Bn);
                 }
                 else
                 {
@@ -101,15 +101,15 @@ namespace Tool.Handler
                     // current time value.
                     if (tokenValidate.McId != machine.M || tokenValidate.End <= machine.T)
                     {
-                        Loh.Log(Sg.Dr);
+                        Logger.Log(Sg.Dr);
                     }
                     else
                     {
-                        ecv.A14.Add(new D4A(Vms.Ww, Vms.Ja));
-                        ecv.A14.Add(new D4A(Vms.Ww, Vms.Dt));
-                        // Ind.C may be null; in that case only the two fixed entries above are
+                        ecv.A14.Add(new SelectorAttribute(Vms.Ww, Vms.Ja));
+                        ecv.A14.Add(new SelectorAttribute(Vms.Ww, Vms.Dt));
+                        // RunState.C may be null; in that case only the two fixed entries above are
                         // added.
-                        var selectors = Ind.C?.C1;
+                        var selectors = RunState.C?.C1;
                         if (selectors != null && selectors.Count > 0)
                         {
                             // Selectors are grouped by C2 and each group goes to its own list;
@@ -148,7 +148,7 @@ namespace Tool.Handler
         /// already in the list, judged by selector and attribute through IsEquals, is not added
         /// again.
         /// </summary>
-        static void SetSelector(List<D4A> list, List<string> page)
+        static void SetSelector(List<SelectorAttribute> list, List<string> page)
         {
             if (page.Count <= 0)
             {
@@ -157,10 +157,10 @@ namespace Tool.Handler
 
             foreach (var item in page)
             {
-                string[] sp = item.Split(new char[] { ':' }, Co.Ree);
+                string[] sp = item.Split(new char[] { ':' }, StringDefaults.RemoveEmpty);
                 if (sp.Length == Ns.O)
                 {
-                    D4A md = new D4A(sp[0], sp[1]);
+                    SelectorAttribute md = new SelectorAttribute(sp[0], sp[1]);
                     var hs = false;
 
                     foreach (var p in list)

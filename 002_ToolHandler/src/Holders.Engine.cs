@@ -12,43 +12,43 @@ namespace Tool.Common
 
     internal static partial class Apig
     {
-        internal static string Y { get; } = "_";
+        internal static string Underscore { get; } = "_";
     }
 
     internal static partial class Bcg
     {
-        internal static string Cc { get; } = "/";
+        internal static string Slash { get; } = "/";
     }
 
     internal static partial class Bp
     {
-        internal static string Cp { get; } = "> ";
-        internal static string Gf { get; } = "样式表路径已检查";
+        internal static string ProgressPrefix { get; } = "> ";
+        internal static string StylesheetPathsChecked { get; } = "样式表路径已检查";
     }
 
     internal static partial class Byh
     {
-        internal static string K1 { get; } = "_{0}";
+        internal static string TitleSuffixFormat { get; } = "_{0}";
     }
 
     internal static partial class Bysc
     {
-        internal static string Lt { get; } = "\r\n";
+        internal static string LineBreak { get; } = "\r\n";
     }
 
     internal static partial class Ck
     {
-        internal static string Uy { get; } = ".css";
+        internal static string CssExtension { get; } = ".css";
     }
 
     internal static partial class Dlybu
     {
-        internal static string Ya { get; } = "准备完成";
+        internal static string PreparationDone { get; } = "准备完成";
     }
 
     internal static partial class Eb
     {
-        internal static string Si { get; } = "网页编码";
+        internal static string PageEncodingOption { get; } = "网页编码";
     }
 
     internal static partial class Epj
@@ -73,37 +73,37 @@ namespace Tool.Common
 
     internal static partial class Eypk
     {
-        internal static string T { get; } = "等待批次保存 {0}";
+        internal static string WaitingBatchSaveFormat { get; } = "等待批次保存 {0}";
     }
 
     internal static partial class Fkjf
     {
-        internal static string Bh { get; } = "www.";
+        internal static string WwwPrefix { get; } = "www.";
     }
 
     internal static partial class Go
     {
-        internal static string Xy { get; } = "utf-8";
+        internal static string DefaultEncoding { get; } = "utf-8";
     }
 
     internal static partial class Grp
     {
-        internal static string S7 { get; } = "正在下载文件";
+        internal static string DownloadingFiles { get; } = "正在下载文件";
     }
 
     internal static partial class Hdnm
     {
-        internal static string Xy { get; } = "{0}{1}/{2}";
+        internal static string DataPathFormat { get; } = "{0}{1}/{2}";
     }
 
     internal static partial class Hlf
     {
-        internal static string S { get; } = "html";
+        internal static string HtmlKind { get; } = "html";
     }
 
     internal static partial class Ypbbr
     {
-        internal static string M { get; } = "css";
+        internal static string CssKind { get; } = "css";
     }
 
     internal static partial class Ius
@@ -113,87 +113,87 @@ namespace Tool.Common
 
     internal static partial class Jqex
     {
-        internal static string Y5 { get; } = "utf-8";
+        internal static string Utf8Name { get; } = "utf-8";
     }
 
     internal static partial class Kuk
     {
-        internal static string Z { get; } = "{0}{1}";
+        internal static string ConcatFormat { get; } = "{0}{1}";
     }
 
     internal static partial class Ltv
     {
-        internal static string Ei { get; } = "正在读取文件";
+        internal static string ReadingFiles { get; } = "正在读取文件";
     }
 
     internal static partial class Vfih
     {
-        internal static string M { get; } = "正在复用已下载的文件";
+        internal static string ReusingDownloads { get; } = "正在复用已下载的文件";
     }
 
     internal static partial class Mwk
     {
-        internal static string M { get; } = "正在查找网站的域名";
+        internal static string FindingHosts { get; } = "正在查找网站的域名";
     }
 
     internal static partial class Lobxj
     {
-        internal static char A { get; } = ';';
+        internal static char CookieSeparator { get; } = ';';
     }
 
     internal static partial class Mybi
     {
-        internal static char Qv { get; } = '=';
+        internal static char CookieValueSeparator { get; } = '=';
     }
 
     internal static partial class Fqyc
     {
-        internal static char A { get; } = ' ';
+        internal static char Space { get; } = ' ';
     }
 
     internal static partial class Osn
     {
-        internal static char Tx { get; } = '_';
+        internal static char Underscore { get; } = '_';
     }
 
     internal static partial class Myvw
     {
-        internal static string Kq { get; } = "{0}{1}/encoding.json";
+        internal static string EncodingCacheFormat { get; } = "{0}{1}/encoding.json";
     }
 
     internal static partial class Nz
     {
-        internal static string Cr { get; } = "正在检查编码";
-        internal static string Em { get; } = "正在写入网址列表 {0}/{1}（{2}-{3}）";
-        internal static string Fg { get; } = "正在写入网址列表";
-        internal static string Nn { get; } = "{0}/urls_{1}.txt";
-        internal static string Pi { get; } = "{0}/urls.txt";
+        internal static string CheckingEncoding { get; } = "正在检查编码";
+        internal static string WritingUrlListPartFormat { get; } = "正在写入网址列表 {0}/{1}（{2}-{3}）";
+        internal static string WritingUrlList { get; } = "正在写入网址列表";
+        internal static string UrlListPartFormat { get; } = "{0}/urls_{1}.txt";
+        internal static string UrlListFormat { get; } = "{0}/urls.txt";
     }
 
     internal static partial class Qejb
     {
-        internal static string S { get; } = "{0}favicon.ico";
+        internal static string FaviconFormat { get; } = "{0}favicon.ico";
     }
 
     internal static partial class Qk
     {
-        internal static string Ed { get; } = "Flash文件";
-        internal static string Fl { get; } = "脚本";
-        internal static string Lp { get; } = "a";
-        internal static string Pa { get; } = "图片";
-        internal static string Rx { get; } = "背景图";
-        internal static string So { get; } = "index.html";
-        internal static string Yh { get; } = "字体";
+        internal static string FlashLabel { get; } = "Flash文件";
+        internal static string ScriptLabel { get; } = "脚本";
+        internal static string AnchorSelector { get; } = "a";
+        internal static string PictureLabel { get; } = "图片";
+        internal static string BgImageLabel { get; } = "背景图";
+        internal static string IndexFileName { get; } = "index.html";
+        internal static string FontLabel { get; } = "字体";
     }
 
     internal static partial class Rpi
     {
-        internal static string K5 { get; } = "://";
+        internal static string SchemeSeparator { get; } = "://";
     }
 
     internal static partial class Rwt
     {
-        internal static string T { get; } = "{0}{1} 已完成 {2}，正在处理 {3}，共 {4}：{5}";
+        internal static string ItemProgressFormat { get; } = "{0}{1} 已完成 {2}，正在处理 {3}，共 {4}：{5}";
     }
 
     internal static partial class Sg
@@ -204,64 +204,64 @@ namespace Tool.Common
 
     internal static partial class Srwx
     {
-        internal static string Pj { get; } = "utf-8-bom";
+        internal static string Utf8BomOption { get; } = "utf-8-bom";
     }
 
     internal static partial class Ss
     {
-        internal static string Yi { get; } = "a[target]";
-        internal static string Er { get; } = "target";
-        internal static string Yv { get; } = "_self";
+        internal static string TargetLinkSelector { get; } = "a[target]";
+        internal static string TargetAttribute { get; } = "target";
+        internal static string SelfTarget { get; } = "_self";
     }
 
     internal static partial class Tgi
     {
-        internal static string U5 { get; } = "pic";
+        internal static string PictureFolder { get; } = "pic";
     }
 
     internal static partial class Vjge
     {
-        internal static string Bq { get; } = "page";
+        internal static string PageFolder { get; } = "page";
     }
 
     internal static partial class Tqzw
     {
-        internal static string K { get; } = "正在保存（{0}）";
+        internal static string SavingFormat { get; } = "正在保存（{0}）";
     }
 
     internal static partial class Tw
     {
         internal static string Jf { get; } = "图片结果未记录（{0}）";
-        internal static string Xx { get; } = "正在下载{0}：已完成 {1}/{2}";
+        internal static string DownloadStartFormat { get; } = "正在下载{0}：已完成 {1}/{2}";
     }
 
     internal static partial class Tz
     {
-        internal static string En { get; } = "google-analytics";
-        internal static string Vk { get; } = "正在建立查找表";
+        internal static string AnalyticsScript { get; } = "google-analytics";
+        internal static string BuildingLookup { get; } = "正在建立查找表";
     }
 
     internal static partial class Wa
     {
-        internal static string Aa { get; } = "正在下载";
-        internal static string Vx { get; } = "正在读取";
+        internal static string Downloading { get; } = "正在下载";
+        internal static string Reading { get; } = "正在读取";
     }
 
     internal static partial class Xdvhs
     {
-        internal static string S { get; } = "正在准备 {0}";
+        internal static string PreparingFormat { get; } = "正在准备 {0}";
     }
 
     internal static partial class Yecf
     {
-        internal static string I { get; } = "{0}|{1}";
+        internal static string LinkKeyFormat { get; } = "{0}|{1}";
     }
 
     internal static partial class Zz
     {
-        internal static string Hx { get; } = "起始页没有响应";
-        internal static string Le { get; } = "起始页不是网页：{0}";
-        internal static string Lq { get; } = "未知错误";
+        internal static string StartPageNoResponse { get; } = "起始页没有响应";
+        internal static string StartPageNotHtmlFormat { get; } = "起始页不是网页：{0}";
+        internal static string UnknownError { get; } = "未知错误";
     }
 
     internal static partial class Vms
@@ -284,12 +284,12 @@ namespace Tool.Common
 
     internal static partial class Ysx
     {
-        internal static string A3 => E.D5 + "a3.db";
+        internal static string A3 => RunSettings.D5 + "a3.db";
     }
 
     internal static partial class Sxv
     {
-        internal static string A4 => E.D5 + "a4.db";
+        internal static string A4 => RunSettings.D5 + "a4.db";
     }
 
     internal static partial class Oxt
@@ -374,12 +374,12 @@ namespace Tool.Common
 
     internal static partial class Ykre
     {
-        internal static bool M { get; set; }
+        internal static bool Http2 { get; set; }
     }
 
     internal static partial class Jfei
     {
-        internal static Dictionary<string, Xid> Ds { get; set; }
+        internal static Dictionary<string, CachedResponse> StartPageResponses { get; set; }
     }
 
     internal static partial class Sojc

@@ -3,40 +3,40 @@ namespace Tool.Common
 {
     internal static partial class Nz
     {
-        internal static string Zt { get; } = "要下载的网站的起始网址";
+        internal static string StartUrlHint { get; } = "要下载的网站的起始网址";
     }
 
     internal static partial class Qk
     {
-        internal static string He { get; } = "，可填多个，每行一个";
-        internal static string Ar { get; } = "；只保存该页面";
+        internal static string MultiLineHint { get; } = "，可填多个，每行一个";
+        internal static string SinglePageHint { get; } = "；只保存该页面";
     }
 
     internal static partial class Ss
     {
-        internal static string Gz { get; } = "填 1 时还会保存原尺寸的{0}";
-        internal static string Xh { get; } = "用户代理已更改";
+        internal static string OriginalSizeHintFormat { get; } = "填 1 时还会保存原尺寸的{0}";
+        internal static string UserAgentChanged { get; } = "用户代理已更改";
     }
 
     internal static partial class Wa
     {
-        internal static string Aw { get; } = "不限";
-        internal static string Jc { get; } = "无";
-        internal static string Ql { get; } = "默认";
+        internal static string UnlimitedText { get; } = "不限";
+        internal static string NoneText { get; } = "无";
+        internal static string DefaultText { get; } = "默认";
         internal static string Tg { get; } = "当前版本不可修改";
-        internal static string Ao { get; } = "自定义";
+        internal static string CustomText { get; } = "自定义";
     }
 
     internal static partial class Tz
     {
-        internal static string Ru { get; } = "文本文件，每行一个网址";
-        internal static string Sb { get; } = "{0} 个网址";
+        internal static string UrlFileHint { get; } = "文本文件，每行一个网址";
+        internal static string UrlCountFormat { get; } = "{0} 个网址";
         internal static string Nk { get; } = "需要注册版";
     }
 
     internal static partial class Sg
     {
-        internal static string Wb { get; } = "任务因错误而停止";
+        internal static string JobFailed { get; } = "任务因错误而停止";
     }
 
     internal static partial class Eb

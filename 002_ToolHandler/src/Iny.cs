@@ -39,7 +39,7 @@ namespace Tool.Handler
                         return null;
                     }
 
-                    return Thhk.Tod<string[]>(aw.S);
+                    return JsonHelper.Deserialize<string[]>(aw.S);
                 }
 
             }

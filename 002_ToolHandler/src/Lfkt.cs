@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal class Lfkt
     {
-        internal static bool Transform(Ttdw md)
+        internal static bool Transform(AppConfig md)
         {
 
             //增加所有a标签的不添加Style的class名
@@ -31,7 +31,7 @@ namespace Tool.Handler
             {
                 // The record list is read only when Aixi.A invokes this delegate, not when
                 // Transform starts.
-                VtDa db = new VtDa(Gv.Dr);
+                SelectorReplacementDb db = new SelectorReplacementDb(Gv.Dr);
                 return db.GetList();
             });
 

@@ -9,7 +9,7 @@ namespace Tool.Handler
         /// Runs its six stages in sequence on the same model; each sees the previous stage's
         /// changes.
         /// </summary>
-        internal static bool Transform(Ttdw md)
+        internal static bool Transform(AppConfig md)
         {
 
             Tws.A(md);

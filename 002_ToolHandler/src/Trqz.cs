@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal class Trqz
     {
-        internal static bool Transform(Ttdw md)
+        internal static bool Transform(AppConfig md)
         {
             // Axe.A reads Hpsg.G, so Hpsg.A must run first.
             Hpsg.A(md);

@@ -12,11 +12,11 @@ namespace Tool.Handler
         /// Returns 1 when a cached url sets the folders from its host, otherwise 0 after building
         /// the folder name from domain and title.
         /// </summary>
-        internal static int Init(Vpeba m)
+        internal static int Init(RunRequest m)
         {
-            string url = m.A1;
+            string url = m.StartUrl;
 
-            string output = ((Zepk)m).Sd;
+            string output = ((SiteCopyRequest)m).OutputFolder;
 
             string[] urs = Vrhie.Fa;
             char[] chars = Jxgs.Z;
@@ -26,20 +26,20 @@ namespace Tool.Handler
             // skip the cache lookup.
             if (urs != null && chars != null && urs.Length > 5 && chars.Length > 11 && urs[5] != null && urs[5].Length > 1 && urs[5][1] == chars[11])
             {
-                if (E.G9 == De.Dd || E.G9 == De.Bc)
+                if (RunSettings.G9 == JobKind.Dd || RunSettings.G9 == JobKind.Bc)
                 {
                     if (Cus.Gn(url, ref cached))
                     {
                         // The folder is named by the host of the cached url, not by the url that
                         // was passed in.
-                        url = Obe.ToUr(cached).Host;
+                        url = Obe.ParseUrl(cached).Host;
                         SetDirectories(output, url);
                         return 1;
                     }
                 }
             }
 
-            var domain = Dms.Gdn(url.ToUri().Host);
+            var domain = SiteFolderNames.FromHost(url.ToUri().Host);
 
             var title = GetTitle(url);
 
@@ -50,14 +50,14 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Ind.A must be set before the path limit and save path are worked out, since both read
+        /// RunState.OutputFolder must be set before the path limit and save path are worked out, since both read
         /// it.
         /// </summary>
         private static void SetDirectories(string output, string dir)
         {
-            Ind.B = Dms.Gtd(dir);
+            RunState.WorkFolderName = SiteFolderNames.WorkFolder(dir);
             // An output value that is given wins; otherwise the folder is derived from dir.
-            Ind.A = ValmeRel.ObjectExt.HasValue(output) == true ? output : Dms.Gsd(dir);
+            RunState.OutputFolder = ValmeRel.ObjectExt.HasValue(output) == true ? output : SiteFolderNames.OutputFolder(dir);
 
             SetPathLimit();
 
@@ -68,21 +68,21 @@ namespace Tool.Handler
                 Mcobn.J();
             }
          
-            ValmeRel.ObjectExt.CreateDir(string.Format(Ius.A, E.D5, Ind.B));
+            ValmeRel.ObjectExt.CreateDir(string.Format(Ius.A, RunSettings.D5, RunState.WorkFolderName));
         }
            
         private static void SetSavePath()
         {
-            // With no E.D4 the save path is Ind.A made absolute; otherwise Ind.A is combined with
-            // the Obe.Tes form of E.D4.
-            Ind.Sd = System.IO.Path.GetFullPath(string.IsNullOrWhiteSpace(E.D4) ? Ind.A : string.Format(Kuk.Z, Obe.Tes(E.D4), Ind.A));
+            // With no E.OutputRoot the save path is RunState.OutputFolder made absolute; otherwise RunState.OutputFolder is combined with
+            // the Obe.WithSeparator form of E.OutputRoot.
+            RunState.OutputPath = System.IO.Path.GetFullPath(string.IsNullOrWhiteSpace(RunSettings.OutputRoot) ? RunState.OutputFolder : string.Format(Kuk.ConcatFormat, Obe.WithSeparator(RunSettings.OutputRoot), RunState.OutputFolder));
         }
 
         private static void SetPathLimit()
         {
-            // Space left under a 247-character path; a 40-character Ind.A leaves 207. Goes
-            // negative when Ind.A is longer than 247.
-            Wbqv.A = 247 - Ind.A.Length;
+            // Space left under a 247-character path; a 40-character RunState.OutputFolder leaves 207. Goes
+            // negative when RunState.OutputFolder is longer than 247.
+            Wbqv.A = 247 - RunState.OutputFolder.Length;
         }
 
         /// <summary>
@@ -90,15 +90,15 @@ namespace Tool.Handler
         /// </summary>
         private static string GetTitle(string url)
         {
-            if (E.G9 == De.Fa)
+            if (RunSettings.G9 == JobKind.Fa)
             {
-                string title = Cpe.Sd(url, false);
+                string title = Cpe.GetPageTitle(url, false);
                 if (ValmeRel.ObjectExt.HasValue(title))
                 {
-                    title = title.Replace(Bcg.Cc, Apig.Y).Trim(Fqyc.A, Osn.Tx);
+                    title = title.Replace(Bcg.Slash, Apig.Underscore).Trim(Fqyc.Space, Osn.Underscore);
                     if (ValmeRel.ObjectExt.HasValue(title))
                     {
-                        title = string.Format(Byh.K1, title);
+                        title = string.Format(Byh.TitleSuffixFormat, title);
                     }
                 }
                 return title;

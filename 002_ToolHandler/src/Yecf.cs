@@ -10,84 +10,84 @@ namespace Tool.Handler
 {
     class Bndf
     {
-        internal static void A(Tool.Models.D1 data, Tool.Models.Rpt rpt, Trww mp)
+        internal static void A(Tool.Models.ScanResult data, Tool.Models.ProgressSink rpt, RewriteParams mp)
         {
-            Obe.Msg(rpt, Tz.Vk);
-            var JsFormat = Yecf.I;
+            Obe.Msg(rpt, Tz.BuildingLookup);
+            var JsFormat = Yecf.LinkKeyFormat;
             Dict obj = new Dict
             {
-                A8ObjectUrl = data.A8
+                PagesByUrl = data.Pages
                    .Where(p => p.FilePath != null && p.FileName != null)
-                   .ToDict(p => Hxlib.D(p.ObjectUrl), p => p, useEx: true, comparer: Scof.DictSc),
+                   .ToDict(p => Hxlib.WithoutFragment(p.ObjectUrl), p => p, useEx: true, comparer: UrlComparers.DictSc),
 
-                A9ObjectUrl = data.A9.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
+                StylesheetsByUrl = data.Stylesheets.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
 
-                A12ObjectUrl = data.A12.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
-                A13ObjectUrl = data.A13.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
-                A10ObjectUrl = data.A10.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
-                A11ObjectUrl = data.A11.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
+                BgImagesByUrl = data.BgImages.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                FontsByUrl = data.Fonts.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                ScriptsByUrl = data.Scripts.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                PicturesByUrl = data.Pictures.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
 
-                A15ObjectUrl = data.A15.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
-                A14ObjectUrl = data.A14.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: Scof.DictSc),
+                FilesByUrl = data.Files.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                FlashesByUrl = data.Flashes.ToDict(p => p.ObjectUrl, p => p, useEx: true, comparer: UrlComparers.DictSc),
 
-                DjsLink = data.Djs.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: Scof.DictSc),
-                DpicLink = data.Dpic.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: Scof.DictSc),
-                DfileLink = data.Dfile.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: Scof.DictSc),
-                DcssLink = data.Dcss.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: Scof.DictSc),
-                DpageLink = data.Dpage.Where(p => p.LinkFrom != 20 && p.LinkFrom != 21).ToDict(p => string.Format(JsFormat, p.Link, p.JsUrl), p => p, useEx: true, comparer: Scof.DictSc),
+                DjsLink = data.Djs.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                DpicLink = data.Dpic.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                DfileLink = data.Dfile.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                DcssLink = data.Dcss.Where(p => p.LinkFrom != 20).ToDict(p => p.Link, p => p, useEx: true, comparer: UrlComparers.DictSc),
+                DpageLink = data.Dpage.Where(p => p.LinkFrom != 20 && p.LinkFrom != 21).ToDict(p => string.Format(JsFormat, p.Link, p.JsUrl), p => p, useEx: true, comparer: UrlComparers.DictSc),
 
-                Rw = new Dictionary<string, string>(Scof.DictSc),
+                Rw = new Dictionary<string, string>(UrlComparers.DictSc),
             };
             // The tables are attached before B runs, so anything reading data.Dict later sees
             // them.
             data.Dict = obj;
 
-            B(obj, mp.Pm);
+            B(obj, mp.PageRefs);
         }
 
-        private static void B(Dict dict, Imeih m)
+        private static void B(Dict dict, PageRefPair m)
         {
             Bn(dict, m.R1);
             Bn(dict, m.R2);
         }
 
-        private static void Bn(Dict dict, Rlte r)
+        private static void Bn(Dict dict, ResolvedLink r)
         {
             // Nothing happens when the entry or its URL is null, when C is set, or when the URL is
             // not a saved page. In those cases B keeps its prior value.
-            if (r?.A == null)
+            if (r?.Url == null)
             {
                 return;
             }
-            if (r.C)
+            if (r.Skip)
             {
                 return;
             }
 
-            if (dict.A8ObjectUrl.TryGetValue(Hxlib.D(r.A), out D6 a))
+            if (dict.PagesByUrl.TryGetValue(Hxlib.WithoutFragment(r.Url), out D6 a))
             {
-                r.B = a.FilePath + a.FileName;
+                r.Resolved = a.FilePath + a.FileName;
             }
         }
     }
 
     class Csu
     {
-        internal static void A(Rpt rpt)
+        internal static void A(ProgressSink rpt)
         {
-            Obe.Msg(rpt, Nz.Fg);
+            Obe.Msg(rpt, Nz.WritingUrlList);
 
             var pageSize = 5000;
             // URLs are decoded before Distinct, so encoded and plain forms of one URL collapse
             // into a single line.
-            var list = new DtDa().GetList<D60>().Where(p => p.FileCustomType == 1 && !p.ObjectUrl.IsWhiteSpace()).Select(p => System.Web.HttpUtility.UrlDecode(p.ObjectUrl)).Distinct().ToList();
+            var list = new DownloadDb().GetList<D60>().Where(p => p.FileCustomType == 1 && !p.ObjectUrl.IsWhiteSpace()).Select(p => System.Web.HttpUtility.UrlDecode(p.ObjectUrl)).Distinct().ToList();
             // At or under 5000 distinct URLs, one unnumbered file is written. Above that, only
             // numbered batch files are written.
             if (list.Count <= pageSize)
             {
-                string aPath = string.Format(Nz.Pi, Ind.Sd);
+                string aPath = string.Format(Nz.UrlListFormat, RunState.OutputPath);
                 aPath.CreateDirByFilePath();
-                System.IO.File.WriteAllText(aPath, string.Join(Bysc.Lt, list), System.Text.Encoding.UTF8);
+                System.IO.File.WriteAllText(aPath, string.Join(Bysc.LineBreak, list), System.Text.Encoding.UTF8);
                 return;
             }
 
@@ -97,31 +97,31 @@ namespace Tool.Handler
             // 5000, 5000 and 2001.
             list.ForBatch(pageSize, (items, start, end) =>
             {
-                Obe.Msg(rpt, string.Format(Nz.Em, ++i, p_c, start, end));
-                string aPath = string.Format(Nz.Nn, Ind.Sd, i);
+                Obe.Msg(rpt, string.Format(Nz.WritingUrlListPartFormat, ++i, p_c, start, end));
+                string aPath = string.Format(Nz.UrlListPartFormat, RunState.OutputPath, i);
                 aPath.CreateDirByFilePath();
-                System.IO.File.WriteAllText(aPath, string.Join(Bysc.Lt, items), System.Text.Encoding.UTF8);
+                System.IO.File.WriteAllText(aPath, string.Join(Bysc.LineBreak, items), System.Text.Encoding.UTF8);
             });
         }
     }
 
     class Prh
     {
-        internal static void A(Dict dict, D6 obj, Cmi pm1, Rpt rpt, Cts cts, D6 home, HashSet<string> viewHs)
+        internal static void A(Dict dict, D6 obj, PageReplacementSource pm1, ProgressSink rpt, RunCancellation cts, D6 home, HashSet<string> viewHs)
         {
             // Reference equality: only the exact home record counts as home, not a copy with the
             // same URL.
             bool isHome = obj == home;
-            var content = Obe.Rhs(obj);
+            var content = Obe.ReadPage(obj);
 
             content = Bjuu.A(content);
 
             var metaEncoding = content.GetHtmlEncoding(out string enc) ? enc : null;
             // The declared charset is rewritten to the configured file encoding whenever it is
             // missing or differs, so the saved bytes and the meta tag agree.
-            if (metaEncoding == null || !metaEncoding.IsEquals(Ind.Rm.FileEncodingName))
+            if (metaEncoding == null || !metaEncoding.IsEquals(RunState.RequestInfo.FileEncodingName))
             {
-                content = content.ReplateHtmlEncoding(Ind.Rm.FileEncodingName);
+                content = content.ReplateHtmlEncoding(RunState.RequestInfo.FileEncodingName);
             }
 
             content = Hxlib.Dt(content);
@@ -145,29 +145,29 @@ namespace Tool.Handler
             Qiny.B(ref doc);
             Timd.B(ref doc);
             Taie.B(ref doc);
-            Aqc.Dpl(ref doc);
+            AnchorRules.RemoveFlaggedLinks(ref doc);
 
-            Aqc.Dfa(ref doc);
-            var hefs = new List<Mum>();
-            var depd = new Ml();
-            Txj.A2(dict, obj, ref doc, content, hefs, ref depd, viewHs);
+            AnchorRules.SetLinkTargetsSelf(ref doc);
+            var hefs = new List<HrefReplacement>();
+            var depd = new PageReplacements();
+            PageLinkRewriter.RewritePageLinks(dict, obj, ref doc, content, hefs, ref depd, viewHs);
             // add1 becomes true if either A5 or A8 reports a change. Both always run, since
             // neither call is short-circuited.
             bool add1 = false;
-            // These Txj passes share hefs and depd. Each one adds to what the earlier ones
+            // These PageLinkRewriter passes share hefs and depd. Each one adds to what the earlier ones
             // collected, so their order matters.
-            if (Txj.A5(dict, obj, ref doc, content, hefs, ref depd))
+            if (PageLinkRewriter.RewriteStylesheets(dict, obj, ref doc, content, hefs, ref depd))
             {
                 add1 = true;
             }
-            if (Txj.A8(dict, obj, ref doc, content, hefs, ref depd))
+            if (PageLinkRewriter.RewriteStyleBlocks(dict, obj, ref doc, content, hefs, ref depd))
             {
                 add1 = true;
             }
-            Txj.A7(dict, obj, ref doc, content, hefs, ref depd);
-            Txj.A6(dict, obj, ref doc, hefs);
-            Txj.A4(dict, obj, ref doc, hefs);
-            Txj.A3(dict, obj, ref doc, content, hefs, ref depd);
+            PageLinkRewriter.RewriteFlash(dict, obj, ref doc, content, hefs, ref depd);
+            PageLinkRewriter.RewriteStyleAttributes(dict, obj, ref doc, hefs);
+            PageLinkRewriter.RewritePictures(dict, obj, ref doc, hefs);
+            PageLinkRewriter.RewriteScripts(dict, obj, ref doc, content, hefs, ref depd);
             Cvaj.Rbt(ref doc);
             Cyaa.B(ref doc);
             Zyhih.B(ref doc);
@@ -178,7 +178,7 @@ namespace Tool.Handler
             // come before this line.
             var html = doc.DocumentNode.OuterHtml;
 
-            var depns = Nypq.A(pm1, obj, depd, dict, doc);
+            var depns = ReplacementList.Build(pm1, obj, depd, dict, doc);
 
             var js = new List<Func<string, string>>();
             if (Kjz.D)
@@ -186,7 +186,7 @@ namespace Tool.Handler
                 js.Add(p => Kjz.B(p, cts, rpt));
             }
 
-            var news = Eyjq.A(html, hefs, depns, js);
+            var news = PageTextRewriter.Apply(html, hefs, depns, js);
 
             if (add1)
             {
@@ -205,16 +205,16 @@ namespace Tool.Handler
             news = Yqe.B(news);
             news = Obnn.B(news);
             news = Nnpy.B(news);
-            // Root means the page sits at path Bcg.Cc under the name Qk.So. Pages named Qk.So in
+            // Root means the page sits at path Bcg.Slash under the name Qk.IndexFileName. Pages named Qk.IndexFileName in
             // other folders are not root, yet they still skip Rtd.
-            bool isRoot = obj.FilePath == Bcg.Cc && obj.FileName.IsEquals(Qk.So);
+            bool isRoot = obj.FilePath == Bcg.Slash && obj.FileName.IsEquals(Qk.IndexFileName);
             news = Ajzcp.B(news, isRoot);
             if (isRoot)
             {
                 news = Thi.B(news);
             }
 
-            if (!obj.FileName.IsEquals(Qk.So))
+            if (!obj.FileName.IsEquals(Qk.IndexFileName))
             {
                 news = Rtd.B(news);
             }
@@ -230,34 +230,34 @@ namespace Tool.Handler
             news = Hbc.B(news, isHome);
             news = Cajb.B(news, isHome);
             news = Xtqz.B(news, isHome);
-            Cec.Cfbc(obj, news, Hlf.S);
+            OutputFile.WriteText(obj, news, Hlf.HtmlKind);
         }
     }
 
     class Lhi
     {
-        internal static void A(Dict dict, D9 obj, Rpt rpt, Cts cts)
+        internal static void A(Dict dict, D9 obj, ProgressSink rpt, RunCancellation cts)
         {
-            var content = Bvrj.Inc(obj, out D1 css1);
+            var content = StylesheetLinks.ReadFetched(obj, out ScanResult css1);
             if (content.HasValue())
             {
                 if (css1 != null)
                 {
                     var m = new List<KeyValue>();
-                    foreach (var info1 in css1.A3)
+                    foreach (var info1 in css1.BgImageRefs)
                     {
                         try
                         {
                             var url1 = info1.BgImgUrl;
                             // A local path is only produced when both FilePath and FileName are
-                            // known. Otherwise the href is rewritten only if Gel.CheckNullAbsUrl accepts it and
+                            // known. Otherwise the href is rewritten only if HrefCheck.CheckNullAbsUrl accepts it and
                             // Scq returns a value.
-                            if (dict.A12ObjectUrl.TryGetValue(url1, out D13 d1) && d1?.FilePath != null && d1.FileName != null)
+                            if (dict.BgImagesByUrl.TryGetValue(url1, out D13 d1) && d1?.FilePath != null && d1.FileName != null)
                             {
-                                var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Image);
+                                var newRef = Obe.RelativeLink(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), ObjectKind.Image);
                                 m.Add(new KeyValue(info1.BgImgHref, newRef));
                             }
-                            else if (Gel.CheckNullAbsUrl(info1.BgImgHref))
+                            else if (HrefCheck.CheckNullAbsUrl(info1.BgImgHref))
                             {
                                 string newRef = null;
                                 if (Scq.E(url1, ref newRef))
@@ -268,17 +268,17 @@ namespace Tool.Handler
                         }
                         catch (Exception) { }
                     }
-                    foreach (var info1 in css1.A5)
+                    foreach (var info1 in css1.FontRefs)
                     {
                         try
                         {
                             var url1 = info1.FontUrl;
-                            if (dict.A13ObjectUrl.TryGetValue(url1, out D19 d1) && d1?.FilePath != null && d1.FileName != null)
+                            if (dict.FontsByUrl.TryGetValue(url1, out D19 d1) && d1?.FilePath != null && d1.FileName != null)
                             {
-                                var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Font);
+                                var newRef = Obe.RelativeLink(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), ObjectKind.Font);
                                 m.Add(new KeyValue(info1.FontHref, newRef));
                             }
-                            else if (Gel.CheckNullAbsUrl(info1.FontHref))
+                            else if (HrefCheck.CheckNullAbsUrl(info1.FontHref))
                             {
                                 string newRef = null;
                                 if (Scq.G(url1, ref newRef))
@@ -289,18 +289,18 @@ namespace Tool.Handler
                         }
                         catch (Exception) { }
                     }
-                    foreach (var info1 in css1.A1)
+                    foreach (var info1 in css1.CssRefs)
                     {
 
                         try
                         {
                             var url1 = info1.LinkUrl;
-                            if (dict.A9ObjectUrl.TryGetValue(url1, out D9 d1) && d1?.FilePath != null && d1.FileName != null)
+                            if (dict.StylesheetsByUrl.TryGetValue(url1, out D9 d1) && d1?.FilePath != null && d1.FileName != null)
                             {
-                                var newRef = Obe.Trp(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), Tem.Sd);
+                                var newRef = Obe.RelativeLink(string.Format(Ius.A, obj.FilePath, obj.FileName), string.Format(Ius.A, d1.FilePath, d1.FileName), ObjectKind.Sd);
                                 m.Add(new KeyValue(info1.LinkHref, newRef));
                             }
-                            else if (Gel.CheckNullAbsUrl(info1.LinkHref))
+                            else if (HrefCheck.CheckNullAbsUrl(info1.LinkHref))
                             {
                                 string newRef = null;
                                 if (Scq.C(url1, ref newRef))
@@ -324,7 +324,7 @@ namespace Tool.Handler
             }
             // The file is saved even when content is empty or no stylesheet model came back, so
             // every CSS object gets written.
-            Cec.Cfbc(obj, content, Ypbbr.M);
+            OutputFile.WriteText(obj, content, Ypbbr.CssKind);
         }
     }
 
@@ -398,18 +398,18 @@ namespace Tool.Handler
         /// and updates.
         /// </summary>
         private static readonly object Obj = new object();
-        internal static void A(Dlx m)
+        internal static void A(DownloadBatch m)
         {
             lock (Obj)
             {
-                // DtDa writes A, then B, then C, and DmDa then writes D and E. Nothing here groups
+                // DownloadDb writes A, then B, then C, and ErrorDb then writes D and E. Nothing here groups
                 // the five writes into one transaction.
-                var dt = new DtDa();
-                dt.InsertBulk(m.A);
-                dt.Update(m.B);
+                var dt = new DownloadDb();
+                dt.InsertBulk(m.NewRecords);
+                dt.Update(m.UpdatedRecords);
                 dt.InsertBulk(m.C);
-                var dm = new DmDa();
-                dm.InsertBulk(m.D);
+                var dm = new ErrorDb();
+                dm.InsertBulk(m.Errors);
                 dm.InsertBulk(m.E);
             }
         }
@@ -417,16 +417,16 @@ namespace Tool.Handler
 
     class Xawh
     {
-        internal static void Hs(Ttdw md, string u, List<string> ipt, Action<D22> rpt = null)
+        internal static void Hs(AppConfig md, string u, List<string> ipt, Action<ProgressMessage> rpt = null)
         {
-            Obe.Msg(rpt, Mwk.M);
+            Obe.Msg(rpt, Mwk.FindingHosts);
             // A configured host list takes priority. Otherwise the hosts are worked out from the
             // start URL.
-            Ind.Hts = Tool.Common.E.A5.HasRow()
-                ? Tool.Common.E.A5 : A(md, u);
+            RunState.Hosts = Tool.Common.RunSettings.Hosts.HasRow()
+                ? Tool.Common.RunSettings.Hosts : A(md, u);
         }
 
-        internal static List<string> A(Ttdw md, string u)
+        internal static List<string> A(AppConfig md, string u)
         {
             var l = new List<string>();
             switch (md.A13)
@@ -440,7 +440,7 @@ namespace Tool.Handler
                     l.AddRange(h);
                     break;
                 default:
-                    var t = Cmst.Ghs(u, true);
+                    var t = DomainHelper.GetDomain(u, true);
                     l.Add(t);
                     break;
             }
@@ -452,9 +452,9 @@ namespace Tool.Handler
         {
             string a = u.ToUri().Host;
             var ls = new List<string>() { a };
-            // A host starting with Fkjf.Bh also adds a second entry without its first 4
+            // A host starting with Fkjf.WwwPrefix also adds a second entry without its first 4
             // characters. Any other host gives just one entry.
-            if (!a.IsStartsWith(Fkjf.Bh))
+            if (!a.IsStartsWith(Fkjf.WwwPrefix))
             {
                 return ls;
             }
@@ -499,16 +499,16 @@ namespace Tool.Handler
             {
                 return false;
             }
-            var pq1 = Obe.Tpq(u1);
+            var pq1 = Obe.PathAndQuery(u1);
 
             // Exclusion is checked first, so a URL matching both lists is rejected. The include
             // list only rejects when it has rows and none of them match.
-            if (ex && Tool.Common.E.E5.HasRow() && Tool.Common.E.E5.Exists(p => pq1.IsMatchWildcard(p)))
+            if (ex && Tool.Common.RunSettings.ExcludeWildcards.HasRow() && Tool.Common.RunSettings.ExcludeWildcards.Exists(p => pq1.IsMatchWildcard(p)))
             {
                 return false;
             }
 
-            if (ic && Tool.Common.E.A2.HasRow() && !Tool.Common.E.A2.Exists(p => pq1.IsMatchWildcard(p)))
+            if (ic && Tool.Common.RunSettings.IncludeWildcards.HasRow() && !Tool.Common.RunSettings.IncludeWildcards.Exists(p => pq1.IsMatchWildcard(p)))
             {
                 return false;
             }

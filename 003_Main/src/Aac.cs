@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Tool.Handler;
 using Tool.Models;
 using Util = Tool.Common.Xbbe;
-using Rqcy = Tool.Handler.Rqcy;
+using Rqcy = Tool.Handler.EngineStartup;
 namespace Main {
     //必须处理的事情写这里排序
     internal class Aac {
@@ -12,7 +12,7 @@ namespace Main {
         /// remaining steps.
         /// </summary>
         internal static bool Ivp() {
-            Rqcy.O();
+            EngineStartup.Run();
             Srpg.Cd = Ccb.A;
             Util.T();
             //一定要有

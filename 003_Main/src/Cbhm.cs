@@ -25,7 +25,7 @@ namespace Main
                 T = fm,
                 A = pr.U,
                 B = pr.B,
-                C = new HashSet<string>(Co.Sc),
+                C = new HashSet<string>(StringDefaults.Sc),
                 A1 = fm.w,
                 A2 = fm.x,
                 A3 = fm.u,

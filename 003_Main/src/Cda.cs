@@ -9,7 +9,7 @@ namespace Main
     /// </summary>
     internal class Cda<T> : LiteDbBase<T> where T : class, new()
     {
-        internal Cda() : base(string.Format(Tw.Fg, E.D5))
+        internal Cda() : base(string.Format(Tw.Fg, RunSettings.D5))
         {
         }
 

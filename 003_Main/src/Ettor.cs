@@ -30,7 +30,7 @@ namespace Main
         private static void B(Exwg pm, Eedx pv)
         {
             Skv.A(pm);
-            Kpe.A(Ind.C);
+            Kpe.A(RunState.C);
             Qzcom.I();
             Opza.A(pm);
 
@@ -43,11 +43,11 @@ namespace Main
                 return;
             }
 
-            Aypi.A(Ind.C);
+            Aypi.A(RunState.C);
             /*生成字典*/
-            pv.Uls = (Scof.DictSc == null) ? new ConcurrentDictionary<string, Ptp>() : new ConcurrentDictionary<string, Ptp>(Scof.DictSc);
+            pv.Uls = (UrlComparers.DictSc == null) ? new ConcurrentDictionary<string, Ptp>() : new ConcurrentDictionary<string, Ptp>(UrlComparers.DictSc);
             
-            // Uls starts as a copy of Scof.DictSc, so additions here leave the shared dictionary
+            // Uls starts as a copy of UrlComparers.DictSc, so additions here leave the shared dictionary
             // unchanged.
             pv.V.CoreWebView2.WebResourceRequested += (s, e) =>
             {
@@ -170,7 +170,7 @@ namespace Main
                     return;
                 }
 
-                if (Kpe.B(res.StatusCode))
+                if (Kpe.IsUnrecordedStatus(res.StatusCode))
                 {
                     return;
                 }
@@ -209,7 +209,7 @@ namespace Main
         #endregion
 
         /// <summary>
-        /// Returns true only if pm.K.A is on, the request exists, its URL passes Efd and Aypi.B,
+        /// Returns true only if pm.K.A is on, the request exists, its URL passes Efd and Aypi.ShouldRecord,
         /// and the current page passes the rules. rmf is set only in that last failure case.
         /// </summary>
         private static bool B(Exwg pm, Eedx pv, CoreWebView2WebResourceRequest req, out bool rmf, bool ih)
@@ -232,7 +232,7 @@ namespace Main
                 return false;
             }
 
-            if (!Aypi.B(req.Uri))
+            if (!Aypi.ShouldRecord(req.Uri))
             {
                 return false;
             }

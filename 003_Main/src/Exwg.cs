@@ -60,7 +60,7 @@ namespace Main
         internal HashSet<string> D1 { get; set; }
         internal HashSet<string> D2 { get; set; }
         internal VdDa Da1 { get; set; }
-        internal Tool.Common.VhDa Da2 { get; set; }
+        internal Tool.Common.HostDb Da2 { get; set; }
         internal VuDa Da4 { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Main
     /// </summary>
     internal class Him
     {
-        internal static string Key(TextBoxBase urls, De de)
+        internal static string Key(TextBoxBase urls, JobKind de)
         {
             return string.Format("{0}_{1}", urls?.Name, (int)de);
         }

@@ -22,7 +22,7 @@ namespace Main
     internal static partial class Wnw { internal static string U => "导入配置失败"; }
     internal static partial class Peo { internal static bool Ty => true; }
     // Ydgf.P: import needs the data folder.
-    internal static partial class Vklr { internal static List<string> Up => new List<string> { Tool.Common.E.D5 }; }
+    internal static partial class Vklr { internal static List<string> Up => new List<string> { Tool.Common.RunSettings.D5 }; }
     internal static partial class Lmqz { internal static int M => 0; }
     internal static partial class Fiyh { internal static int G => 0; }
 

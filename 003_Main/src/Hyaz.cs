@@ -24,9 +24,9 @@ internal class Hyaz
     internal static bool A(Tnlh form)
     {
         // 帮助
-        form.e.Click += (s, e) => { Cds.Ps(Obe.AsAgu(string.Format(Qcs.Ib, Zzjd.A3()))); };
+        form.e.Click += (s, e) => { ShellHelper.Ps(Obe.AsAgu(string.Format(Qcs.Ib, Zzjd.A3()))); };
         // 版本号
-        form.i.Click += (s, e) => { Cds.Ps(Obe.AsAgu(Mkxw.A4())); };
+        form.i.Click += (s, e) => { ShellHelper.Ps(Obe.AsAgu(Mkxw.A4())); };
         // 搜索菜单
         var ss = new List<ToolStripMenuItem>();
         // Only top-level items that have a drop-down are handed to the menu search.
@@ -47,20 +47,20 @@ internal class Hyaz
             form.ShowInTaskbar = false;
             form.q.ShowBalloonTip(2000, Ro.Bj, Ro.Lz, ToolTipIcon.Info);
             
-            // From the first minimize on, Mts.NtfNone notices go to the tray balloon. Each click
+            // From the first minimize on, Notices.NtfNone notices go to the tray balloon. Each click
             // assigns it again.
-            Mts.NtfNone = (timeout, title, text) =>
+            Notices.NtfNone = (timeout, title, text) =>
             {
                 form.q.ShowBalloonTip(timeout, title, text, ToolTipIcon.None);
             };
         };
         // 验证数据库
-        form.ll.Click += (s, e) => { Cds.Ps(E.D6); };
+        form.ll.Click += (s, e) => { ShellHelper.Ps(RunSettings.DbFolder); };
         // 弹出提醒
         form.qq.Click += (s,e) =>
         {
             Wsr reminder = new Wsr();
-            if (Yaeh.B())
+            if (WindowStyle.IsFull())
             {
                 Oen.Of(form,reminder);
             }
@@ -164,7 +164,7 @@ internal class Hyaz
         form._px1.Click += async (s, e) =>
         {
             // Compact style is 800×560 with scrolling content and text-only menu items. It is
-            // passed to Yaeh.C as 1.
+            // passed to WindowStyle.Set as 1.
             form.Size = new Size(800, 560);
             form.b.AutoScroll = true;
             foreach (var item in form.a.Items)
@@ -172,7 +172,7 @@ internal class Hyaz
                 ((ToolStripItem)item).DisplayStyle = ToolStripItemDisplayStyle.Text;
             }
 
-            await Yaeh.C(1);
+            await WindowStyle.Set(1);
         };
         form._px2.Click += async (s, e) =>
         {
@@ -185,7 +185,7 @@ internal class Hyaz
                 ((ToolStripItem)item).DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             }
 
-            await Yaeh.C(0);
+            await WindowStyle.Set(0);
         };
         return true;
     }

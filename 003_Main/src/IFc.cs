@@ -9,7 +9,7 @@ namespace Main
     /// </summary>
     internal interface IFc
     {
-        void Dw(BackgroundWorker bgw, Cfm set, Pts pts, DoWorkEventArgs e);
+        void Dw(BackgroundWorker bgw, RunConfig set, JobCancellation pts, DoWorkEventArgs e);
 
         void Pc(ProgressChangedEventArgs e);
 

@@ -26,8 +26,8 @@ internal class Ielwo
             {
                 if (Sta.IsRn)
                 {
-                    state.Sp = Eahv.Gs();
-                    state.Sz = Cth.Gt();
+                    state.Sp = DownloadSpeed.GetKbPerSecond();
+                    state.Sz = DownloadCounter.ToText();
                 }
                 else
                 {

@@ -28,7 +28,7 @@ namespace Main
                 Ckthf.B(pm, pv);
                 if (!e.IsSuccess)
                 {
-                    Loh.Log(e.InitializationException?.Message, e.InitializationException);
+                    Logger.Log(e.InitializationException?.Message, e.InitializationException);
                     Oen.Alert(pm.T, e.InitializationException.Message);
                     return;
                 }
@@ -119,8 +119,8 @@ namespace Main
                 }
                 string msg;
                 int en;
-                // Llpm.A is consulted only for addresses Cpe.Ib does not accept.
-                if (!Cpe.Ib(e.Uri))
+                // Llpm.A is consulted only for addresses Cpe.IsNonHttp does not accept.
+                if (!Cpe.IsNonHttp(e.Uri))
                     if (!Llpm.A(pm, e.Uri, out msg, out en, true))
                         Ilvn.Message(pm, Sjbr.I);
             };

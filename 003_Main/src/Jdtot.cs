@@ -41,7 +41,7 @@ internal class Jdtot
                 {
                     // The layout may flip shortly after. It is polled ten times at 100 ms, about
                     // one second, and the panel is resized on each change.
-                    var old = Yaeh.B();
+                    var old = WindowStyle.IsFull();
                     // 开始
                     ApplySize(old, panel);
 
@@ -49,7 +49,7 @@ internal class Jdtot
                     {
                         await Task.Delay(100);
                         // 当前值
-                        var now = Yaeh.B();
+                        var now = WindowStyle.IsFull();
                         if (old != now)
                         {
                             ApplySize(!old, panel);

@@ -128,24 +128,24 @@ namespace Main
             t.OwnerForm.Text = Zz.Kt;
             t.PictureBox1.Click += (s, e) => {
                 var file = string.Format(t.Worked ? Dohd.N : Zphk.D1, Veo.B2());
-                Cds.Ps(file);
+                ShellHelper.Ps(file);
             };
             Oen.Tip(t.PictureBox1, Srs.Af);
         }
 
         /// <summary>
         /// When no stored config exists, nothing happens. Otherwise only N1 and N2 are reset from a
-        /// fresh Ttdw(true), and the other fields are saved unchanged.
+        /// fresh AppConfig(true), and the other fields are saved unchanged.
         /// </summary>
         internal static void ResetConf()
         {
-            var at = new Cda<Ttdw>();
+            var at = new Cda<AppConfig>();
             var ac = at.Get();
             if (ac == null)
             {
                 return;
             }
-            var ac2 = new Ttdw(true);
+            var ac2 = new AppConfig(true);
             ac.N1 = ac2.N1;
             ac.N2 = ac2.N2;
             at.Upone(ac);

@@ -35,7 +35,7 @@ namespace Main
             Func<string, object> find = name => Kve.Fd(form.a.Items, name);
             Leyx.A = new List<Lye>
             {
-                new Lye { A = nameof(Tnlh.wset), A1 = find, A2 = () => new Zdg<Ttdw>(Ydgf.A()) },
+                new Lye { A = nameof(Tnlh.wset), A1 = find, A2 = () => new Zdg<AppConfig>(Ydgf.A()) },
                 new Lye { A = nameof(Tnlh.wreg), A1 = find, A2 = () => new Yqn() },
                 new Lye { A = nameof(Tnlh.wweb), A1 = find, A2 = () => new Uoi(new Atpvo { U = "about:blank", B = new Uri("about:blank") }) },
             };

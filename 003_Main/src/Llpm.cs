@@ -115,15 +115,15 @@ namespace Main
         /// </summary>
         internal static string C(Uri uri)
         {
-            var eh5 = E.G9;
-            if (eh5 == De.K)
+            var eh5 = RunSettings.G9;
+            if (eh5 == JobKind.K)
             {
-                return string.Format(Wyjk.X, E.D5, uri.Host);
+                return string.Format(Wyjk.X, RunSettings.D5, uri.Host);
             }
 
-            if (eh5 == De.L)
+            if (eh5 == JobKind.L)
             {
-                return string.Format(Cydsq.Ft, E.D5, uri.Host);
+                return string.Format(Cydsq.Ft, RunSettings.D5, uri.Host);
             }
 
             return null;

@@ -1,16 +1,16 @@
 using ValmeRel;
-using Hdrs = Tool.Handler.Xkf;
+using Hdrs = Tool.Handler.TickInterval;
 
 
 namespace Main {
     internal class Lqg {
         internal static bool A() {
-            int maxWebConnections = Hdrs.X;
-            // Fpib.Sf() runs only when Hdeq.Rk() is true. Yzdtj.H() runs either way.
+            int maxWebConnections = Hdrs.Milliseconds;
+            // Fpib.Sf() runs only when Hdeq.Rk() is true. BackgroundTick.Run() runs either way.
             WhileHelper.StartAsync(false, maxWebConnections, () => {
                 if (Hdeq.Rk())
                     Fpib.Sf();
-                Tool.Handler.Yzdtj.H();
+                Tool.Handler.BackgroundTick.Run();
             });
             return true;
         }

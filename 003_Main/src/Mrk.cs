@@ -7,7 +7,7 @@ namespace Main
     /// </summary>
     internal class Mrk
     {
-        internal static void Cm(Cfm set)
+        internal static void Cm(RunConfig set)
         {
         }
     }

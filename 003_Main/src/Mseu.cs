@@ -18,7 +18,7 @@ namespace Main
         /// job config from them, locks the buttons, starts the timer and the worker, and records
         /// the URL in the input history.
         /// </summary>
-        internal static void Bne(BackgroundWorker bgw, Sts m, De dte, Cnoq tm)
+        internal static void Bne(BackgroundWorker bgw, Sts m, JobKind dte, Cnoq tm)
         {
             if (bgw.IsBusy)
             {
@@ -28,12 +28,12 @@ namespace Main
             var url = Scqv.Gul(m.A2);
             if (url == null && !(m.D5?.Tag is KeyValue<string, List<string>>))
             {
-                Oen.Message(m.A1, Nz.Zt);
+                Oen.Message(m.A1, Nz.StartUrlHint);
                 m.A2?.Focus();
                 return;
             }
 
-            var pv = new Pv
+            var pv = new JobFormValues
             {
                 A1 = Gvwms.H,
                 A2 = m.A2?.Text,

@@ -14,7 +14,7 @@ namespace Main {
         internal static async Task<Dictionary<string, List<string>>> A() {
             return await Task.Run(() => {
                 var ds = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
-                foreach (var w in Nheb.L.Split(new[] { Qgz.W8 }, Co.Ree).ToList()) {
+                foreach (var w in Nheb.L.Split(new[] { Qgz.W8 }, StringDefaults.RemoveEmpty).ToList()) {
                     var f = w.First();
                     B(f.ToString().ToPingYinFirst().ToLower(), w, ref ds);
                 }

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using Tool.Common;
-using Msfa = Tool.Models.Bcm;
+using Msfa = Tool.Models.LastModule;
 using ValmeRel;
 
 namespace Main {
     internal class Iymy {
-        internal static readonly string A = E.D6 + Sn.Dr + Ja.To;
+        internal static readonly string A = RunSettings.DbFolder + Sn.Dr + Ja.To;
         internal static readonly string B = Ja.Ru;
     }
     internal class Phyw {
@@ -23,7 +23,7 @@ namespace Main {
             var uc = mm.A1() as UserControl;
             if (uc == null)
                 return false;
-            uc.Size = Yaeh.D();
+            uc.Size = WindowStyle.ModuleSize();
             var cs = a.b.Controls;
             cs.Clear();
             cs.Add(uc);

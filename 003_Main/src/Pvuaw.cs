@@ -13,14 +13,14 @@ namespace Main {
         /// Fields registered through A. S ignores any field not in this set, so its history is
         /// never written.
         /// </summary>
-        private static HashSet<De> Hs { get; set; }
+        private static HashSet<JobKind> Hs { get; set; }
         /// <summary>
         /// 为文本框添加历史记录
         /// </summary>
-        internal static void A(Ptb tbx, GroupBox gbx, De de) {
+        internal static void A(Ptb tbx, GroupBox gbx, JobKind de) {
             //1.记录需要显示的枚举值
             if (Hs == null)
-                Hs = new HashSet<De>();
+                Hs = new HashSet<JobKind>();
             Hs.Add(de);
             // The delete icon in a row removes that entry from the stored file through R.
             var lbx = Sqts.A(tbx, item => R(de, item));
@@ -48,23 +48,23 @@ namespace Main {
         /// <summary>
         /// One file per field, named by the field's enum number.
         /// </summary>
-        private static string P(De de) {
-            return string.Format(Pfto.Lc, E.D5, (int)de);
+        private static string P(JobKind de) {
+            return string.Format(Pfto.Lc, RunSettings.D5, (int)de);
         }
-        private static List<string> G(De de) {
+        private static List<string> G(JobKind de) {
             // A missing, unreadable or blank file gives an empty list.
             if (!FileHelper.TxtRead(P(de), out string result, true) || result.IsWhiteSpace()) 
                 return new List<string>();
             return result.FromJson<List<string>>() ?? new List<string>();
         }
-        private static void R(De de, string u) {
+        private static void R(JobKind de, string u) {
             var hrs = G(de);
             // Reloads the file first, so the removal applies to the stored list, not the displayed
             // one.
             hrs.Remove(u);
             Sv(de, hrs);
         }
-        internal static void S(De de, string u) {
+        internal static void S(JobKind de, string u) {
             if (Hs == null || !Hs.Contains(de))
                 return;
             var hrs = G(de);
@@ -74,7 +74,7 @@ namespace Main {
             hrs.Insert(0, u);
             Sv(de, hrs);
         }
-        private static void Sv(De de, List<string> list) {
+        private static void Sv(JobKind de, List<string> list) {
             var path = P(de);
             // An empty list deletes the file instead of storing an empty one.
             if (!list.HasRow()) {

@@ -34,7 +34,7 @@ internal class Qjo
                     {
                         // The opened form is offset 10 px down in one layout and 0 in the other.
                         var loc = new Point(0, 10);
-                        if (!Yaeh.B())
+                        if (!WindowStyle.IsFull())
                         {
                             loc.Y = 0;
                         }

@@ -11,7 +11,7 @@ namespace Main
     {
         private static string P(string key)
         {
-            return Path.Combine(E.D5, "fm", key + ".json");
+            return Path.Combine(RunSettings.D5, "fm", key + ".json");
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Main
                 var list = new System.Collections.Generic.List<string>();
                 // One keyword tree is built for the whole run and shared by every file's Alm
                 // below.
-                var biz = new TrieTreeBiz<bool>(conf.Word.Split(new[] { Swk.A }, Co.Ree).ToList().ToDict(p => p, p => false), false);
+                var biz = new TrieTreeBiz<bool>(conf.Word.Split(new[] { Swk.A }, StringDefaults.RemoveEmpty).ToList().ToDict(p => p, p => false), false);
                 for (var i = 0; i < fs.Count; i++)
                 {
                     var f = fs[i];
@@ -51,7 +51,7 @@ namespace Main
                     }
                     // Except keeps only hits not already collected, and it also drops repeats
                     // within this file.
-                    var news = xys.Except(list, Co.Sc).ToList();
+                    var news = xys.Except(list, StringDefaults.Sc).ToList();
                     if (news.Count == 0)
                     {
                         continue;
@@ -76,7 +76,7 @@ namespace Main
                     bgw.ReportProgress(50, news);
                 }
 
-                var fn = string.Format(Zfxax.Ge, E.D5, Nz.Js, Zz.Mf);
+                var fn = string.Format(Zfxax.Ge, RunSettings.D5, Nz.Js, Zz.Mf);
 
                 var di = fn;
 
@@ -91,7 +91,7 @@ namespace Main
 
                 di.CreateDir();
                 // A final case-aware dedupe over everything collected, including rewritten URLs.
-                var ds = list.Distinct(Co.Sc).ToList();
+                var ds = list.Distinct(StringDefaults.Sc).ToList();
                 var j = 0;
                 // Writes at most 20000 lines per file, numbered from 1. For example, 45000 results
                 // give files 1 and 2 with 20000 each and file 3 with 5000.
@@ -101,11 +101,11 @@ namespace Main
                 });
 
                 bgw.ReportProgress(80, string.Format(Nz.Xv, ds.Count, di));
-                Cds.Ps(di);
+                ShellHelper.Ps(di);
                 var file2 = string.Format(Vrnk.U, di, Nz.Qw);
                 if (File.Exists(file2))
                 {
-                    Cds.Ps(file2);
+                    ShellHelper.Ps(file2);
                 }
             };
 
@@ -147,7 +147,7 @@ namespace Main
                 }
                 if (m.CbxCss.Checked)
                 {
-                    exts.Add(Ck.Uy);
+                    exts.Add(Ck.CssExtension);
                 }
                 if (m.CbxNo.Checked)
                 {

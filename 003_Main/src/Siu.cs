@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using ValmeRel;
-using Msfa = Tool.Models.Bcm;
+using Msfa = Tool.Models.LastModule;
 using System.Runtime.ExceptionServices;
 
 namespace Main {

@@ -126,9 +126,9 @@ namespace Main {
         internal static void B(Ptb tbx, ListBox lbx) {
             // 设置ListBox控件的位置和大小
             lbx.Location = new Point(tbx.Location.X, tbx.Location.Y + 35);
-            // When Yaeh.B() is true the list is 70% of the box width, for example 300 px gives 210
+            // When WindowStyle.IsFull() is true the list is 70% of the box width, for example 300 px gives 210
             // px.
-            int w = Tool.Common.Yaeh.B() ? tbx.Width * 7 / 10 : tbx.Width;
+            int w = Tool.Common.WindowStyle.IsFull() ? tbx.Width * 7 / 10 : tbx.Width;
             lbx.Size = new Size(w, 250); // 设置高度为250像素，也可以根据需求进行动态调整
         }
     }

@@ -11,7 +11,7 @@ namespace Main {
         /// While action runs, Rv holds t and updates are held off. Both are reset even if action
         /// throws, and the exception is swallowed.
         /// </summary>
-        internal static void R(Action action, De t) {
+        internal static void R(Action action, JobKind t) {
             try {
                 Wgez.B();
                 Rrrdx.Rv = (int)t;

@@ -12,7 +12,7 @@ namespace Main
     internal static class Srpg { internal static object Cd { get; set; } }
     internal static class Ccb { internal static object A { get; set; } = new object(); }
     // Odn.Hq: the stored settings become the live ones, as the settings window reads them.
-    internal static class Odn { internal static void Hq() => Ind.C = Ydgf.A().A() ?? Ind.C; }
+    internal static class Odn { internal static void Hq() => RunState.C = Ydgf.A().A() ?? RunState.C; }
 
     // Bhlrx.A
     internal static class Ykyu { internal static void Dk() { } }

@@ -72,7 +72,7 @@ namespace Main
         internal void Sms(string s, Point p)
         {
             var cm = new ContextMenu();
-            cm.MenuItems.Add(s, (a, b) => Cds.Ps(s));
+            cm.MenuItems.Add(s, (a, b) => ShellHelper.Ps(s));
             cm.Show(D4, p);
         }
     }

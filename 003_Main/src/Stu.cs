@@ -19,16 +19,16 @@ namespace Main
         /// <summary>
         /// 重写表单
         /// </summary>
-        internal static void Rd(IFc self, De dte, Sts m)
+        internal static void Rd(IFc self, JobKind dte, Sts m)
         {
             // The timer is built from m.D8 before the worker exists, so the start handler
             // (Mseu.Bne) and the completion handler share this one instance; completion always
             // stops it.
             var tm = new Cnoq(m.D8);
 
-            // Each run assigns a fresh Pts inside DoWork, and the completion and cancel handlers
+            // Each run assigns a fresh JobCancellation inside DoWork, and the completion and cancel handlers
             // read this captured variable, so they always see the most recent run's object.
-            Pts pts = null;
+            JobCancellation pts = null;
 
             // ip is read once here and captured by every handler below, so later changes to
             // Gvwms.H do not reach them; the saved-settings check further down reads Gvwms.H again
@@ -45,14 +45,14 @@ namespace Main
             };
             bgw.DoWork += (s, e) =>
             {
-                // Whatever starts the worker must pass a Cfm as the argument, otherwise this cast
+                // Whatever starts the worker must pass a RunConfig as the argument, otherwise this cast
                 // throws before any work runs.
-                Cfm set = (Cfm)e.Argument;
+                RunConfig set = (RunConfig)e.Argument;
                 Sta.R(() =>
                 {
-                    pts = new Pts();
+                    pts = new JobCancellation();
 
-                    // Exceptions from Dw are logged and swallowed; the run's result becomes Sg.Wb,
+                    // Exceptions from Dw are logged and swallowed; the run's result becomes Sg.JobFailed,
                     // so the completion shows the failure, and Mrk.Cm(set) still runs after it.
                     try
                     {
@@ -60,8 +60,8 @@ namespace Main
                     }
                     catch (Exception ex)
                     {
-                        Loh.Log(Sg.Wb, ex);
-                        e.Result = Sg.Wb;
+                        Logger.Log(Sg.JobFailed, ex);
+                        e.Result = Sg.JobFailed;
                     }
                     Mrk.Cm(set);
                 }, dte);
@@ -90,9 +90,9 @@ namespace Main
                     m.C9.SetEnabled(false);
                 }
 
-                // When Ucxt.Cc(pts) is true, the bars are reset to 0 and the handler returns
-                // early, so Rc and Cpe.A are skipped for that run.
-                if (Ucxt.Cc(pts))
+                // When CancelCheck.IsCancelled(pts) is true, the bars are reset to 0 and the handler returns
+                // early, so Rc and Cpe.OpenOutputFolder are skipped for that run.
+                if (CancelCheck.IsCancelled(pts))
                 {
                     if (m.D6 != null)
                     {
@@ -137,19 +137,19 @@ namespace Main
 
                 self.Rc(e);
 
-                // Cpe.A(Cds.Ps) runs for every document type except these five.
-                var rl = new List<De>
+                // Cpe.OpenOutputFolder(ShellHelper.Ps) runs for every document type except these five.
+                var rl = new List<JobKind>
                 {
-                    De.Print,
-                    De.Copy,
-                    De.CopyMuch,
-                    De.Image,
-                    De.Blank,
+                    JobKind.Print,
+                    JobKind.Copy,
+                    JobKind.CopyMuch,
+                    JobKind.Image,
+                    JobKind.Blank,
                 };
 
                 if (!rl.Contains(dte))
                 {
-                    Cpe.A(Cds.Ps);
+                    Cpe.OpenOutputFolder(ShellHelper.Ps);
                 }
             };
 
@@ -169,7 +169,7 @@ namespace Main
                         var p = m.D3() as UserControl;
                         if (p != null)
                         {
-                            p.Size = Yaeh.D();
+                            p.Size = WindowStyle.ModuleSize();
                             var l = m.A1.Parent.Controls;
                             l.Remove(m.A1);
                             l.Add(p);
@@ -184,17 +184,17 @@ namespace Main
                 var rp = m.A2 as RichTextBox;
                 if (rp != null)
                 {
-                    if (dte == De.QrCode)
+                    if (dte == JobKind.QrCode)
                     {
-                        rp.Tip(Nz.Zt + Qk.He);
+                        rp.Tip(Nz.StartUrlHint + Qk.MultiLineHint);
                     }
-                    else if (dte == De.Header)
+                    else if (dte == JobKind.Header)
                     {
                         rp.Tip(Ea.Pp);
                     }
-                    else if (dte == De.Blank)
+                    else if (dte == JobKind.Blank)
                     {
-                        rp.Tip(Nz.Zt + Qk.Ar);
+                        rp.Tip(Nz.StartUrlHint + Qk.SinglePageHint);
                     }
                 }
 
@@ -260,7 +260,7 @@ namespace Main
             // r holds the saved settings for this A2 and document type; when it is null every
             // field keeps its default. Field values are applied in this order: type default, then
             // other sources, then the saved value last, so a saved value wins.
-            var r = R1.A2<Pv>(Him.Key(m.A2, dte));
+            var r = R1.A2<JobFormValues>(Him.Key(m.A2, dte));
             // When all four conditions hold, B1 and B2 are both replaced by Zbmq.Oa before they
             // are copied into A6 and A7.
             if (r != null && r.A1 && Gvwms.H && r.B1 == Rlqgg.P && r.B2 == Ckjv.W2)
@@ -274,7 +274,7 @@ namespace Main
 
             if (m.A3 != null)
             {
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.A3.Text = m.E?.B1.ToStr(Itpm.P); // 默认key的值, 选择文件时被设置, 会被r.A3覆盖(如果有值)
                 }
@@ -285,11 +285,11 @@ namespace Main
                     m.A3.Text = r.A3;
                 }
 
-                // The value built from Ind.C and a1 is only a fallback, used when neither the type
+                // The value built from RunState.C and a1 is only a fallback, used when neither the type
                 // default nor the saved value left any text.
                 if (m.A3.Text.IsWhiteSpace() && a1 != null)
                 {
-                    m.A3.Text = Xawh.A(Ind.C, a1).ToStr(Fgdt.Kk);
+                    m.A3.Text = Xawh.A(RunState.C, a1).ToStr(Fgdt.Kk);
                 }
             }
 
@@ -297,7 +297,7 @@ namespace Main
 
             if (m.A4 != null)
             {
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.A4.Text = m.E?.B2.ToStr(Itpm.P); // 默认docId的值, 选择文件时被设置, 会被r.A7覆盖(如果有值)
                 }
@@ -317,7 +317,7 @@ namespace Main
 
             if (m.A5 != null)
             {
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.A5.Text = m.E?.B3.ToStr(Itpm.P); // 默认uploadDate的值, 选择文件时被设置, 会被r.A6覆盖(如果有值)
                 }
@@ -331,7 +331,7 @@ namespace Main
 
             if (m.A6 != null)
             {
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.A6.Text = Nuzz.Uy; // sites
                 }
@@ -373,17 +373,17 @@ namespace Main
             if (m.A8 != null)
             {
                 // 学信网打印高清
-                if (Ind.C.Z1)
+                if (RunState.C.Z1)
                 {
                     m.A8.SelectedValue = 1;
                 }
 
-                if (dte == De.QrWatermark)
+                if (dte == JobKind.QrWatermark)
                 {
                     m.A8.SelectedValue = 1;
                 }
 
-                m.A8.Tip(string.Format(Ss.Gz, Cof.Mv));
+                m.A8.Tip(string.Format(Ss.OriginalSizeHintFormat, Cof.Mv));
 
                 if (r != null)
                 {
@@ -393,12 +393,12 @@ namespace Main
 
             if (m.A9 != null)
             {
-                if (Ind.C.Z1)
+                if (RunState.C.Z1)
                 {
                     m.A9.SelectedIndex = 0;
                 }
 
-                if (dte == De.QrWatermark)
+                if (dte == JobKind.QrWatermark)
                 {
                     m.A9.SelectedIndex = 0;
                 }
@@ -423,7 +423,7 @@ namespace Main
 
             if (m.B2 != null)
             {
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.B2.Text = m.E?.A1; // 默认职位
                 }
@@ -437,11 +437,11 @@ namespace Main
                 else
                 {
                     // Without saved settings, the name is looked up by key Eczm.S in the key-value
-                    // list parsed from Ind.C.A12; B2 keeps its text when parsing fails or the key
+                    // list parsed from RunState.C.A12; B2 keeps its text when parsing fails or the key
                     // is absent.
                     if (Yftm.Np.HasRow())
                     {
-                        var v = Ind.C?.A12;
+                        var v = RunState.C?.A12;
                         List<KeyValue> kl;
                         string errors;
                         if (!v.IsWhiteSpace() && v.Grh(out kl, out errors))
@@ -486,10 +486,10 @@ namespace Main
 
                         if (!ip)
                         {
-                            // When ip is false, Ss.Xh is shown for 3000 ms after a 200 ms delay.
+                            // When ip is false, Ss.UserAgentChanged is shown for 3000 ms after a 200 ms delay.
                             m.A1.Dec(200, (UserControl o) =>
                             {
-                                Oen.Message(o, Ss.Xh, 3000);
+                                Oen.Message(o, Ss.UserAgentChanged, 3000);
                             });
                         }
                     };
@@ -532,7 +532,7 @@ namespace Main
 
                 // This default and the saved or looked-up names below are assigned after the
                 // TextChanged handler is attached, so each assignment also syncs the B3 selection.
-                if (dte == De.QrWatermark || dte == De.QrLaser)
+                if (dte == JobKind.QrWatermark || dte == JobKind.QrLaser)
                 {
                     m.B4.Text = m.E?.A2; // 默认姓名
                 }
@@ -546,7 +546,7 @@ namespace Main
                 {
                     if (Yftm.Np.HasRow())
                     {
-                        var v = Ind.C?.A12;
+                        var v = RunState.C?.A12;
                         List<KeyValue> kl;
                         string errors;
                         if (!v.IsWhiteSpace() && v.Grh(out kl, out errors))
@@ -625,9 +625,9 @@ namespace Main
             {
                 if (r != null)
                 {
-                    // Zero or a negative value shows Wa.Aw instead of the number; C3 does the same
-                    // and C5 uses Wa.Jc.
-                    m.C1.Text = r.C1 > 0 ? r.C1.ToString() : Wa.Aw;
+                    // Zero or a negative value shows Wa.UnlimitedText instead of the number; C3 does the same
+                    // and C5 uses Wa.NoneText.
+                    m.C1.Text = r.C1 > 0 ? r.C1.ToString() : Wa.UnlimitedText;
                 }
             }
 
@@ -643,7 +643,7 @@ namespace Main
             {
                 if (r != null)
                 {
-                    m.C3.Text = r.C3 > 0 ? r.C3.ToString() : Wa.Aw;
+                    m.C3.Text = r.C3 > 0 ? r.C3.ToString() : Wa.UnlimitedText;
                 }
             }
 
@@ -658,7 +658,7 @@ namespace Main
             {
                 if (r != null)
                 {
-                    m.C5.Text = r.C5 > 0 ? r.C5.ToString() : Wa.Jc;
+                    m.C5.Text = r.C5 > 0 ? r.C5.ToString() : Wa.NoneText;
                 }
             }
             if (m.C6 != null)
@@ -675,7 +675,7 @@ namespace Main
                 {
                     if (m.B3 != null)
                     {
-                        m.B3.Text = Wa.Ao;
+                        m.B3.Text = Wa.CustomText;
                     }
                 });
 
@@ -710,7 +710,7 @@ namespace Main
             {
                 // Eb.Nk must split into at least two parts, otherwise indexing al[1] throws. This
                 // replaces any saved or default A6 and A7 text and locks both fields.
-                var al = Eb.Nk.Split(new[] { New.Cb }, Co.Ree);
+                var al = Eb.Nk.Split(new[] { New.Cb }, StringDefaults.RemoveEmpty);
                 if (m.A6 != null)
                 {
                     m.A6.Text = al[0];
@@ -765,42 +765,42 @@ namespace Main
                 {
                     m.B9.Tip(Wa.Tg);
                     m.B9.SetReadOnly(true);
-                    m.B9.Text = Wa.Ql;
+                    m.B9.Text = Wa.DefaultText;
                 }
 
                 if (m.C1 != null)
                 {
                     m.C1.Tip(Wa.Tg);
                     m.C1.SetReadOnly(true);
-                    m.C1.Text = Wa.Aw;
+                    m.C1.Text = Wa.UnlimitedText;
                 }
 
                 if (m.C2 != null)
                 {
                     m.C2.Tip(Wa.Tg);
                     m.C2.SetReadOnly(true);
-                    m.C2.Text = Wa.Ql;
+                    m.C2.Text = Wa.DefaultText;
                 }
 
                 if (m.C3 != null)
                 {
                     m.C3.Tip(Wa.Tg);
                     m.C3.SetReadOnly(true);
-                    m.C3.Text = Wa.Aw;
+                    m.C3.Text = Wa.UnlimitedText;
                 }
 
                 if (m.C4 != null)
                 {
                     m.C4.Tip(Wa.Tg);
                     m.C4.SetReadOnly(true);
-                    m.C4.Text = Wa.Ql;
+                    m.C4.Text = Wa.DefaultText;
                 }
 
                 if (m.C5 != null)
                 {
                     m.C5.Tip(Wa.Tg);
                     m.C5.SetReadOnly(true);
-                    m.C5.Text = Wa.Jc;
+                    m.C5.Text = Wa.NoneText;
                 }
             }
 
@@ -925,7 +925,7 @@ namespace Main
             if (m.D5 != null)
             {
                 m.D5.Text = So.Fi;
-                m.D5.Tip(Tz.Ru);
+                m.D5.Tip(Tz.UrlFileHint);
                 // Sf does nothing when ip is false. Otherwise it stores the chosen path and its
                 // file list in Tag and shows the file count.
                 Action<string> Sf = ph =>
@@ -937,7 +937,7 @@ namespace Main
 
                     var fl = ph.Rtl();
 
-                    m.D5.Text = string.Format(Tz.Sb, fl.Count);
+                    m.D5.Text = string.Format(Tz.UrlCountFormat, fl.Count);
                     m.D5.Tag = new KeyValue<string, List<string>>(ph, fl);
                 };
 
@@ -951,7 +951,7 @@ namespace Main
                     }
 
                     string ph;
-                    Cds.Stp(out ph);
+                    ShellHelper.PickFile(out ph);
                     // A null path means nothing was chosen, so the label and Tag are reset.
                     if (ph == null)
                     {

@@ -22,11 +22,11 @@ namespace Main
         /// The job kinds that have a screen (a module of the main window each): every kind but the
         /// browser's (K, L).
         /// </summary>
-        internal static readonly De[] Ks = ((De[])Enum.GetValues(typeof(De))).Where(p => p != De.K && p != De.L).ToArray();
+        internal static readonly JobKind[] Ks = ((JobKind[])Enum.GetValues(typeof(JobKind))).Where(p => p != JobKind.K && p != JobKind.L).ToArray();
 
-        internal De K { get; }
+        internal JobKind K { get; }
 
-        internal StuUC(De kind)
+        internal StuUC(JobKind kind)
         {
             K = kind;
             InitializeComponent();
@@ -59,13 +59,13 @@ namespace Main
         /// Runs the engine on the URLs of the screen and of the URL-list file; the result is the
         /// summary, or the last message when the copy did not come through.
         /// </summary>
-        public void Dw(BackgroundWorker bgw, Cfm set, Pts pts, DoWorkEventArgs e)
+        public void Dw(BackgroundWorker bgw, RunConfig set, JobCancellation pts, DoWorkEventArgs e)
         {
             var n = 0;
             string last = null;
-            var rpt = new Rpt
+            var rpt = new ProgressSink
             {
-                A = s =>
+                Report = s =>
                 {
                     last = s;
                     var i = Interlocked.Increment(ref n);
@@ -73,9 +73,9 @@ namespace Main
                     bgw.ReportProgress(100 * i / (i + 50), s);
                 },
             };
-            var ok = Wkr.A(set, (d5.Tag as KeyValue<string, List<string>>)?.Value, rpt, pts);
-            e.Result = ok && Directory.Exists(Ind.Sd)
-                ? string.Format("已保存 {0} 个文件到 {1}", Directory.GetFiles(Ind.Sd, "*", SearchOption.AllDirectories).Length, Ind.Sd)
+            var ok = SiteCopyRunner.Run(set, (d5.Tag as KeyValue<string, List<string>>)?.Value, rpt, pts);
+            e.Result = ok && Directory.Exists(RunState.OutputPath)
+                ? string.Format("已保存 {0} 个文件到 {1}", Directory.GetFiles(RunState.OutputPath, "*", SearchOption.AllDirectories).Length, RunState.OutputPath)
                 : last;
         }
 
@@ -89,7 +89,7 @@ namespace Main
         public void Rc(RunWorkerCompletedEventArgs e)
         {
             d4.Text = e.Result as string;
-            d4.Tag = Ind.Sd;
+            d4.Tag = RunState.OutputPath;
         }
     }
 }

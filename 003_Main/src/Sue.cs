@@ -208,7 +208,7 @@ namespace Main
                 msg = Nz.Bf;
                 return null;
             }
-            var items = m.Str.Split(new[] { Wjh.Ny, "\n" }, Co.Ree).ToList(); // Mono's box ends a typed line with "\n"
+            var items = m.Str.Split(new[] { Wjh.Ny, "\n" }, StringDefaults.RemoveEmpty).ToList(); // Mono's box ends a typed line with "\n"
             // 验证所有格式
             if (!Oet.Acode(string.Join(",", items.Select(p => m.Conv ? string.Format("'{0}'", Cmm.Rec(p, Crx.Gr)) : $"'{p}'").ToList()),
                     m.Conv, m.Mc,

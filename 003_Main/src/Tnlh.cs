@@ -47,7 +47,7 @@ namespace Main
                     return;
                 }
 
-                (Yaeh.B() ? _px2 : _px1).PerformClick();
+                (WindowStyle.IsFull() ? _px2 : _px1).PerformClick();
                 Siu.Def(this);
                 Yetx.A(this);
                 Nwszv.A(this);

@@ -1,5 +1,5 @@
 using ValmeRel;
-using Th = Tool.Common.Thhk;
+using Th = Tool.Common.JsonHelper;
 
 namespace Main {
     /// <summary>

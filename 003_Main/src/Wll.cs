@@ -471,7 +471,7 @@ namespace Main
     {
         internal static void A(Exwg pm)
         {
-            pm.Da2 = new VhDa(Gv.Dr);
+            pm.Da2 = new HostDb(Gv.Dr);
             pm.D2 = A1(pm);
         }
 
@@ -669,7 +669,7 @@ namespace Main
         {
             if (Qegec.Ds is null)
             {
-                Dictionary<String, String> d0 = new Dictionary<String, String>(Scof.DictSc)
+                Dictionary<String, String> d0 = new Dictionary<String, String>(UrlComparers.DictSc)
                 {
                     { Hdqab.N7, Dyvb.J },
                     { Qnz.R, Dyvb.J },
@@ -716,7 +716,7 @@ namespace Main
             {
                 return Lfdl.Hs;
             }
-            Lfdl.Hs = new System.Collections.Generic.HashSet<String>(Co.Sc)
+            Lfdl.Hs = new System.Collections.Generic.HashSet<String>(StringDefaults.Sc)
             {
                 Cxcd.A,
                 Whzi.Ls,
@@ -914,7 +914,7 @@ namespace Main
             {
                 return;
             }
-            System.Collections.Generic.List<String> strs = cs.Split(new Char[] { Foff.A8 }, Co.Ree).ToList();
+            System.Collections.Generic.List<String> strs = cs.Split(new Char[] { Foff.A8 }, StringDefaults.RemoveEmpty).ToList();
             String name = wv.Source.Host;
             System.DateTime dateTime = System.DateTime.Today.AddMonths(1);
             for (int i = 0; i < strs.Count; i++)
@@ -922,7 +922,7 @@ namespace Main
                 // An entry splits once, after its name, so a Qow.Fe inside the value stays; one
                 // without a name or a value is skipped. Cookies go to the current Source host. The
                 // entry at index 2 expires one month from today plus 2 minutes.
-                System.Collections.Generic.List<String> strs2 = strs[i].Split(new Char[] { Qow.Fe }, 2, Co.Ree).ToList();
+                System.Collections.Generic.List<String> strs2 = strs[i].Split(new Char[] { Qow.Fe }, 2, StringDefaults.RemoveEmpty).ToList();
                 if (strs2.Count != 2)
                 {
                     continue;

@@ -22,30 +22,30 @@ internal class Ydgf
     /// Builds the settings descriptor: a UI hook that adds three footer links, plus getter, saver,
     /// factory and storage path. All of these closures share one handler.
     /// </summary>
-    internal static Xliw<Ttdw> A()
+    internal static Xliw<AppConfig> A()
     {
-        Cda<Ttdw> handler = new Cda<Ttdw>();
-        Func<Ttdw> create = () => new Ttdw(Peo.Ty);
-        // Ind.C is replaced only after the handler reports a successful write, so a failed save
+        Cda<AppConfig> handler = new Cda<AppConfig>();
+        Func<AppConfig> create = () => new AppConfig(Peo.Ty);
+        // RunState.C is replaced only after the handler reports a successful write, so a failed save
         // leaves the live settings as they were.
-        Func<Ttdw, bool> upConfig = p =>
+        Func<AppConfig, bool> upConfig = p =>
         {
             if (handler.Upone(p))
             {
-                Ind.C = p;
+                RunState.C = p;
                 return true;
             }
 
             return false;
         };
-        return new Xliw<Ttdw>
+        return new Xliw<AppConfig>
         {
             // 系统左下角快捷链接
             Ui = form =>
             {
-                // Vertical position depends on the Yaeh.B() layout: 609 in one, 489 in the other.
+                // Vertical position depends on the WindowStyle.IsFull() layout: 609 in one, 489 in the other.
                 // Bottom-left anchoring keeps the links at that edge when the window resizes.
-                int py = Yaeh.B() ? 609 : 489;
+                int py = WindowStyle.IsFull() ? 609 : 489;
                 var px = 160;
                 // 恢复默认设置
                 LinkLabel linkDefault = new LinkLabel
@@ -95,7 +95,7 @@ internal class Ydgf
                     using var sfd = new SaveFileDialog();
                     sfd.DefaultExt = Ofzm.V;
                     sfd.OverwritePrompt = true;
-                    sfd.InitialDirectory = E.D5.ToFullPath();
+                    sfd.InitialDirectory = RunSettings.D5.ToFullPath();
                     sfd.Filter = Oxro.Px;
                     // The default file name embeds the current time, so repeated exports get
                     // distinct names. OverwritePrompt still asks before replacing an existing
@@ -105,7 +105,7 @@ internal class Ydgf
                     {
                         var fileName = sfd.FileName;
                         var data = handler.Get();
-                        if (FileHelper.TxtWrite(fileName, Thhk.Tos(data), true))
+                        if (FileHelper.TxtWrite(fileName, JsonHelper.Serialize(data), true))
                         {
                             Oen.Success(form.T, Vnwa.G2);
                         }
@@ -126,7 +126,7 @@ internal class Ydgf
                     Size = new Size(53, 12),
                     Text = Nbm.Z
                 };
-                Oen.File(linkImport, E.D5, ph =>
+                Oen.File(linkImport, RunSettings.D5, ph =>
                 {
                     // Import is refused with a 2-second message unless P() holds.
                     if (!P())
@@ -139,7 +139,7 @@ internal class Ydgf
                     {
                         // A read failure, a null parse result and a failed save all end in the
                         // same alert below.
-                        var config = Thhk.Tod<Ttdw>(txt);
+                        var config = JsonHelper.Deserialize<AppConfig>(txt);
                         if (config != null && upConfig(config))
                         {
                             // After success, form.R runs when the 500 ms notice closes. R may be
@@ -161,7 +161,7 @@ internal class Ydgf
             B = upConfig,
             C = Cmxe.Y1,
             D = create,
-            E = string.Format(Tw.Fg, E.D5).CreateDirByFilePath()
+            E = string.Format(Tw.Fg, RunSettings.D5).CreateDirByFilePath()
         };
     }
 

@@ -20,7 +20,7 @@ namespace Main
             InitializeComponent();
             _x = x;
             // The footer links of Xliw.Ui sit at y 609 or 489, so the window follows the layout.
-            ClientSize = new System.Drawing.Size(760, Yaeh.B() ? 660 : 540);
+            ClientSize = new System.Drawing.Size(760, WindowStyle.IsFull() ? 660 : 540);
             PerformLayout();
             b.Size = new System.Drawing.Size(a.ClientSize.Width - 20, a.ClientSize.Height - 70);
             c.Location = new System.Drawing.Point(20, a.ClientSize.Height - 42);

@@ -22,7 +22,7 @@ namespace Main.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "bt" + Guid.NewGuid().ToString("N"));
         private Uoi f;
         private Fpph closed;
-        private readonly string d5 = E.D5;
+        private readonly string d5 = RunSettings.D5;
 
         // A handler's exception would otherwise open Mono's modal error box and stop the run.
         private static readonly System.Collections.Generic.List<Exception> Errors = new System.Collections.Generic.List<Exception>();
@@ -43,7 +43,7 @@ namespace Main.Tests
             site.Prefixes.Add("http://localhost:" + port + "/");
             site.Start();
             new Thread(Serve) { IsBackground = true }.Start();
-            E.D5 = dir + "/";
+            RunSettings.D5 = dir + "/";
             Gv.Dr.CreateDir();
         }
 
@@ -78,7 +78,7 @@ namespace Main.Tests
             if (f != null && !f.IsDisposed)
                 f.Dispose();
             site.Close();
-            E.D5 = d5;
+            RunSettings.D5 = d5;
             try { Directory.Delete(dir, true); } catch (Exception) { }
             Assert.Empty(Errors);
         }
@@ -173,7 +173,7 @@ namespace Main.Tests
             Assert.Equal(rows.Count, Files().Length);
             Assert.Contains("p=2", File.ReadAllText(Files().Single(p => p.EndsWith(rows.Last().FileMd5Len))));
             Assert.Equal(string.Format(Cpx.L, rows.Count), f.b3.Text);
-            Assert.Contains(new VhDa(Gv.Dr).GetList(), p => p.B == "127.0.0.1");
+            Assert.Contains(new HostDb(Gv.Dr).GetList(), p => p.B == "127.0.0.1");
 
             f.b5.PerformClick();
             Yes(Wsvw.Tt);

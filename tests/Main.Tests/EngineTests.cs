@@ -22,7 +22,7 @@ namespace Main.Tests
         private Action<string> onRequest;
         /// <summary>Files a test adds to the site, or puts in place of its own.</summary>
         private readonly Dictionary<string, (string, object)> site = new Dictionary<string, (string, object)>();
-        private readonly string d5 = E.D5;
+        private readonly string d5 = RunSettings.D5;
 
         public EngineTests()
         {
@@ -31,15 +31,15 @@ namespace Main.Tests
             http.Prefixes.Add(root + "/");
             http.Start();
             new Thread(Serve) { IsBackground = true }.Start();
-            E.D5 = Path.Combine(dir, "data") + "/";
-            Ind.C = new Ttdw(true);
+            RunSettings.D5 = Path.Combine(dir, "data") + "/";
+            RunState.C = new AppConfig(true);
         }
 
         public void Dispose()
         {
             http.Close();
-            E.D5 = d5; // the settings are the program's, shared with the other tests
-            E.G9 = default;
+            RunSettings.D5 = d5; // the settings are the program's, shared with the other tests
+            RunSettings.G9 = default;
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
@@ -69,13 +69,13 @@ namespace Main.Tests
             }
         }
 
-        private bool Run(Cts cts, List<string> msgs, Action<Pv> more = null)
+        private bool Run(RunCancellation cts, List<string> msgs, Action<JobFormValues> more = null)
         {
-            var pv = new Pv { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true };
+            var pv = new JobFormValues { A2 = root + "/", B8 = Path.Combine(dir, "out"), F1 = true, F2 = true, F3 = true, F5 = true, F6 = true, F8 = true };
             more?.Invoke(pv);
-            var set = Gram.GetEcho(pv, De.Copy);
+            var set = Gram.GetEcho(pv, JobKind.Copy);
             // On a pool thread, as the job screen's BackgroundWorker runs it: no test context to post back to.
-            return Task.Run(() => Wkr.A(set, null, new Rpt { A = s => { lock (msgs) msgs.Add(s); } }, cts)).Result;
+            return Task.Run(() => SiteCopyRunner.Run(set, null, new ProgressSink { Report = s => { lock (msgs) msgs.Add(s); } }, cts)).Result;
         }
 
         private string Out(string p) => File.ReadAllText(Path.Combine(dir, "out", p));
@@ -84,7 +84,7 @@ namespace Main.Tests
         public void CopiesTheSiteWithLocalLinks()
         {
             var msgs = new List<string>();
-            Assert.True(Run(new Cts(), msgs));
+            Assert.True(Run(new RunCancellation(), msgs));
 
             var index = Out("index.html");
             Assert.Contains("href=\"about.html#team\"", index);
@@ -106,8 +106,8 @@ namespace Main.Tests
         [Fact]
         public void CancelledRunStops()
         {
-            var cts = new Cts();
-            onRequest = p => { if (p == "/about.html") cts.M.Cancel(); };
+            var cts = new RunCancellation();
+            onRequest = p => { if (p == "/about.html") cts.Source.Cancel(); };
             Assert.False(Run(cts, new List<string>()));
             Assert.False(File.Exists(Path.Combine(dir, "out", "index.html")));
         }
@@ -121,7 +121,7 @@ namespace Main.Tests
             site["/sub/p.html"] = ("text/html", "<html><body><img src=\"../img/dot.gif\"></body></html>");
             site["/css/s.css"] = ("text/css", "body{background:url(../img/dot.gif)}");
             site["/img/dot.gif"] = ("image/gif", "GIF");
-            Assert.True(Run(new Cts(), new List<string>(), p => p.F4 = true));
+            Assert.True(Run(new RunCancellation(), new List<string>(), p => p.F4 = true));
             foreach (var f in new[] { "index.html", "sub/p.html", "css/s.css" })
             {
                 var links = Regex.Matches(Out(f), "(?:href|src)=\"([^\"]+)\"|url\\(([^)]+)\\)").Cast<Match>().ToList();
@@ -135,7 +135,7 @@ namespace Main.Tests
         {
             site["/gb.html"] = ("text/html", Encoding.GetEncoding("gb2312").GetBytes("<html><head><meta charset=\"gb2312\"></head><body>中文页</body></html>"));
             site["/"] = ("text/html", "<html><body><a href=\"gb.html\">中</a></body></html>");
-            Assert.True(Run(new Cts(), new List<string>()));
+            Assert.True(Run(new RunCancellation(), new List<string>()));
             Assert.Contains("中文页", Out("gb.html"));
             Assert.Contains("中", Out("index.html"));
         }
@@ -143,9 +143,9 @@ namespace Main.Tests
         [Fact]
         public void OnlyTheBomChoiceWritesAByteOrderMark()
         {
-            foreach (var (ec, bom) in new[] { (Eb.Si, false), ("utf-8", false), (Srwx.Pj, true) })
+            foreach (var (ec, bom) in new[] { (Eb.PageEncodingOption, false), ("utf-8", false), (Srwx.Utf8BomOption, true) })
             {
-                Assert.True(Run(new Cts(), new List<string>(), p => p.A4 = ec));
+                Assert.True(Run(new RunCancellation(), new List<string>(), p => p.A4 = ec));
                 Assert.Equal(bom, File.ReadAllBytes(Path.Combine(dir, "out", "about.html"))[0] == 0xEF);
             }
         }
@@ -154,10 +154,10 @@ namespace Main.Tests
         public void ASecondRunFetchesThePageThatFailed()
         {
             var msgs = new List<string>();
-            Assert.True(Run(new Cts(), msgs));
+            Assert.True(Run(new RunCancellation(), msgs));
             Assert.Contains(msgs, p => p.StartsWith("404 " + root + "/missing.html"));
             site["/missing.html"] = ("text/html", "<html><body>back</body></html>");
-            Assert.True(Run(new Cts(), msgs));
+            Assert.True(Run(new RunCancellation(), msgs));
             Assert.Contains("back", Out("missing.html"));
             Assert.Contains("href=\"missing.html\"", Out("index.html"));
         }
@@ -165,27 +165,27 @@ namespace Main.Tests
         [Fact]
         public void PageReferenceFindsThePageByItsKey()
         {
-            Ind.B = "k";
-            var r = new Rlte { A = "http://x/a.html#top" };
-            var d1 = new D1();
-            d1.A8.Add(new D6 { ObjectUrl = "http://x/a.html", FilePath = "/", FileName = "a.html" });
-            Bndf.A(d1, new Rpt(), new Trww { Pm = new Imeih { R1 = r } });
-            Assert.Equal("/a.html", r.B);
+            RunState.WorkFolderName = "k";
+            var r = new ResolvedLink { Url = "http://x/a.html#top" };
+            var d1 = new ScanResult();
+            d1.Pages.Add(new D6 { ObjectUrl = "http://x/a.html", FilePath = "/", FileName = "a.html" });
+            Bndf.A(d1, new ProgressSink(), new RewriteParams { PageRefs = new PageRefPair { R1 = r } });
+            Assert.Equal("/a.html", r.Resolved);
         }
 
         [Fact]
         public void DownloadStepsFinishAndKeepTheLinkSource()
         {
-            Ind.B = "k";
-            E.G9 = De.Next;
-            var db = new DuDa();
+            RunState.WorkFolderName = "k";
+            RunSettings.G9 = JobKind.Next;
+            var db = new UrlDb();
             db.InsertBulk(new List<D12> { new D12 { BgImgUrl = root + "/img/bg.png", LinkFrom = 5 } });
             db.InsertBulk(new List<D14> { new D14 { FlashUrl = root + "/img/logo.png", LinkFrom = 20 } });
-            var dym = new Dym();
-            Task.Run(() => Dh.B(dym, new Cts())).Wait();
+            var dym = new UrlProgressSink();
+            Task.Run(() => ResourceFetch.FetchResources(dym, new RunCancellation())).Wait();
             Assert.Single(db.GetList<D13>()); // the Next steps are awaited
-            Task.Run(() => Dfh.A(dym, new Cts())).Wait();
-            Task.Run(() => Dlb.Wt(dym)).Wait();
+            Task.Run(() => FlashDownloader.Run(dym, new RunCancellation())).Wait();
+            Task.Run(() => ResourceDownloader.Wt(dym)).Wait();
             Assert.Equal(20, db.GetList<D15>().Single().LinkFrom);
         }
     }

@@ -24,7 +24,7 @@ namespace Main.Tests
         private readonly string root;
         private readonly Form form = new Form();
         private int delay;
-        private readonly string d5 = E.D5;
+        private readonly string d5 = RunSettings.D5;
         private readonly System.Collections.Concurrent.ConcurrentBag<string> agents = new System.Collections.Concurrent.ConcurrentBag<string>();
 
         public JobFormTests()
@@ -48,20 +48,20 @@ namespace Main.Tests
                     try { c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } catch (Exception) { }
                 }
             }) { IsBackground = true }.Start();
-            E.D5 = Path.Combine(dir, "data") + "/";
-            Ind.C = new Ttdw(true);
+            RunSettings.D5 = Path.Combine(dir, "data") + "/";
+            RunState.C = new AppConfig(true);
         }
 
         public void Dispose()
         {
             form.Dispose();
             http.Close();
-            E.D5 = d5;
-            E.G9 = default;
+            RunSettings.D5 = d5;
+            RunSettings.G9 = default;
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
-        private StuUC Open(De k)
+        private StuUC Open(JobKind k)
         {
             form.Controls.Clear();
             var uc = new StuUC(k);
@@ -88,23 +88,23 @@ namespace Main.Tests
         {
             using (var f = new Tnlh())
             {
-                ((ToolStripMenuItem)Kve.Fd(f.a.Items, "job" + (int)De.QrCode)).PerformClick();
-                Assert.Equal(De.QrCode, Assert.IsType<StuUC>(f.b.Controls[0]).K);
-                Assert.Null(Kve.Fd(f.a.Items, "job" + (int)De.K));
+                ((ToolStripMenuItem)Kve.Fd(f.a.Items, "job" + (int)JobKind.QrCode)).PerformClick();
+                Assert.Equal(JobKind.QrCode, Assert.IsType<StuUC>(f.b.Controls[0]).K);
+                Assert.Null(Kve.Fd(f.a.Items, "job" + (int)JobKind.K));
             }
         }
 
         [Fact]
         public void QrScreensOpenWithoutADefaultModel()
         {
-            Assert.Equal(De.QrWatermark, Open(De.QrWatermark).K);
-            Assert.Equal(De.QrLaser, Open(De.QrLaser).K);
+            Assert.Equal(JobKind.QrWatermark, Open(JobKind.QrWatermark).K);
+            Assert.Equal(JobKind.QrLaser, Open(JobKind.QrLaser).K);
         }
 
         [Fact]
         public void StartCopiesTheSiteAndShowsTheSummary()
         {
-            var uc = Open(De.Copy);
+            var uc = Open(JobKind.Copy);
             var ran = false;
             uc.d7t.TextChanged += (s, e) => ran |= Sta.IsRn;
             Copy(uc);
@@ -121,7 +121,7 @@ namespace Main.Tests
         [Fact]
         public void TheSiteSeesExactlyTheChosenAgent()
         {
-            var uc = Open(De.Copy);
+            var uc = Open(JobKind.Copy);
             uc.b4.Text = "Agent/1.0 (test)";
             Copy(uc);
             Assert.Equal(new[] { "Agent/1.0 (test)" }, agents.Distinct());
@@ -131,16 +131,16 @@ namespace Main.Tests
         public void AnUnreachableStartUrlEndsWithTheReason()
         {
             http.Stop();
-            var uc = Open(De.Copy);
+            var uc = Open(JobKind.Copy);
             Copy(uc);
-            Assert.Equal(Zz.Hx, uc.d4.Text);
+            Assert.Equal(Zz.StartPageNoResponse, uc.d4.Text);
         }
 
         [Fact]
         public void CancelIsRefusedInThisEditionAndTheRunGoesOn()
         {
             delay = 300;
-            var uc = Open(De.CopyMuch);
+            var uc = Open(JobKind.CopyMuch);
             uc.a2.Text = root;
             uc.d1.PerformClick();
             Ui.Pump(2000, () => Sta.IsRn);
@@ -155,7 +155,7 @@ namespace Main.Tests
         [Fact]
         public void ANewScreenRestoresTheSavedValues()
         {
-            var uc = Open(De.Print);
+            var uc = Open(JobKind.Print);
             uc.a3.Text = "127.0.0.1";
             uc.b2.Text = "a=1";
             uc.b3.SelectedIndex = 1;
@@ -164,7 +164,7 @@ namespace Main.Tests
             Copy(uc);
             var ua = uc.b4.Text;
 
-            uc = Open(De.Print);
+            uc = Open(JobKind.Print);
             Assert.Equal("127.0.0.1", uc.a3.Text);
             Assert.Equal("a=1", uc.b2.Text);
             Assert.Equal(ua, uc.b4.Text);
@@ -174,14 +174,14 @@ namespace Main.Tests
             Assert.Equal(Path.Combine(dir, "out"), uc.b7.Text);
             // The locked fields keep their fixed values whatever was saved.
             Assert.True(uc.a6.ReadOnly);
-            Assert.Equal(Wa.Ql, uc.b9.Text);
-            Assert.Equal(Wa.Aw, uc.c1.Text);
+            Assert.Equal(Wa.DefaultText, uc.b9.Text);
+            Assert.Equal(Wa.UnlimitedText, uc.c1.Text);
         }
 
         [Fact]
         public void UrlListFileIsRefusedInThisEdition()
         {
-            var uc = Open(De.Header);
+            var uc = Open(JobKind.Header);
             Assert.Equal(So.Fi, uc.d5.Text);
             uc.d5.PerformClick();
             Assert.Equal(Tz.Nk, uc.d5.Text);
@@ -191,8 +191,8 @@ namespace Main.Tests
         [Fact]
         public void HistoryOfTheUrlBoxPicksAndDeletes()
         {
-            Copy(Open(De.Image));
-            var uc = Open(De.Image);
+            Copy(Open(JobKind.Image));
+            var uc = Open(JobKind.Image);
             uc.a2.Text = "";
             var lbx = uc.g.Controls.OfType<ListBox>().Single();
             Click(uc.a2, 5, 5);
@@ -205,7 +205,7 @@ namespace Main.Tests
             var r = lbx.GetItemRectangle(0);
             Click(lbx, r.Right - 20, r.Top + 10);
             Assert.Empty(lbx.Items);
-            Assert.False(File.Exists(string.Format(Pfto.Lc, E.D5, (int)De.Image)));
+            Assert.False(File.Exists(string.Format(Pfto.Lc, RunSettings.D5, (int)JobKind.Image)));
         }
 
         private static void Click(Control c, int x, int y)
@@ -217,7 +217,7 @@ namespace Main.Tests
         [Fact]
         public void TypingInTheUserAgentBoxKeepsEveryCharacterAndTheFocusWhileANoticeShows()
         {
-            var uc = Open(De.Print);
+            var uc = Open(JobKind.Print);
             uc.b4.Text = "";
             uc.b4.Focus();
             foreach (var c in "ABCDEFGHIJ")
@@ -226,7 +226,7 @@ namespace Main.Tests
                 Ui.Pump(60);
             }
 
-            Assert.True(Notice(Ss.Xh));
+            Assert.True(Notice(Ss.UserAgentChanged));
             Assert.Equal("ABCDEFGHIJ", uc.b4.Text);
             Assert.True(uc.b4.Focused);
         }
@@ -234,10 +234,10 @@ namespace Main.Tests
         [Fact]
         public void EmptyUrlGivesTheMessageAndStartsNothing()
         {
-            var uc = Open(De.Blank);
+            var uc = Open(JobKind.Blank);
             uc.a2.Text = " ";
             uc.d1.PerformClick();
-            Assert.True(Notice(Nz.Zt));
+            Assert.True(Notice(Nz.StartUrlHint));
             Assert.True(uc.d1.Enabled);
             Assert.False(uc.c9.Enabled);
         }

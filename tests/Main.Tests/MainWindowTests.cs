@@ -91,7 +91,7 @@ namespace Main.Tests
         [Fact]
         public void StyleResizesWindowAndModuleAndPersists()
         {
-            var file = E.D5 + "style.txt";
+            var file = RunSettings.D5 + "style.txt";
             // The text search screen (the first module) follows the panel's width; a job screen keeps its own.
             File.Delete(Iymy.A);
             using (var f = new Tnlh())
@@ -102,12 +102,12 @@ namespace Main.Tests
                 Ui.Pump(400);
                 Assert.Equal(new System.Drawing.Size(800, 560), f.Size);
                 Assert.True(f.b.AutoScroll);
-                Assert.False(Yaeh.B());
+                Assert.False(WindowStyle.IsFull());
                 Assert.Equal(new System.Drawing.Size(f.b.Width - SystemInformation.VerticalScrollBarWidth, 632), f.b.Controls[0].Size);
                 f._px2.PerformClick();
                 Ui.Pump(1500, () => File.ReadAllText(file) == "0");
                 Assert.Equal(new System.Drawing.Size(1024, 728), f.Size);
-                Assert.True(Yaeh.B());
+                Assert.True(WindowStyle.IsFull());
             }
         }
 
@@ -119,7 +119,7 @@ namespace Main.Tests
                 f.kk.PerformClick();
                 Assert.Equal(FormWindowState.Minimized, f.WindowState);
                 Assert.False(f.ShowInTaskbar);
-                Assert.NotNull(Mts.NtfNone);
+                Assert.NotNull(Notices.NtfNone);
                 f.s.PerformClick();
                 Assert.Equal(FormWindowState.Normal, f.WindowState);
                 Assert.True(f.ShowInTaskbar);
@@ -186,7 +186,7 @@ namespace Main.Tests
             File.WriteAllText(Path.Combine(dir, "a.html"), "<img src=\"img/logo.png\"><script src='js/app.js'></script>");
             File.WriteAllText(Path.Combine(dir, "sub", "b.css"), "p{background:url(../img/logo.png)} q{background:url(img/logo.png)}");
             File.WriteAllText(Path.Combine(dir, "c.txt"), "img/logo.png other.png");
-            var root = Path.Combine(E.D5, Nz.Js);
+            var root = Path.Combine(RunSettings.D5, Nz.Js);
             var before = Directory.Exists(root) ? Directory.GetDirectories(root) : new string[0];
             using (var host = new Form())
             {

@@ -32,13 +32,13 @@ namespace Main.Tests
             changed.G2 = true;
             Assert.True(x.B(changed));
             Assert.Equal(9, x.A().B1);
-            using (var f = new Zdg<Ttdw>(x))
+            using (var f = new Zdg<AppConfig>(x))
             {
                 Click(f.P.Controls.OfType<LinkLabel>().First(p => p.Text == Cthh.Xt));
                 var stored = x.A();
                 Assert.Equal(3, stored.B1);
                 Assert.False(stored.G2);
-                Assert.Equal(3, Ind.C.B1);
+                Assert.Equal(3, RunState.C.B1);
             }
         }
 
@@ -49,11 +49,11 @@ namespace Main.Tests
             var saved = x.D();
             saved.A9 = 7;
             Assert.True(x.B(saved));
-            Ind.C = new Ttdw(true);
+            RunState.C = new AppConfig(true);
             Assert.True(Aac.Ivp());
-            Assert.Equal(7, Ind.C.A9);
+            Assert.Equal(7, RunState.C.A9);
             // What the import link reads from a file that is not a settings file.
-            Assert.Null(Thhk.Tod<Ttdw>("not a settings file"));
+            Assert.Null(JsonHelper.Deserialize<AppConfig>("not a settings file"));
             Assert.True(x.B(x.D()));
         }
 
@@ -157,9 +157,9 @@ namespace Main.Tests
                 f.wset.PerformClick();
                 f.wreg.PerformClick();
                 var open = Application.OpenForms.Cast<Form>().ToList();
-                Assert.Contains(open, p => p is Zdg<Ttdw>);
+                Assert.Contains(open, p => p is Zdg<AppConfig>);
                 Assert.Contains(open, p => p is Yqn);
-                open.Where(p => p is Zdg<Ttdw> || p is Yqn).ToList().ForEach(p => p.Close());
+                open.Where(p => p is Zdg<AppConfig> || p is Yqn).ToList().ForEach(p => p.Close());
             }
         }
     }

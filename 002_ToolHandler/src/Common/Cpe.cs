@@ -7,7 +7,7 @@ namespace Tool.Common
     internal static partial class Cpe
     {
         /// <summary>The title of the page at url, or null when it cannot be fetched.</summary>
-        internal static string Sd(string url, bool b)
+        internal static string GetPageTitle(string url, bool b)
         {
             try
             {
@@ -27,17 +27,17 @@ namespace Tool.Common
         }
 
         /// <summary>True for a node that the page rules remove; none is named here.</summary>
-        internal static bool Ipl(HtmlNode node)
+        internal static bool IsRemovedNode(HtmlNode node)
         {
             return false;
         }
 
         /// <summary>Opens the output folder of the last run with act.</summary>
-        internal static void A(Action<string> act)
+        internal static void OpenOutputFolder(Action<string> act)
         {
-            if (Ind.Sd.HasValue())
+            if (RunState.OutputPath.HasValue())
             {
-                act(Ind.Sd);
+                act(RunState.OutputPath);
             }
         }
     }

@@ -11,73 +11,73 @@ namespace Tool.Common
     /// <summary>The engine's common services: messages, kinds, reading fetched files, local paths.</summary>
     internal static partial class Obe
     {
-        internal static void Msg(Rpt rpt, string msg)
+        internal static void Msg(ProgressSink rpt, string msg)
         {
-            rpt?.A?.Invoke(msg);
+            rpt?.Report?.Invoke(msg);
         }
 
-        internal static void Msg(Action<D22> rpt, string msg)
+        internal static void Msg(Action<ProgressMessage> rpt, string msg)
         {
-            rpt?.Invoke(new D22 { M = msg });
+            rpt?.Invoke(new ProgressMessage { Text = msg });
         }
 
         /// <summary>The name of a kind, for messages.</summary>
-        internal static string Ttn(Tem t)
+        internal static string KindName(ObjectKind t)
         {
             switch (t)
             {
-                case Tem.H: case Tem.Ed: return "页面";
-                case Tem.Sd: case Tem.Avtm: return "样式表";
-                case Tem.Js: case Tem.Avgr: return Qk.Fl;
-                case Tem.D: case Tem.Avql: return Qk.Pa;
-                case Tem.T: case Tem.Avbh: return Qk.Rx;
-                case Tem.F: case Tem.Avbz: return Qk.Yh;
-                case Tem.G: case Tem.Avci: return Qk.Ed;
+                case ObjectKind.H: case ObjectKind.Ed: return "页面";
+                case ObjectKind.Sd: case ObjectKind.Avtm: return "样式表";
+                case ObjectKind.Js: case ObjectKind.Avgr: return Qk.ScriptLabel;
+                case ObjectKind.D: case ObjectKind.Avql: return Qk.PictureLabel;
+                case ObjectKind.T: case ObjectKind.Avbh: return Qk.BgImageLabel;
+                case ObjectKind.F: case ObjectKind.Avbz: return Qk.FontLabel;
+                case ObjectKind.G: case ObjectKind.Avci: return Qk.FlashLabel;
                 default: return "文件";
             }
         }
 
         /// <summary>The folder of a kind, in the work folder and for flat local paths.</summary>
-        internal static string Ttp(Tem t)
+        internal static string KindFolder(ObjectKind t)
         {
             switch (t)
             {
-                case Tem.H: case Tem.Ed: return Vjge.Bq;
-                case Tem.Sd: case Tem.Avtm: return "css";
-                case Tem.Js: case Tem.Avgr: return "js";
-                case Tem.D: case Tem.Avql: return Tgi.U5;
-                case Tem.T: case Tem.Avbh: case Tem.Image: return "bg";
-                case Tem.F: case Tem.Avbz: case Tem.Font: return "font";
-                case Tem.G: case Tem.Avci: return "flash";
+                case ObjectKind.H: case ObjectKind.Ed: return Vjge.PageFolder;
+                case ObjectKind.Sd: case ObjectKind.Avtm: return "css";
+                case ObjectKind.Js: case ObjectKind.Avgr: return "js";
+                case ObjectKind.D: case ObjectKind.Avql: return Tgi.PictureFolder;
+                case ObjectKind.T: case ObjectKind.Avbh: case ObjectKind.Image: return "bg";
+                case ObjectKind.F: case ObjectKind.Avbz: case ObjectKind.Font: return "font";
+                case ObjectKind.G: case ObjectKind.Avci: return "flash";
                 default: return "file";
             }
         }
 
         /// <summary>The fetched file of an object in the work folder.</summary>
-        internal static string Tmp(IOb o) => string.Format(Hdnm.Xy, E.D5, o.TempFilePath, o.TempFileName);
+        internal static string TempFile(IDownloadItem o) => string.Format(Hdnm.DataPathFormat, RunSettings.D5, o.TempFilePath, o.TempFileName);
 
-        private static string Read(IOb o, Encoding ec)
+        private static string Read(IDownloadItem o, Encoding ec)
         {
-            if (o?.TempFileName == null || !File.Exists(Tmp(o)))
+            if (o?.TempFileName == null || !File.Exists(TempFile(o)))
             {
                 return null;
             }
-            return File.ReadAllText(Tmp(o), ec ?? Encoding.UTF8);
+            return File.ReadAllText(TempFile(o), ec ?? Encoding.UTF8);
         }
 
         /// <summary>The text of a fetched script.</summary>
-        internal static string Rst(D11 o) => Read(o, Ind.Rm?.Be);
+        internal static string ReadScript(D11 o) => Read(o, RunState.RequestInfo?.SiteEncoding);
 
         /// <summary>The text of a fetched page, in its own encoding (its BOM, response charset or meta), else the site's.</summary>
-        internal static string Rhs(D6 o)
+        internal static string ReadPage(D6 o)
         {
             string ec = null;
-            var own = o?.TempFileName != null && File.Exists(Tmp(o)) && DwrRestSharp.RestResponseExt.GetHtmlEncodingThenUtf(File.ReadAllBytes(Tmp(o)), o.ContentType, ref ec);
-            return Read(o, own ? Encoding.GetEncoding(ec) : Ind.Rm?.Be);
+            var own = o?.TempFileName != null && File.Exists(TempFile(o)) && DwrRestSharp.RestResponseExt.GetHtmlEncodingThenUtf(File.ReadAllBytes(TempFile(o)), o.ContentType, ref ec);
+            return Read(o, own ? Encoding.GetEncoding(ec) : RunState.RequestInfo?.SiteEncoding);
         }
 
         /// <summary>The text of a fetched stylesheet: UTF-8 unless it names another charset.</summary>
-        internal static string Rcs(D9 o)
+        internal static string ReadStylesheet(D9 o)
         {
             var s = Read(o, Encoding.UTF8);
             var m = s == null ? null : System.Text.RegularExpressions.Regex.Match(s, "^\\s*@charset\\s+[\"']([^\"']+)[\"']");
@@ -100,15 +100,15 @@ namespace Tool.Common
         /// server's name with Cfu (a page's name ends in .html, a query adds its hash). An object
         /// already placed keeps its path; one of a kind not saved keeps its link.
         /// </summary>
-        internal static void Spn(IOb item, bool flag, Tem t, Fze fz, string asValue, bool clls, Avfy pm)
+        internal static void Spn(IDownloadItem item, bool flag, ObjectKind t, FileNaming naming, string asValue, bool clls, PathStepContext pm)
         {
             if (!flag || item.FileName != null && item.FilePath != null)
             {
                 return;
             }
-            var u = ToUr(item.ObjectUrl);
-            var r = u != null && pm.Rs != null && pm.Rs.TryGetValue(item.ObjectUrl, out D60 d) ? d : null;
-            if (r?.FileName != null && pm.Us.Contains(r.FilePath + r.FileName))
+            var u = ParseUrl(item.ObjectUrl);
+            var r = u != null && pm.Records != null && pm.Records.TryGetValue(item.ObjectUrl, out D60 d) ? d : null;
+            if (r?.FileName != null && pm.UsedPaths.Contains(r.FilePath + r.FileName))
             {
                 // The same file placed by another kind's step keeps its one name.
                 item.FilePath = r.FilePath;
@@ -119,28 +119,28 @@ namespace Tool.Common
             {
                 return;
             }
-            var seg = Uri.UnescapeDataString(u.AbsolutePath).Split('/').Where(p => p.Length > 0 && p != "." && p != "..")
-                .Select(Sfn).ToList();
-            string name = u.AbsolutePath.EndsWith("/") || seg.Count == 0 ? null : seg.Last();
+            var segments = Uri.UnescapeDataString(u.AbsolutePath).Split('/').Where(p => p.Length > 0 && p != "." && p != "..")
+                .Select(SafeFileName).ToList();
+            string name = u.AbsolutePath.EndsWith("/") || segments.Count == 0 ? null : segments.Last();
             if (name != null)
             {
-                seg.RemoveAt(seg.Count - 1);
+                segments.RemoveAt(segments.Count - 1);
             }
-            if (fz == Fze.Cfu && (item as D20)?.FileHeaderName.HasValue() == true)
+            if (naming == FileNaming.Cfu && (item as D20)?.FileHeaderName.HasValue() == true)
             {
-                name = Sfn(((D20)item).FileHeaderName);
+                name = SafeFileName(((D20)item).FileHeaderName);
             }
-            if (t == Tem.Ed && name == null)
+            if (t == ObjectKind.Ed && name == null)
             {
-                name = Qk.So;
+                name = Qk.IndexFileName;
             }
-            name = name ?? Ttp(t);
+            name = name ?? KindFolder(t);
             var ext = Path.GetExtension(name);
             if (u.Query.Length > 1)
             {
                 name = Path.GetFileNameWithoutExtension(name) + "_" + u.Query.ToMd5().Substring(0, 8).ToLower() + ext;
             }
-            if (t == Tem.Ed && !ext.IsEquals(".html") && !ext.IsEquals(".htm"))
+            if (t == ObjectKind.Ed && !ext.IsEquals(".html") && !ext.IsEquals(".htm"))
             {
                 name = Path.GetFileNameWithoutExtension(name) + ".html";
             }
@@ -148,14 +148,14 @@ namespace Tool.Common
             {
                 name += pm.Ext ?? "";
             }
-            var host = Ind.Hts.FirstOrDefault();
+            var host = RunState.Hosts.FirstOrDefault();
             if (host == null || !u.Host.IsEquals(host))
             {
-                seg.Insert(0, Sfn(u.Authority));
+                segments.Insert(0, SafeFileName(u.Authority));
             }
-            var path = "/" + string.Concat(seg.Select(p => p + "/"));
+            var path = "/" + string.Concat(segments.Select(p => p + "/"));
             var full = path + name;
-            for (var i = 1; !pm.Us.Add(full); i++)
+            for (var i = 1; !pm.UsedPaths.Add(full); i++)
             {
                 full = path + Path.GetFileNameWithoutExtension(name) + "_" + i + Path.GetExtension(name);
             }
@@ -168,14 +168,14 @@ namespace Tool.Common
             }
         }
 
-        private static string Sfn(string s)
+        private static string SafeFileName(string s)
         {
             var bad = Path.GetInvalidFileNameChars().Concat(new[] { ':', '*', '?', '"', '<', '>', '|', '\\' }).ToArray();
             return new string(s.Select(c => bad.Contains(c) ? '_' : c).ToArray());
         }
 
         /// <summary>The relative link from one local file to another (both "/folder/name").</summary>
-        internal static string Trp(string from, string to, Tem t)
+        internal static string RelativeLink(string from, string to, ObjectKind t)
         {
             var a = from.Split('/').Where(p => p.Length > 0).ToList();
             var b = to.Split('/').Where(p => p.Length > 0).ToList();
@@ -190,20 +190,20 @@ namespace Tool.Common
         }
 
         /// <summary>The path and query of a URL.</summary>
-        internal static string Tpq(Uri u) => u.PathAndQuery;
+        internal static string PathAndQuery(Uri u) => u.PathAndQuery;
 
         /// <summary>A folder with its separator at the end.</summary>
-        internal static string Tes(string d) => d.TrimEnd('/', '\\') + "/";
+        internal static string WithSeparator(string d) => d.TrimEnd('/', '\\') + "/";
 
-        internal static Uri ToUr(string url) => url.ToUri();
+        internal static Uri ParseUrl(string url) => url.ToUri();
 
         /// <summary>The figure of a progress step.</summary>
-        internal static string Gp(int i) => (i + 1).ToString();
+        internal static string StepNumber(int i) => (i + 1).ToString();
 
         /// <summary>True when the URL names a page: no extension, or a page's extension.</summary>
-        internal static bool Mht(string url)
+        internal static bool IsPageUrl(string url)
         {
-            var u = ToUr(url);
+            var u = ParseUrl(url);
             if (u == null || !(u.Scheme == Uri.UriSchemeHttp || u.Scheme == Uri.UriSchemeHttps))
             {
                 return false;
@@ -228,13 +228,13 @@ namespace Tool.Common
         }
 
         /// <summary>Cookie text as sent: one line, pairs separated by "; ".</summary>
-        internal static string Rcp(string s)
+        internal static string NormalizeCookies(string s)
         {
-            return string.Join("; ", (s ?? "").Split(new[] { '\r', '\n', ';' }, Co.Ree).Select(p => p.Trim()).Where(p => p.Length > 0));
+            return string.Join("; ", (s ?? "").Split(new[] { '\r', '\n', ';' }, StringDefaults.RemoveEmpty).Select(p => p.Trim()).Where(p => p.Length > 0));
         }
 
         /// <summary>The file extension of a content type, or null.</summary>
-        internal static string Cte(string contentType)
+        internal static string ContentTypeExtension(string contentType)
         {
             var c = (contentType ?? "").Split(';')[0].Trim().ToLowerInvariant();
             switch (c)

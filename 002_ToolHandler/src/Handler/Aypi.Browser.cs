@@ -4,7 +4,7 @@ namespace Tool.Handler
     {
         /// <summary>Whether the browser records an address; Aypi.A takes no exclusions from the settings, so every
         /// address is.</summary>
-        internal static bool B(string url)
+        internal static bool ShouldRecord(string url)
         {
             return true;
         }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Bbtr
     {
-        internal static void E(Ttdw md)
+        internal static void E(AppConfig md)
         {
         }
     }

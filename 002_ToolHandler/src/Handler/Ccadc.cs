@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Ccadc
     {
-        internal static void Y(Ttdw md)
+        internal static void Y(AppConfig md)
         {
         }
     }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Eiuq
     {
-        internal static void X(Ttdw md)
+        internal static void X(AppConfig md)
         {
         }
     }

@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal static partial class Gckq
     {
-        internal static void A(Ttdw md, List<string> urls)
+        internal static void A(AppConfig md, List<string> urls)
         {
         }
     }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Gdiip
     {
-        internal static void C(Ttdw md)
+        internal static void C(AppConfig md)
         {
         }
     }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Hbk
     {
-        internal static void A(Ttdw md, string url)
+        internal static void A(AppConfig md, string url)
         {
         }
 

@@ -7,7 +7,7 @@ namespace Tool.Handler
         /// <summary>The rule compiled by A and handed to Axe.</summary>
         internal static string G { get; private set; }
 
-        internal static void A(Ttdw md)
+        internal static void A(AppConfig md)
         {
         }
     }

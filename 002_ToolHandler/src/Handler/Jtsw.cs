@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal static partial class Jtsw
     {
-        internal static void J(Ttdw md, List<string> us, string url)
+        internal static void J(AppConfig md, List<string> us, string url)
         {
         }
     }

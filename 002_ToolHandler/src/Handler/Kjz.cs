@@ -6,7 +6,7 @@ namespace Tool.Handler
     {
         internal static bool D { get; } = false;
 
-        internal static string B(string s, Cts cts, Rpt rpt)
+        internal static string B(string s, RunCancellation cts, ProgressSink rpt)
         {
             return s;
         }

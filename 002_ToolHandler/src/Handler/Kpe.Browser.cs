@@ -3,7 +3,7 @@ namespace Tool.Handler
     internal static partial class Kpe
     {
         /// <summary>True for a status whose response the browser does not record: no response, or one without content.</summary>
-        internal static bool B(int status)
+        internal static bool IsUnrecordedStatus(int status)
         {
             return status < 200 || status == 204 || status == 304;
         }

@@ -4,12 +4,12 @@ namespace Tool.Handler
 {
     internal static partial class Kpe
     {
-        internal static void A(Ttdw md)
+        internal static void A(AppConfig md)
         {
         }
 
         /// <summary>True for a status that is fetched again on the next run: any failure.</summary>
-        internal static bool C(int status)
+        internal static bool IsRefetchStatus(int status)
         {
             return status != 200;
         }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Modo
     {
-        internal static void A(Ttdw md)
+        internal static void A(AppConfig md)
         {
         }
 

@@ -5,7 +5,7 @@ namespace Tool.Handler
     internal static class Nuiy
     {
         /// <summary>Sets up the run's folders from the request.</summary>
-        internal static void I(Vpeba m)
+        internal static void I(RunRequest m)
         {
             Wiug.Init(m);
         }

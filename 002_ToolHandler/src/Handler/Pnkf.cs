@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Pnkf
     {
-        internal static void Zb(Ttdw md)
+        internal static void Zb(AppConfig md)
         {
         }
     }

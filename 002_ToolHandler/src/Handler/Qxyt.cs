@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Qxyt
     {
-        internal static void I1(Ttdw md)
+        internal static void I1(AppConfig md)
         {
         }
     }

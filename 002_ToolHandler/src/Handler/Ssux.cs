@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Ssux
     {
-        internal static void N(Ttdw md)
+        internal static void N(AppConfig md)
         {
         }
     }

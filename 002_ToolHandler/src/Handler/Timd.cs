@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal static partial class Timd
     {
-        internal static void A(Ttdw md)
+        internal static void A(AppConfig md)
         {
         }
 

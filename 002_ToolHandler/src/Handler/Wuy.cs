@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Wuy
     {
-        internal static void B9(Ttdw md)
+        internal static void B9(AppConfig md)
         {
         }
     }

@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Wvla
     {
-        internal static void B(Ttdw md)
+        internal static void B(AppConfig md)
         {
         }
     }

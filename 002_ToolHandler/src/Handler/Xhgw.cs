@@ -4,7 +4,7 @@ namespace Tool.Handler
 {
     internal static partial class Xhgw
     {
-        internal static void Nr(Ttdw md)
+        internal static void Nr(AppConfig md)
         {
         }
     }

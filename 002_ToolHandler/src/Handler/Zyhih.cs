@@ -5,7 +5,7 @@ namespace Tool.Handler
 {
     internal static partial class Zyhih
     {
-        internal static void A(Ttdw md)
+        internal static void A(AppConfig md)
         {
         }
 

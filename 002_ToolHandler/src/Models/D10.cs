@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>script reference found in a page</summary>
-    public class D10 : IDu
+    public class D10 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid ScriptGuid { get; set; }

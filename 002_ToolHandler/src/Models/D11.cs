@@ -4,7 +4,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>script object to download</summary>
-    public class D11 : Dob, IDu
+    public class D11 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid ScriptUrlGuid { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>background-image reference</summary>
-    public class D12 : IDu
+    public class D12 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid BgImgGuid { get; set; }

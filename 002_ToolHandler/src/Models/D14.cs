@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>Flash reference</summary>
-    public class D14 : IDu
+    public class D14 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }

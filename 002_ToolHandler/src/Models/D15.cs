@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>Flash object to download</summary>
-    public class D15 : Dob, IDu
+    public class D15 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid FlashUrlGuid { get; set; }

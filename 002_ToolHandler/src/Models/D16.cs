@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>picture reference</summary>
-    public class D16 : IDu
+    public class D16 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PictureGuid { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>picture object to download</summary>
-    public class D17 : Dob, IDu
+    public class D17 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PictureUrlGuid { get; set; }

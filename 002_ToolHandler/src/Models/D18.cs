@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>font reference</summary>
-    public class D18 : IDu
+    public class D18 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>font object to download</summary>
-    public class D19 : Dob, IDu
+    public class D19 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid FontUrlGuid { get; set; }

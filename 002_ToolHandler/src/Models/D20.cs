@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>file (attachment) object to download</summary>
-    public class D20 : Dob, IDu
+    public class D20 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public string FileExtensionName { get; set; }

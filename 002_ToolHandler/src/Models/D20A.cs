@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>file reference</summary>
-    public class D20A : IDu
+    public class D20A : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid FileGuid { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>download record: one fetched URL, its temp file and its local path</summary>
-    public class D60 : Dob
+    public class D60 : DownloadItem
     {
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>stylesheet link found in a page or a stylesheet</summary>
-    public class D8 : IDu
+    public class D8 : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }

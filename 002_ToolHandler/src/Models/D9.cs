@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>stylesheet object to download</summary>
-    public class D9 : Dob, IDu
+    public class D9 : DownloadItem, IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid CssUrlGuid { get; set; }

@@ -4,7 +4,7 @@ using LiteDB;
 
 namespace Tool.Models
 {
-    /// <summary>a fetch that failed (stored in DmDa)</summary>
+    /// <summary>a fetch that failed (stored in ErrorDb)</summary>
     public class Eum
     {
         [BsonId] public int _id { get; set; }

@@ -5,7 +5,7 @@ using LiteDB;
 namespace Tool.Models
 {
     /// <summary>a link found in a page or script</summary>
-    public class Jdlm : IDu
+    public class Jdlm : IUrlRow
     {
         [BsonId] public int _id { get; set; }
         public Guid PageGuid { get; set; }

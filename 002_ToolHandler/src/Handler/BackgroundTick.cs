@@ -1,0 +1,9 @@
+namespace Tool.Handler
+{
+    internal static class BackgroundTick
+    {
+        internal static void Run()
+        {
+        }
+    }
+}

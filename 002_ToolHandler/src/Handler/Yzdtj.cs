@@ -1,9 +1,0 @@
-namespace Tool.Handler
-{
-    internal static class Yzdtj
-    {
-        internal static void H()
-        {
-        }
-    }
-}

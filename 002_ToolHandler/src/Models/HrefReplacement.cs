@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using LiteDB;
+
+namespace Tool.Models
+{
+    /// <summary>one href replacement of a page: A is the text found, B the text written</summary>
+    public class HrefReplacement
+    {
+        public string OldText { get; set; }
+        public string NewText { get; set; }
+    }
+}

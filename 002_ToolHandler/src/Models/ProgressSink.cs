@@ -1,0 +1,10 @@
+using System;
+
+namespace Tool.Models
+{
+    /// <summary>A progress sink: each message goes to A.</summary>
+    public class ProgressSink
+    {
+        public Action<string> Report { get; set; }
+    }
+}
