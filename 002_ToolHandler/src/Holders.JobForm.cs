@@ -1,4 +1,4 @@
-// Values of Tool.Common that the job screens (Stu.Rd, Mseu) read: labels, tooltips, messages.
+// Values of Tool.Common that the job screens (JobFormSetup.Wire, JobStarter) read: labels, tooltips, messages.
 namespace Tool.Common
 {
     internal static partial class Nz

@@ -2,7 +2,7 @@ using LiteDB;
 
 namespace Main
 {
-    /// <summary>A recorded response (store VdDa).</summary>
+    /// <summary>A recorded response (store RecordedResponseDb).</summary>
     public class Eset
     {
         [BsonId(true)]

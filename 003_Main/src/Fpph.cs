@@ -3,7 +3,7 @@ using LiteDB;
 
 namespace Main
 {
-    /// <summary>The browser's settings (store VcDa).</summary>
+    /// <summary>The browser's settings (store BrowserSettingsDb).</summary>
     public class Fpph
     {
         [BsonId(true)]

@@ -1,34 +1,34 @@
 using System.Collections.Generic;
 
-// Values read by the job screens (Stu.Rd, Mseu, Pvuaw): plain labels, tooltips and messages.
+// Values read by the job screens (JobFormSetup.Wire, JobStarter, InputHistory): plain labels, tooltips and messages.
 namespace Main
 {
     internal static partial class Ea
     {
-        internal static string Pp { get; } = "起始网址，每行一个；使用下面的 Cookie 和用户代理获取页面";
-        internal static string Eh { get; } = "平铺：所有文件放在一个文件夹|自动：按文件类型分文件夹";
+        internal static string StartUrlsTip { get; } = "起始网址，每行一个；使用下面的 Cookie 和用户代理获取页面";
+        internal static string LayoutModes { get; } = "平铺：所有文件放在一个文件夹|自动：按文件类型分文件夹";
     }
 
     internal static partial class Fs
     {
-        internal static string Kf { get; } = "留空则使用默认值";
-        internal static string Ul { get; } = "是否跟随链接访问其他页面";
+        internal static string EmptyUsesDefault { get; } = "留空则使用默认值";
+        internal static string FollowLinksTip { get; } = "是否跟随链接访问其他页面";
     }
 
-    internal static partial class Itpm
+    internal static partial class DefaultListSeparator
     {
-        internal static string P { get; } = ",";
+        internal static string Value { get; } = ",";
     }
 
-    internal static partial class Fgdt
+    internal static partial class DomainSeparator
     {
-        internal static string Kk { get; } = ",";
+        internal static string Value { get; } = ",";
     }
 
     internal static partial class Vex
     {
-        internal static string Eg { get; } = "属于该网站的域名，用逗号分隔";
-        internal static string En { get; } = "可选";
+        internal static string SiteDomainsTip { get; } = "属于该网站的域名，用逗号分隔";
+        internal static string OptionalTip { get; } = "可选";
     }
 
     internal static partial class Nuzz
@@ -40,9 +40,9 @@ namespace Main
     {
         internal static string Ir { get; } = "任务的限制";
         internal static string Ms { get; } = "任务的限制";
-        internal static string Gl { get; } = "每次请求都发送的 Cookie";
-        internal static string Jm { get; } = "每次请求都发送的用户代理";
-        internal static string Ik { get; } = "保存文件的编码";
+        internal static string CookieTip { get; } = "每次请求都发送的 Cookie";
+        internal static string UserAgentTip { get; } = "每次请求都发送的用户代理";
+        internal static string EncodingTip { get; } = "保存文件的编码";
     }
 
     internal static partial class Cof
@@ -52,27 +52,27 @@ namespace Main
 
     internal static partial class Srs
     {
-        internal static string Hp { get; } = "任务进度";
-        internal static string Na { get; } = "当前步骤进度";
+        internal static string TaskProgressTip { get; } = "任务进度";
+        internal static string StepProgressTip { get; } = "当前步骤进度";
     }
 
-    internal static partial class Eu
+    internal static partial class NamingModeTip
     {
-        internal static string Bm { get; } = "保存文件的命名方式";
+        internal static string Value { get; } = "保存文件的命名方式";
     }
 
     internal static partial class So
     {
-        internal static string Mb { get; } = "没有下载任何内容";
-        internal static string Ca { get; } = "未安装浏览器运行时";
+        internal static string NothingDownloaded { get; } = "没有下载任何内容";
+        internal static string RuntimeMissingTip { get; } = "未安装浏览器运行时";
         internal static string Bk { get; } = "取消需要注册版";
-        internal static string Cn { get; } = "取消正在运行的任务？";
-        internal static string Fi { get; } = "网址列表文件";
+        internal static string CancelRunningConfirm { get; } = "取消正在运行的任务？";
+        internal static string UrlListFileText { get; } = "网址列表文件";
     }
 
-    internal static partial class Urye
+    internal static partial class SaveLinkedFilesTip
     {
-        internal static string Bz { get; } = "同时保存页面链接的文件";
+        internal static string Value { get; } = "同时保存页面链接的文件";
     }
 
     internal static partial class Jya
@@ -80,17 +80,17 @@ namespace Main
         internal static string P { get; } = "result";
     }
 
-    internal static partial class Qkmym
+    internal static partial class RightClickHint
     {
-        internal static string P { get; } = "右键单击查看操作";
+        internal static string Value { get; } = "右键单击查看操作";
     }
 
-    internal static partial class Pfto
+    internal static partial class FieldHistoryPath
     {
         /// <summary>
         /// The history file of a field: data folder, field number.
         /// </summary>
-        internal static string Lc { get; } = "{0}/his/{1}.json";
+        internal static string Format { get; } = "{0}/his/{1}.json";
     }
 
     /// <summary>
@@ -106,12 +106,12 @@ namespace Main
         internal static int A22 { get; set; }
     }
 
-    internal static partial class Dknt
+    internal static partial class CurrentJob
     {
         /// <summary>
         /// Host of the current job's start URL.
         /// </summary>
-        internal static string U { get; set; }
+        internal static string Host { get; set; }
     }
 
     /// <summary>

@@ -5,23 +5,23 @@ using System.Collections.Generic;
 // the maker could know, such as its addresses and product names, stays empty).
 namespace Main
 {
-    // Ydgf: settings window footer, export and import
-    internal static partial class Cthh { internal static string Xt => "恢复默认设置"; }
-    internal static partial class Xvyv { internal static string Tk => "已恢复默认设置"; }
-    internal static partial class Wiza { internal static string L => "恢复默认设置失败"; }
-    internal static partial class Rmwd { internal static string M => "导出配置"; }
-    internal static partial class Nbm { internal static string Z => "导入配置"; }
-    internal static partial class Ofzm { internal static string V => "json"; }
-    internal static partial class Oxro { internal static string Px => "配置文件 (*.json)|*.json"; }
-    internal static partial class Vbuu { internal static string Zy => "config_{0}.json"; }
-    internal static partial class Rggm { internal static string Pu => "yyyyMMddHHmmss"; }
-    internal static partial class Vnwa { internal static string G2 => "配置已导出"; }
-    internal static partial class Miwa { internal static string T3 => "导出配置失败"; }
-    internal static partial class Jempk { internal static string O => "没有数据目录，无法导入"; }
-    internal static partial class Jdxq { internal static string X => "配置已导入"; }
-    internal static partial class Wnw { internal static string U => "导入配置失败"; }
+    // PresetSettings: settings window footer, export and import
+    internal static partial class ResetDefaultsText { internal static string Value => "恢复默认设置"; }
+    internal static partial class ResetDefaultsDone { internal static string Value => "已恢复默认设置"; }
+    internal static partial class ResetDefaultsFailed { internal static string Value => "恢复默认设置失败"; }
+    internal static partial class ExportConfigText { internal static string Value => "导出配置"; }
+    internal static partial class ImportConfigText { internal static string Value => "导入配置"; }
+    internal static partial class ConfigFileExt { internal static string Value => "json"; }
+    internal static partial class ConfigFileFilter { internal static string Value => "配置文件 (*.json)|*.json"; }
+    internal static partial class ExportFileName { internal static string Format => "config_{0}.json"; }
+    internal static partial class ExportTimeFormat { internal static string Value => "yyyyMMddHHmmss"; }
+    internal static partial class ExportDone { internal static string Value => "配置已导出"; }
+    internal static partial class ExportFailed { internal static string Value => "导出配置失败"; }
+    internal static partial class ImportNeedsDataFolder { internal static string Value => "没有数据目录，无法导入"; }
+    internal static partial class ImportDone { internal static string Value => "配置已导入"; }
+    internal static partial class ImportFailed { internal static string Value => "导入配置失败"; }
     internal static partial class Peo { internal static bool Ty => true; }
-    // Ydgf.P: import needs the data folder.
+    // PresetSettings.P: import needs the data folder.
     internal static partial class Vklr { internal static List<string> Up => new List<string> { Tool.Common.RunSettings.D5 }; }
     internal static partial class Lmqz { internal static int M => 0; }
     internal static partial class Fiyh { internal static int G => 0; }
@@ -33,30 +33,30 @@ namespace Main
     internal static partial class Dohd { internal static string N => ""; }
     internal static partial class Zphk { internal static string D1 => ""; }
 
-    // Jav, Ogixr, Ovdq: word search box
-    internal static partial class Pamv { internal static string V3 => "搜索"; }
-    internal static partial class Qkoqr { internal static string Q => "输入要搜索的单词"; }
-    internal static partial class Wxge { internal static string M => "单词中含有不允许的字符"; }
-    internal static partial class Bvh { internal static string Hr => "<>\"'%&#\\/|{}^`"; }
+    // WordSearch, WordSuggestions, WordIndex: word search box
+    internal static partial class WordSearchPlaceholder { internal static string Value => "搜索"; }
+    internal static partial class WordSearchEmpty { internal static string Value => "输入要搜索的单词"; }
+    internal static partial class WordSearchBadChars { internal static string Value => "单词中含有不允许的字符"; }
+    internal static partial class WordSearchForbiddenChars { internal static string Value => "<>\"'%&#\\/|{}^`"; }
     internal static partial class Thv { internal static string Q => ""; } // empty: Enter in the word box shows the notice and opens nothing
-    internal static partial class Vmwm { internal static string Sa => "搜索将在浏览器中打开"; }
-    internal static partial class Bmnrt { internal static string Z4 => "正在打开搜索"; }
-    internal static partial class Nheb { internal static string L => "正则表达式,网页下载,整站下载,图片下载,批量下载,文本搜索,编码转换,选择器,css,html,javascript,json,regex,xpath,cookie,user-agent"; }
-    internal static partial class Qgz { internal static string W8 => ","; }
+    internal static partial class WordSearchOpensBrowser { internal static string Value => "搜索将在浏览器中打开"; }
+    internal static partial class WordSearchOpening { internal static string Value => "正在打开搜索"; }
+    internal static partial class WordSearchWords { internal static string Value => "正则表达式,网页下载,整站下载,图片下载,批量下载,文本搜索,编码转换,选择器,css,html,javascript,json,regex,xpath,cookie,user-agent"; }
+    internal static partial class WordSearchSeparator { internal static string Value => ","; }
 
-    // Yetx, Ijkr: title and the status link
+    // Yetx, StatusLink: title and the status link
     internal static partial class Cof { internal static string A => ""; }
     internal static partial class Xqtn { internal static string Ho => "{0}"; }
     internal static partial class Uapm { internal static string J => "{0}"; }
     internal static partial class Yudd { internal static string Qr => "{0}"; }
-    internal static partial class Lxo { internal static string N => "有任务正在运行，请稍后再试"; }
+    internal static partial class TaskRunningTryLater { internal static string Value => "有任务正在运行，请稍后再试"; }
 }
 
 namespace Tool.Common
 {
     internal static partial class Tw { internal static string Fg => "{0}Conf.db"; }
     internal static partial class Sg { internal static string Vg => "后台启动任务失败"; }
-    internal static partial class Ss { internal static string Qr => "打开通知？"; }
+    internal static partial class Ss { internal static string OpenNoticeAsk => "打开通知？"; }
     internal static partial class Zz
     {
         internal static string Az => "机器码：";

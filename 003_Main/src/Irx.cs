@@ -3,7 +3,7 @@ namespace Main
     internal class Irx
     {
         /// <summary>The last wiring step of the primary view. Nothing in the code asks more of it than to run.</summary>
-        internal static void A(Exwg pm, Eedx pv)
+        internal static void A(BrowserContext pm, BrowserView pv)
         {
         }
     }

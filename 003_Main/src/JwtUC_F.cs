@@ -70,7 +70,7 @@ namespace Main
                     // A failure that has an empty message shows nothing.
                     if (ret.Value.HasValue())
                     {
-                        Oen.Alert(t.OwnerForm, ret.Value);
+                        Dialogs.Alert(t.OwnerForm, ret.Value);
                         return;
                     }
                 }
@@ -81,7 +81,7 @@ namespace Main
             };
 
             t.BtnCheck.Click += (s, e) => {
-                if (Ardj.A(t.TbxToken.Text.Trim()))
+                if (ClipboardCopy.Copy(t.TbxToken.Text.Trim()))
                 {
                     // The button text changes only when the copy succeeds.
                     t.BtnCheck.Text = Rs.D();
@@ -130,7 +130,7 @@ namespace Main
                 var file = string.Format(t.Worked ? Dohd.N : Zphk.D1, Veo.B2());
                 ShellHelper.Ps(file);
             };
-            Oen.Tip(t.PictureBox1, Srs.Af);
+            Dialogs.Tip(t.PictureBox1, Srs.Af);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Main
         /// </summary>
         internal static void ResetConf()
         {
-            var at = new Cda<AppConfig>();
+            var at = new SettingsStore<AppConfig>();
             var ac = at.Get();
             if (ac == null)
             {
@@ -148,7 +148,7 @@ namespace Main
             var ac2 = new AppConfig(true);
             ac.N1 = ac2.N1;
             ac.N2 = ac2.N2;
-            at.Upone(ac);
+            at.Save(ac);
         }
     }
 

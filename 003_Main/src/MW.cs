@@ -15,25 +15,25 @@ using Tool.Models;
 
 namespace Main
 {
-    internal class Ihcc
+    internal class CookieSync
     {
         /// <summary>
-        /// Nothing is applied when Muaz.D has no rows or pm.H is null.
+        /// Nothing is applied when BrowserSettingsInForce.Items has no rows or pm.H is null.
         /// </summary>
-        internal static void A(Exwg pm,Eedx pv)
+        internal static void Apply(BrowserContext pm,BrowserView pv)
         {
-            if (!Muaz.D.HasRow()) return;
-            var Fpph = pm?.H;
+            if (!BrowserSettingsInForce.Items.HasRow()) return;
+            var Fpph = pm?.Settings;
             if (Fpph == null) return;
 
-            var wv = pv.V;
+            var wv = pv.WebView;
             // A2 is applied only when settings exist and it has a value. A1 is passed regardless,
             // even when null.
             if (wv.CoreWebView2?.Settings != null && Fpph.A2.HasValue())
             {
-                Zslvr.B(wv, Fpph.A2);
+                CookieAgentApplier.SetUserAgent(wv, Fpph.A2);
             }
-            Zslvr.A(pv.V, pm?.H?.A1);
+            CookieAgentApplier.SetCookies(pv.WebView, pm?.Settings?.A1);
         }
 
 
@@ -41,17 +41,17 @@ namespace Main
         /// The first call adopts the whole result. Later calls copy only A1 and A2, leaving pm.H's
         /// other fields intact.
         /// </summary>
-        internal static async Task C(Exwg pm, Eedx pv)
+        internal static async Task Read(BrowserContext pm, BrowserView pv)
         {
-            var r = await GetCookieAsync(pv.V, pm.A);
-            if (pm.H == null)
+            var r = await GetCookieAsync(pv.WebView, pm.StartUrl);
+            if (pm.Settings == null)
             {
-                pm.H = r;
+                pm.Settings = r;
             }
             else
             {
-                pm.H.A1 = r.A1;
-                pm.H.A2 = r.A2;
+                pm.Settings.A1 = r.A1;
+                pm.Settings.A2 = r.A2;
             }
         }
 
@@ -69,29 +69,29 @@ namespace Main
             if (!cks.HasRow())
                 return new Fpph {A1 = string.Empty, A2 = userAgent,};
 
-            // Cookies are ordered by Expires ascending, formatted with Qmnt.C and joined with
-            // Nuws.S.
-            var ls = cks.OrderBy(p => p.Expires).Select(p => string.Format(Qmnt.C, p.Name, p.Value))
+            // Cookies are ordered by Expires ascending, formatted with CookieFormat.Format and joined with
+            // CookieSeparator.Value.
+            var ls = cks.OrderBy(p => p.Expires).Select(p => string.Format(CookieFormat.Format, p.Name, p.Value))
                 .ToList();
-            var r = string.Join(Nuws.S, ls);
+            var r = string.Join(CookieSeparator.Value, ls);
 
             return new Fpph {A1 = r, A2 = userAgent,};
         }
     }
 
-    internal class Ijwf
+    internal class BrowserWindowEvents
     {
         /// <summary>
-        /// When pv.F is false, no close handling and none of Fnjs, Pyfc or Irx is wired.
+        /// When pv.F is false, no close handling and none of BrowserNavigation, BrowserButtons or Irx is wired.
         /// </summary>
-        internal static void A(Exwg pm, Eedx pv, Atpvo pr)
+        internal static void Attach(BrowserContext pm, BrowserView pv, BrowserOpenArgs pr)
         {
             if (!pv.F) return;
-            pm.E1.Click += delegate { pm.T.Close(); };
+            pm.CloseMenuItem.Click += delegate { pm.Window.Close(); };
 
             var first = true;
             //窗体关闭事件
-            pm.T.FormClosing += async delegate(object s, FormClosingEventArgs e)
+            pm.Window.FormClosing += async delegate(object s, FormClosingEventArgs e)
             {
                 // The first close is cancelled so the async work can finish. The Close below then
                 // passes because first is false.
@@ -100,37 +100,37 @@ namespace Main
                 e.Cancel = true;
 
                 pm.Cancel();
-                await Vfxq.A(pm, pv);
+                await BrowserStateSaver.Save(pm, pv);
 
                 // Only entries whose Value.A is false are kept, and those whose B is already
                 // stored are dropped.
-                var ps = (pv.Uls ?? new System.Collections.Concurrent.ConcurrentDictionary<string, Ptp>()).Where(p=>!p.Value.A).Select(p => new Wnew
+                var ps = (pv.GetRequests ?? new System.Collections.Concurrent.ConcurrentDictionary<string, SeenRequest>()).Where(p=>!p.Value.Answered).Select(p => new Wnew
                 {
-                    A = p.Value.F ,B = p.Key
+                    A = p.Value.Page ,B = p.Key
                 }).ToList();
 
              
                 if (ps.Count > 0)
                 {
-                    var db = new VnfDa(Gv.Dr);
+                    var db = new UnansweredRequestDb(Gv.Dr);
                     var hsh = db.GetList();
-                    var cpy = ps.Except(hsh, p => p.B,p=>p.B).ToList();
+                    var newEntries = ps.Except(hsh, p => p.B,p=>p.B).ToList();
 
-                    db.Add(cpy);
+                    db.Add(newEntries);
                 }
 
 
 
-                pm.T.Close();
+                pm.Window.Close();
             };
 
             // pr.A receives pm.H after the window is hidden and before the WebView2 controls and
             // tabs are disposed.
-            pm.T.FormClosed += delegate
+            pm.Window.FormClosed += delegate
             {
-                pm.T.Visible = false;
-                pr.A?.Invoke(pm.H);
-                foreach (TabPage t in pm.Tc.TabPages)
+                pm.Window.Visible = false;
+                pr.OnClosed?.Invoke(pm.Settings);
+                foreach (TabPage t in pm.Tabs.TabPages)
                 {
                     foreach (var v in t.Controls)
                     {
@@ -143,8 +143,8 @@ namespace Main
                 }
             };
 
-            Fnjs.A(pm, pv);
-            Pyfc.A(pm, pv, pr);
+            BrowserNavigation.Wire(pm, pv);
+            BrowserButtons.Wire(pm, pv, pr);
             Irx.A(pm, pv);
         }
     }

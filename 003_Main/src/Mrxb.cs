@@ -2,7 +2,7 @@ using LiteDB;
 
 namespace Main
 {
-    /// <summary>An auto-visit queue entry (store VuDa): URL, depth, visited, kind (1 = auto-visit).</summary>
+    /// <summary>An auto-visit queue entry (store VisitQueueDb): URL, depth, visited, kind (1 = auto-visit).</summary>
     public class Mrxb
     {
         [BsonId(true)]

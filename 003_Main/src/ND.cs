@@ -23,12 +23,12 @@ namespace Main
         }
     }
 
-    internal class Ehvq
+    internal class LateStartSteps
     {
-        internal static bool A(object a)
+        internal static bool Run(object a)
         {
-            // Anything other than a Tnlh is skipped, and the result is true either way.
-            if (a is Tnlh zo)
+            // Anything other than a MainForm is skipped, and the result is true either way.
+            if (a is MainForm zo)
             {
                 Clyt.G(zo);
                 Sztk.Q(zo);

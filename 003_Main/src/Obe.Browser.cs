@@ -7,19 +7,19 @@ namespace Tool.Common
     internal static partial class Obe
     {
         /// <summary>True for an address that starts with http:// or https://.</summary>
-        internal static bool Ihu(this string url)
+        internal static bool IsHttpUrl(this string url)
         {
             return url != null && (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>True for an absolute http(s) address.</summary>
-        internal static bool Efd(this string url)
+        internal static bool IsAbsoluteHttpUrl(this string url)
         {
-            return url.Ihu() && Uri.TryCreate(url, UriKind.Absolute, out _);
+            return url.IsHttpUrl() && Uri.TryCreate(url, UriKind.Absolute, out _);
         }
 
         /// <summary>The extension of the address's last path segment, lower case and without the dot; empty when none.</summary>
-        internal static string Gue(string url)
+        internal static string UrlFileExtension(string url)
         {
             if (!Uri.TryCreate(url, UriKind.Absolute, out var u))
                 return string.Empty;
@@ -29,19 +29,19 @@ namespace Tool.Common
         }
 
         /// <summary>A query with its name=value pairs in order, so that the same parameters give the same key.</summary>
-        internal static string B1(this string q)
+        internal static string SortQuery(this string q)
         {
             return string.Join("&", (q ?? string.Empty).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(p => p, StringComparer.Ordinal));
         }
 
         /// <summary>The query of a request that also sends a form payload: ordered like B1.</summary>
-        internal static string B2(this string q) => q.B1();
+        internal static string SortPostQuery(this string q) => q.SortQuery();
 
         /// <summary>A form payload, trimmed; a url-encoded one is ordered like B1.</summary>
-        internal static string B3(this string p)
+        internal static string SortPayload(this string p)
         {
             var t = (p ?? string.Empty).Trim();
-            return t.Contains("=") && !t.Any(char.IsWhiteSpace) && !t.StartsWith("{") ? t.B1() : t;
+            return t.Contains("=") && !t.Any(char.IsWhiteSpace) && !t.StartsWith("{") ? t.SortQuery() : t;
         }
     }
 }

@@ -2,7 +2,7 @@ using LiteDB;
 
 namespace Main
 {
-    /// <summary>A page snapshot (store VvDa): page key, file id, decoded key when it differs.</summary>
+    /// <summary>A page snapshot (store SnapshotDb): page key, file id, decoded key when it differs.</summary>
     public class Ogvo
     {
         [BsonId(true)]

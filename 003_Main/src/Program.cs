@@ -11,12 +11,12 @@ namespace Main
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Process-wide start-up steps, before any window.
-            if (!(Aac.Ivp() && Bhlrx.A() && Lqg.A() && Ubat.A()))
+            if (!(StartupInit.Run() && Bhlrx.A() && BackgroundLoop.Start() && Ubat.A()))
             {
                 return;
             }
 
-            Application.Run(new Tnlh());
+            Application.Run(new MainForm());
         }
     }
 }

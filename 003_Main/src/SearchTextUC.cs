@@ -7,12 +7,12 @@ namespace Main
     /// hits (SearchTextUC_F).
     /// </summary>
     [ToolboxItem(false)]
-    internal partial class SearchTextUC : Ehwr
+    internal partial class SearchTextUC : ModuleScreen
     {
         public SearchTextUC()
         {
             InitializeComponent();
-            SearchTextUC_F.Op(this, new SearchTextControls
+            SearchTextUC_F.Bind(this, new SearchTextControls
             {
                 TbxDir = tbxDir,
                 BtnFolder = btnFolder,

@@ -12,39 +12,39 @@ namespace Main
 {
     internal class SearchTextUC_F
     {
-        internal static void Op(UserControl self, SearchTextControls m)
+        internal static void Bind(UserControl self, SearchTextControls m)
         {
-            Oen.Dir(m.BtnFolder, m.TbxDir);
-            Oen.Tip(m.TbxWord, Nz.Ho);
+            Dialogs.Dir(m.BtnFolder, m.TbxDir);
+            Dialogs.Tip(m.TbxWord, Nz.KeywordsTip);
             var bgw = new BackgroundWorker { WorkerReportsProgress = true };
 
             bgw.DoWork += (a, b) => {
-                var conf = (Eup)b.Argument;
-                bgw.ReportProgress(80, Nz.Gz);
+                var conf = (TextSearchQuery)b.Argument;
+                bgw.ReportProgress(80, Nz.ListingFiles);
                 // Inner join on the lower-cased extension keeps only files whose extension is in
                 // Exts. An extensionless file yields "" and matches only when the "" entry was
                 // added.
                 var fs = DirectoryHelper.GetFiles(conf.Dir, "*", SearchOption.AllDirectories).Join(conf.Exts, p => Path.GetExtension(p)?.ToLower(), p => p, (p, q) => p).ToList();
-                bgw.ReportProgress(80, string.Format(Nz.Mr, fs.Count));
+                bgw.ReportProgress(80, string.Format(Nz.FileCountFormat, fs.Count));
                 // With no matching files the worker ends here, and no output folder is created.
                 if (fs.Count == 0)
                 {
                     return;
                 }
                 var list = new System.Collections.Generic.List<string>();
-                // One keyword tree is built for the whole run and shared by every file's Alm
+                // One keyword tree is built for the whole run and shared by every file's LinkSearchOptions
                 // below.
-                var biz = new TrieTreeBiz<bool>(conf.Word.Split(new[] { Swk.A }, StringDefaults.RemoveEmpty).ToList().ToDict(p => p, p => false), false);
+                var biz = new TrieTreeBiz<bool>(conf.Word.Split(new[] { KeywordSeparator.Value }, StringDefaults.RemoveEmpty).ToList().ToDict(p => p, p => false), false);
                 for (var i = 0; i < fs.Count; i++)
                 {
                     var f = fs[i];
-                    bgw.ReportProgress(80, string.Format(Nz.Rt, i + 1, fs.Count, f));
+                    bgw.ReportProgress(80, string.Format(Nz.SearchProgressFormat, i + 1, fs.Count, f));
                     var text = FileHelper.ReadText(f);
-                    var fi = new Alm {
-                        Ai = false,
-                        Biz =  biz
+                    var fi = new LinkSearchOptions {
+                        AbsoluteOnly = false,
+                        Keywords =  biz
                     };
-                    var xys = Lhh.A(text, fi, default(Ele));
+                    var xys = KeywordTokens.Find(text, fi, default(HitKind));
                     if (xys == null || xys.Count == 0)
                     {
                         continue;
@@ -56,14 +56,14 @@ namespace Main
                     {
                         continue;
                     }
-                    if (conf.Ph)
+                    if (conf.ResolveRelative)
                     {
                         // Strips the chosen root so the path is relative to it, then builds an
                         // absolute Uri so relative hits resolve against this file's location. If
                         // the formatted string is not a valid absolute URI, the Uri constructor
                         // throws, the worker ends and the error is shown.
-                        var file = f.Replace(conf.Dir.TrimEndSlash(), "").Replace(Zeckh.Le, Vute.W1);
-                        var uri = new Uri(string.Format(Yrmq.Y, file));
+                        var file = f.Replace(conf.Dir.TrimEndSlash(), "").Replace(BackslashText.Value, RelativeHitSlash.Value);
+                        var uri = new Uri(string.Format(LocalhostUrlFormat.Format, file));
                         var urls = news.Select(p => RelativeHelper.RelativePathToUrl(uri, p)).ToList();
                         list.AddRange(urls);
                     }
@@ -76,33 +76,33 @@ namespace Main
                     bgw.ReportProgress(50, news);
                 }
 
-                var fn = string.Format(Zfxax.Ge, RunSettings.D5, Nz.Js, Zz.Mf);
+                var fn = string.Format(SearchResultFolder.Format, RunSettings.D5, Nz.SearchTextFolder, Zz.ResultFolderName);
 
-                var di = fn;
+                var resultDir = fn;
 
-                var i2 = 0;
+                var suffix = 0;
                 // Appends a growing number until the name is free, so an earlier result folder is
                 // never overwritten.
-                while (Directory.Exists(di))
+                while (Directory.Exists(resultDir))
                 {
-                    i2++;
-                    di = string.Format(Xgfa.H, fn, i2);
+                    suffix++;
+                    resultDir = string.Format(NumberedFolder.Format, fn, suffix);
                 }
 
-                di.CreateDir();
+                resultDir.CreateDir();
                 // A final case-aware dedupe over everything collected, including rewritten URLs.
                 var ds = list.Distinct(StringDefaults.Sc).ToList();
                 var j = 0;
                 // Writes at most 20000 lines per file, numbered from 1. For example, 45000 results
                 // give files 1 and 2 with 20000 each and file 3 with 5000.
                 ds.ForBatch(20000, items => {
-                    var fp = string.Format(Nz.Fr, di, ++j);
-                    File.WriteAllText(fp, string.Join(Wjh.Ny, items));
+                    var fp = string.Format(Nz.ResultFileFormat, resultDir, ++j);
+                    File.WriteAllText(fp, string.Join(LineBreak.Value, items));
                 });
 
-                bgw.ReportProgress(80, string.Format(Nz.Xv, ds.Count, di));
-                ShellHelper.Ps(di);
-                var file2 = string.Format(Vrnk.U, di, Nz.Qw);
+                bgw.ReportProgress(80, string.Format(Nz.SavedResultsFormat, ds.Count, resultDir));
+                ShellHelper.Ps(resultDir);
+                var file2 = string.Format(PathJoinFormat.Format, resultDir, Nz.AllResultsFile);
                 if (File.Exists(file2))
                 {
                     ShellHelper.Ps(file2);
@@ -115,7 +115,7 @@ namespace Main
                 if (b.ProgressPercentage == 50)
                 {
                     var fns = (System.Collections.Generic.List<string>)b.UserState;
-                    m.TbxMsg.Text = string.Join(Wjh.Ny, fns);
+                    m.TbxMsg.Text = string.Join(LineBreak.Value, fns);
                     return;
                 }
                 if (b.ProgressPercentage == 80)
@@ -128,10 +128,10 @@ namespace Main
             // error is shown.
             bgw.RunWorkerCompleted += (a, b) => {
                 m.BtnSearch.Enabled = true;
-                m.BtnSearch.Text = Nz.Kt;
+                m.BtnSearch.Text = Nz.SearchButtonText;
                 if (b.Error != null)
                 {
-                    Oen.Alert(self, b.Error.Message);
+                    Dialogs.Alert(self, b.Error.Message);
                 }
             };
 
@@ -139,11 +139,11 @@ namespace Main
                 var exts = new System.Collections.Generic.List<string>();
                 if (m.CbxHtml.Checked)
                 {
-                    exts.Add(Ku.Uk);
+                    exts.Add(HtmlExt.Value);
                 }
                 if (m.CbxJs.Checked)
                 {
-                    exts.Add(Ck.Nq);
+                    exts.Add(Ck.JsExt);
                 }
                 if (m.CbxCss.Checked)
                 {
@@ -156,7 +156,7 @@ namespace Main
                 }
                 if (exts.Count == 0)
                 {
-                    Oen.Message(self, Nz.Gn);
+                    Dialogs.Message(self, Nz.NoFileTypeChecked);
                     return;
                 }
                 var dir = m.TbxDir.Text.Trim();
@@ -167,28 +167,28 @@ namespace Main
                 }
                 if (!Directory.Exists(dir))
                 {
-                    Oen.Message(self, Nz.Vb);
+                    Dialogs.Message(self, Nz.FolderMissing);
                     m.TbxDir.Select();
                     return;
                 }
                 var word = m.TbxWord.Text.Trim();
                 if (word.IsWhiteSpace())
                 {
-                    Oen.Message(self, Nz.Zr);
+                    Dialogs.Message(self, Nz.NoKeyword);
                     m.TbxWord.Select();
                     return;
                 }
-                var conf = new Eup {
+                var conf = new TextSearchQuery {
                     Exts = exts,
                     Dir = dir,
                     Word = word,
-                    Ph = m.CbxPh.Checked
+                    ResolveRelative = m.CbxPh.Checked
                 };
                 // Disabling the button right after starting keeps a second click from calling
                 // RunWorkerAsync while the worker is busy, which would throw.
                 bgw.RunWorkerAsync(conf);
                 m.BtnSearch.Enabled = false;
-                m.BtnSearch.Text = Nz.Ce;
+                m.BtnSearch.Text = Nz.SearchingButtonText;
             };
         }
     }

@@ -5,20 +5,20 @@ namespace Main
 {
     partial class StuUC
     {
-        internal GroupBox g;
-        internal Ptb a2;
-        internal TextBox a3, a6, a7, b2, b4, b7, b9, c1, c2, c3, c4, c5;
-        internal ComboBox b3, b5;
-        internal CheckBox f2, f3, f4, f5, f6, f7, f8;
-        internal Button c7, c8, c9, d1, d5;
-        internal Label d4, d7t, d8;
-        internal ProgressBar d6, d7;
+        internal GroupBox groupBox;
+        internal HistoryTextBox startUrlBox;
+        internal TextBox domainBox, a6, a7, cookieBox, userAgentBox, outputFolderBox, b9, c1, c2, c3, c4, c5;
+        internal ComboBox userAgentCombo, encodingCombo;
+        internal CheckBox saveScriptsCheck, saveStylesCheck, saveImagesCheck, saveBackgroundsCheck, saveFontsCheck, saveFlashCheck, saveFilesCheck;
+        internal Button pageEditorButton, browseFolderButton, cancelButton, startButton, urlListButton;
+        internal Label resultLabel, stepLabel, timerLabel;
+        internal ProgressBar progressBar, activityBar;
 
         private void InitializeComponent()
         {
             SuspendLayout();
-            g = new GroupBox { Location = new Point(8, 4), Size = new Size(990, 310), Name = "g" };
-            Controls.Add(g);
+            groupBox = new GroupBox { Location = new Point(8, 4), Size = new Size(990, 310), Name = "g" };
+            Controls.Add(groupBox);
 
             Label L(string text, int x, int y) => Add(new Label { Text = text, AutoSize = true }, x, y + 4, 0, 0);
             T Add<T>(T c, int x, int y, int w, int h) where T : Control
@@ -28,7 +28,7 @@ namespace Main
                 {
                     c.Size = new Size(w, h);
                 }
-                g.Controls.Add(c);
+                groupBox.Controls.Add(c);
                 return c;
             }
             TextBox Tb(string name, int x, int y, int w) => Add(new TextBox { Name = name }, x, y, w, 23);
@@ -36,18 +36,18 @@ namespace Main
             CheckBox Ck(string name, string text, int x, int y) => Add(new CheckBox { Name = name, Text = text, AutoSize = true, Checked = true }, x, y, 0, 0);
 
             L("起始网址", 12, 22);
-            a2 = Add(new Ptb { Name = "a2", Multiline = false }, 120, 22, 620, 24);
-            d5 = Add(new Button { Name = "d5" }, 760, 21, 210, 26);
+            startUrlBox = Add(new HistoryTextBox { Name = "a2", Multiline = false }, 120, 22, 620, 24);
+            urlListButton = Add(new Button { Name = "d5" }, 760, 21, 210, 26);
             L("域名", 12, 57);
-            a3 = Tb("a3", 120, 57, 850);
+            domainBox = Tb("a3", 120, 57, 850);
             L("Cookie", 12, 92);
-            b2 = Tb("b2", 120, 92, 850);
+            cookieBox = Tb("b2", 120, 92, 850);
             L("用户代理", 12, 127);
-            b3 = Cb("b3", 120, 127, 150);
-            b4 = Tb("b4", 280, 127, 570);
-            c7 = Add(new Button { Name = "c7", Text = "获取" }, 860, 126, 110, 26);
+            userAgentCombo = Cb("b3", 120, 127, 150);
+            userAgentBox = Tb("b4", 280, 127, 570);
+            pageEditorButton = Add(new Button { Name = "c7", Text = "获取" }, 860, 126, 110, 26);
             L("文件编码", 12, 162);
-            b5 = Cb("b5", 120, 162, 160);
+            encodingCombo = Cb("b5", 120, 162, 160);
             L("限制", 12, 197);
             a6 = Tb("a6", 120, 197, 80);
             a7 = Tb("a7", 225, 197, 80);
@@ -58,25 +58,25 @@ namespace Main
             c4 = Tb("c4", 750, 197, 80);
             c5 = Tb("c5", 855, 197, 80);
             L("同时保存", 12, 234);
-            f2 = Ck("f2", "脚本", 120, 232);
-            f3 = Ck("f3", "样式表", 230, 232);
-            f4 = Ck("f4", "图片", 360, 232);
-            f5 = Ck("f5", "背景图", 470, 232);
-            f6 = Ck("f6", "字体", 600, 232);
-            f7 = Ck("f7", "Flash", 700, 232);
-            f8 = Ck("f8", "文件", 800, 232);
+            saveScriptsCheck = Ck("f2", "脚本", 120, 232);
+            saveStylesCheck = Ck("f3", "样式表", 230, 232);
+            saveImagesCheck = Ck("f4", "图片", 360, 232);
+            saveBackgroundsCheck = Ck("f5", "背景图", 470, 232);
+            saveFontsCheck = Ck("f6", "字体", 600, 232);
+            saveFlashCheck = Ck("f7", "Flash", 700, 232);
+            saveFilesCheck = Ck("f8", "文件", 800, 232);
             L("输出目录", 12, 270);
-            b7 = Tb("b7", 120, 270, 740);
-            c8 = Add(new Button { Name = "c8", Text = "..." }, 870, 269, 100, 26);
+            outputFolderBox = Tb("b7", 120, 270, 740);
+            browseFolderButton = Add(new Button { Name = "c8", Text = "..." }, 870, 269, 100, 26);
 
-            d1 = new Button { Name = "d1", Text = "开始", Location = new Point(16, 324), Size = new Size(120, 32) };
-            c9 = new Button { Name = "c9", Text = "取消", Location = new Point(146, 324), Size = new Size(120, 32) };
-            d8 = new Label { Name = "d8", Location = new Point(280, 332), Size = new Size(100, 20) };
-            d7t = new Label { Name = "d7t", Location = new Point(390, 332), Size = new Size(600, 20) };
-            d6 = new ProgressBar { Name = "d6", Location = new Point(16, 366), Size = new Size(980, 18) };
-            d7 = new ProgressBar { Name = "d7", Location = new Point(16, 390), Size = new Size(980, 18) };
-            d4 = new Label { Name = "d4", Location = new Point(16, 416), Size = new Size(980, 90) };
-            Controls.AddRange(new Control[] { d1, c9, d8, d7t, d6, d7, d4 });
+            startButton = new Button { Name = "d1", Text = "开始", Location = new Point(16, 324), Size = new Size(120, 32) };
+            cancelButton = new Button { Name = "c9", Text = "取消", Location = new Point(146, 324), Size = new Size(120, 32) };
+            timerLabel = new Label { Name = "d8", Location = new Point(280, 332), Size = new Size(100, 20) };
+            stepLabel = new Label { Name = "d7t", Location = new Point(390, 332), Size = new Size(600, 20) };
+            progressBar = new ProgressBar { Name = "d6", Location = new Point(16, 366), Size = new Size(980, 18) };
+            activityBar = new ProgressBar { Name = "d7", Location = new Point(16, 390), Size = new Size(980, 18) };
+            resultLabel = new Label { Name = "d4", Location = new Point(16, 416), Size = new Size(980, 90) };
+            Controls.AddRange(new Control[] { startButton, cancelButton, timerLabel, stepLabel, progressBar, activityBar, resultLabel });
             Name = "StuUC";
             Size = new Size(1008, 632);
             // Never narrower than its layout: in compact style the panel b scrolls sideways to it.

@@ -4,19 +4,19 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-// The grid Ftbe and its row adapters' base (Sadr, Soar), the item events (Iche, Ichr) and the user32
-// calls of Sls: only the members their own code calls. No screen hosts them.
+// The grid OwnerDrawnGrid and its row adapters' base (StringArrayRowAdapter, PropertyRowAdapter), the item events (Iche, Ichr) and the user32
+// calls of LineSpacing: only the members their own code calls. No screen hosts them.
 namespace Main
 {
-    /// <summary>Owner-drawn grid whose rows a Batr adapter paints.</summary>
-    internal class Ftbe : Control
+    /// <summary>Owner-drawn grid whose rows a RowAdapter adapter paints.</summary>
+    internal class OwnerDrawnGrid : Control
     {
-        public Cbse CellBorderStyle { get; set; }
-        public List<Tcun> Columns { get; } = new List<Tcun>();
+        public GridCellBorder CellBorderStyle { get; set; }
+        public List<GridColumn> Columns { get; } = new List<GridColumn>();
     }
 
-    /// <summary>A column of Ftbe.</summary>
-    internal class Tcun
+    /// <summary>A column of OwnerDrawnGrid.</summary>
+    internal class GridColumn
     {
         public bool Visible { get; set; } = true;
         public Point Location { get; set; }
@@ -28,7 +28,7 @@ namespace Main
     }
 
     /// <summary>State of one painted row.</summary>
-    internal class Vher
+    internal class RowHolder
     {
         public object UserData { get; set; }
         public Rectangle bounds;
@@ -37,30 +37,30 @@ namespace Main
     }
 
     /// <summary>Row adapter: paints item <c>position</c> of <c>items</c> into a row of <c>owner</c>.</summary>
-    internal abstract class Batr<T>
+    internal abstract class RowAdapter<T>
     {
         protected object owner;
         protected List<T> items = new List<T>();
 
-        public abstract void GetView(int position, Vher holder, Graphics g);
+        public abstract void GetView(int position, RowHolder holder, Graphics g);
         public abstract int GetRowHeight(int position);
     }
 
     /// <summary>Arguments of the grid's item events (Iche, Ichr).</summary>
-    internal class Icea : EventArgs
+    internal class ItemEventArgs : EventArgs
     {
         public object Item { get; set; }
     }
 
-    internal static partial class Mjb
+    internal static partial class User32
     {
         [DllImport("user32.dll")]
-        internal static extern IntPtr SendMessage(HandleRef hWnd, int msg, int wParam, ref Pft lParam);
+        internal static extern IntPtr SendMessage(HandleRef hWnd, int msg, int wParam, ref ParaFormat lParam);
     }
 
-    /// <summary>PARAFORMAT: the fields that Sls sets.</summary>
+    /// <summary>PARAFORMAT: the fields that LineSpacing sets.</summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct Pft
+    internal struct ParaFormat
     {
         public int cbSize;
         public uint dwMask;

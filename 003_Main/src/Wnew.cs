@@ -2,7 +2,7 @@ using LiteDB;
 
 namespace Main
 {
-    /// <summary>A request never answered while the browser was open (store VnfDa): page key and URL.</summary>
+    /// <summary>A request never answered while the browser was open (store UnansweredRequestDb): page key and URL.</summary>
     public class Wnew
     {
         [BsonId(true)]

@@ -19,7 +19,7 @@ internal class Yetx
     /// Progress values act as step codes, not percentages. ProgressChanged runs on the thread that
     /// started the worker, so the form is touched there rather than in DoWork.
     /// </summary>
-    internal static bool A(Tnlh form)
+    internal static bool A(MainForm form)
     {
         var bgw = new BackgroundWorker { WorkerReportsProgress = true };
         bgw.DoWork += (s, e) =>
@@ -80,7 +80,7 @@ internal class Yetx
 
             if (e.ProgressPercentage == 80)
             {
-                Oen.Of(form, new Gxm(true));
+                Dialogs.OpenWindow(form, new Gxm(true));
                 Lhlz.N = true;
             }
         };

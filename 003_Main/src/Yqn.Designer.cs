@@ -37,7 +37,7 @@ namespace Main
             a.SuspendLayout();
             SuspendLayout();
             a.Controls.AddRange(new Control[] { g, c, e, j, d, f, h, i, k, l, b, m });
-            a.Location = new Point(12, Th + 12);
+            a.Location = new Point(12, TitleHeight + 12);
             a.Size = new Size(536, 300);
             g.AutoSize = true;
             g.Location = new Point(15, 25);
@@ -68,7 +68,7 @@ namespace Main
             b.Location = new Point(15, 272);
             m.Location = new Point(488, 250);
             m.Size = new Size(32, 32);
-            ClientSize = new Size(560, Th + 325);
+            ClientSize = new Size(560, TitleHeight + 325);
             Controls.Add(a);
             Name = "Yqn";
             a.ResumeLayout(false);

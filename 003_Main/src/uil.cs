@@ -9,29 +9,29 @@ using Tool.Models;
 namespace Main
 {
     /// <summary>
-    /// Runs the Rmrg dialog and combines its character part (Ceu) and repetition part (Lue) into
-    /// one Gvm.
+    /// Runs the CharacterPartForm dialog and combines its character part (CharacterPartLogic) and repetition part (RepetitionPartLogic) into
+    /// one RegexPart.
     /// </summary>
-    internal class Teu
+    internal class ClassPartLogic
     {
-        internal static void A(Rmrg self)
+        internal static void Init(CharacterPartForm self)
         {
-            Oet.SetTitle(self, new Tmd { Btn = self.a, Md = self.Md });
-            Ceu.Init(self);
-            Lue.Init(self);
+            UiHelpers.SetTitle(self, new PartDialogTitle { Btn = self.okButton, Md = self.Md });
+            CharacterPartLogic.Init(self);
+            RepetitionPartLogic.Init(self);
 
-            self.a.Click += (s, e) =>
+            self.okButton.Click += (s, e) =>
             {
                 Save(self);
             };
         }
 
-        internal static void Save(Rmrg self)
+        internal static void Save(CharacterPartForm self)
         {
-            Gvm m = GetValue(self);
+            RegexPart m = GetValue(self);
             if (m == null) return;
 
-            Gvm model = self.Md.Model;
+            RegexPart model = self.Md.Model;
             if (model == null)
             {
                 self.Md.Action(m);
@@ -44,75 +44,75 @@ namespace Main
             model.Code = m.Code;
             model.CharDesc = m.CharDesc;
             model.LongDesc = m.LongDesc;
-            model.Echar = m.Echar;
-            model.Elong = m.Elong;
+            model.CharPart = m.CharPart;
+            model.RepeatPart = m.RepeatPart;
             model.SimDesc = m.SimDesc;
 
             self.Md.Action(model);
             self.Close();
         }
 
-        internal static Gvm GetValue(Rmrg self)
+        internal static RegexPart GetValue(CharacterPartForm self)
         {
             // The character part is checked first. Only the first failing message is shown, and
             // the null result makes Save return with the form still open.
-            Echar echar = Ceu.GetCharValue(self, out string msg, out string charDesc, out string sim);
+            CharPart echar = CharacterPartLogic.GetCharValue(self, out string msg, out string charDesc, out string sim);
             if (echar == null)
             {
-                Oen.Message(self, msg);
+                Dialogs.Message(self, msg);
                 return null;
             }
 
-            Elong elong = Lue.GetLongValue(self, out string msg_a, out string longDesc, out string sim_a);
+            RepeatPart elong = RepetitionPartLogic.GetLongValue(self, out string longMsg, out string longDesc, out string longSim);
             if (elong == null)
             {
-                Oen.Message(self, msg_a);
+                Dialogs.Message(self, longMsg);
                 return null;
             }
 
             // Akh chooses between the two code formats. The grid's edit path always sets it to
             // true.
-            string code = !self.Md.Akh ? string.Format(Air.Cy, echar.Code, elong.Code) : string.Format(Camdi.Q, echar.Code, elong.Code);
-            string simDesc = string.Format(Iujbp.H1, sim, sim_a);
-            return new Gvm
+            string code = !self.Md.ForGrid ? string.Format(Air.Cy, echar.Code, elong.Code) : string.Format(Camdi.Q, echar.Code, elong.Code);
+            string simDesc = string.Format(Iujbp.H1, sim, longSim);
+            return new RegexPart
             {
                 Guid = Guid.NewGuid(),
-                Type = Gvt.Ux,
+                Type = RegexPartKind.Ux,
                 Code = code,
                 CharDesc = charDesc,
                 LongDesc = longDesc,
                 SimDesc = simDesc,
-                Echar = echar,
-                Elong = elong
+                CharPart = echar,
+                RepeatPart = elong
             };
         }
     }
 
     /// <summary>
-    /// Builds the character part of an Rmrg entry, either from one class (oo) or from checked
+    /// Builds the character part of an CharacterPartForm entry, either from one class (oo) or from checked
     /// classes plus custom characters (nn).
     /// </summary>
-    internal class Ceu
+    internal class CharacterPartLogic
     {
-        internal static void Init(Rmrg self)
+        internal static void Init(CharacterPartForm self)
         {
-            self.oo.CheckedChanged += (s, e) =>
+            self.singleClassRadio.CheckedChanged += (s, e) =>
             {
-                if (!self.oo.Checked) return;
-                self.ff.Visible = true;
-                self.x.Visible = false;
-                self.gg.Checked = true;
+                if (!self.singleClassRadio.Checked) return;
+                self.singleClassPanel.Visible = true;
+                self.multiClassPanel.Visible = false;
+                self.anyCharRadio.Checked = true;
                 SetCode(self);
             };
 
-            self.nn.CheckedChanged += (s, e) =>
+            self.multiClassRadio.CheckedChanged += (s, e) =>
             {
-                if (!self.nn.Checked) return;
-                self.ff.Visible = false;
-                self.x.Visible = true;
+                if (!self.multiClassRadio.Checked) return;
+                self.singleClassPanel.Visible = false;
+                self.multiClassPanel.Visible = true;
                 // This clears the custom-characters inputs whenever nn is chosen. Each change
                 // that happens fires SetCode.
-                foreach (Control c in self.x.Controls)
+                foreach (Control c in self.multiClassPanel.Controls)
                 {
                     if (c is CheckBox chk)
                     {
@@ -129,10 +129,10 @@ namespace Main
 
             // This is set after the mode handlers are attached so that, if the value changes, the
             // panels and the default gg are set up by the handler.
-            self.oo.Checked = true;
+            self.singleClassRadio.Checked = true;
 
-            List<CheckBox> chkList = new List<CheckBox> { self.ee, self.cc, self.y, self.tt, self.dd };
-            List<RadioButton> rdoList = new List<RadioButton> { self.gg, self.hh, self.kk, self.ii, self.ll, self.jj, self.mm };
+            List<CheckBox> chkList = new List<CheckBox> { self.lowerCaseCheckBox, self.upperCaseCheckBox, self.digitsCheckBox, self.hanCheckBox, self.negateCheckBox };
+            List<RadioButton> rdoList = new List<RadioButton> { self.anyCharRadio, self.digitRadio, self.wordCharRadio, self.whitespaceRadio, self.nonDigitRadio, self.nonWordCharRadio, self.nonWhitespaceRadio };
 
             foreach (CheckBox chk in chkList)
                 chk.CheckedChanged += (s, e) => { SetCode(self); };
@@ -140,43 +140,43 @@ namespace Main
             foreach (RadioButton rdo in rdoList)
                 rdo.CheckedChanged += (s, e) => { SetCode(self); };
 
-            self.aa.TextChanged += (s, e) => { SetCode(self); };
+            self.customCharsTextBox.TextChanged += (s, e) => { SetCode(self); };
 
             // Stored values are restored only after all handlers are attached, so restoring them
             // refreshes the preview.
             if (self.Md.Model != null)
             {
-                Edit(self, self.Md.Model.Echar);
+                Edit(self, self.Md.Model.CharPart);
             }
 
-            if (self.oo.Checked)
+            if (self.singleClassRadio.Checked)
             {
-                self.oo.Select();
-                self.oo.Focus();
+                self.singleClassRadio.Select();
+                self.singleClassRadio.Focus();
             }
             else
             {
-                self.nn.Select();
-                self.nn.Focus();
+                self.multiClassRadio.Select();
+                self.multiClassRadio.Focus();
             }
         }
 
-        internal static void Edit(Rmrg self, Echar m)
+        internal static void Edit(CharacterPartForm self, CharPart m)
         {
             // The later Checked and Text assignments fire SetCode, which replaces this with the
             // recomputed code.
-            self.f.Text = m.Code;
+            self.charCodeTextBox.Text = m.Code;
 
-            // Select 1 always pairs with a Pn1 and Select 2 with a Pn2, as built in
+            // Select 1 always pairs with a SingleClassChoice and Select 2 with a MultiClassChoice, as built in
             // GetCharValuePn1 and GetCharValuePn2. The casts depend on that pairing.
             if (m.Select == 1)
             {
-                self.oo.Checked = true;
-                var pn = (Pn1)m.Pn;
+                self.singleClassRadio.Checked = true;
+                var pn = (SingleClassChoice)m.Pn;
 
-                foreach (var c in self.ff.Controls)
+                foreach (var c in self.singleClassPanel.Controls)
                 {
-                    // Radio buttons are matched by control Name, the same key that Cnv.Name uses.
+                    // Radio buttons are matched by control Name, the same key that PresetCharClass.Name uses.
                     if (c is RadioButton rdo && rdo.Name.IsEquals(pn.Name))
                     {
                         rdo.Checked = true;
@@ -186,48 +186,48 @@ namespace Main
             }
             else if (m.Select == 2)
             {
-                self.nn.Checked = true;
-                var pn = (Pn2)m.Pn;
-                var names = pn.Cns.Select(p => p.Name).ToList();
+                self.multiClassRadio.Checked = true;
+                var pn = (MultiClassChoice)m.Pn;
+                var names = pn.Classes.Select(p => p.Name).ToList();
 
-                self.ee.Checked = names.Contains(self.ee.Name);
-                self.cc.Checked = names.Contains(self.cc.Name);
-                self.y.Checked = names.Contains(self.y.Name);
-                self.tt.Checked = names.Contains(self.tt.Name);
-                self.aa.Text = pn.Cs;
-                self.dd.Checked = pn.Cr;
+                self.lowerCaseCheckBox.Checked = names.Contains(self.lowerCaseCheckBox.Name);
+                self.upperCaseCheckBox.Checked = names.Contains(self.upperCaseCheckBox.Name);
+                self.digitsCheckBox.Checked = names.Contains(self.digitsCheckBox.Name);
+                self.hanCheckBox.Checked = names.Contains(self.hanCheckBox.Name);
+                self.customCharsTextBox.Text = pn.CustomChars;
+                self.negateCheckBox.Checked = pn.Negate;
             }
         }
 
-        private static void SetCode(Rmrg self)
+        private static void SetCode(CharacterPartForm self)
         {
-            Echar e = GetCharValue(self, out string msg, out string desc, out string sim);
+            CharPart e = GetCharValue(self, out string msg, out string desc, out string sim);
             // An invalid selection clears the code preview.
-            self.f.Text = e?.Code;
+            self.charCodeTextBox.Text = e?.Code;
             // When the value is invalid, desc is null, and string.Format renders it as empty.
-            self.pp.Text = string.Format(Czs.Nb, Nz.Di, desc);
+            self.charDescLabel.Text = string.Format(Czs.Nb, Nz.DescriptionLabel, desc);
         }
 
-        internal static Echar GetCharValue(Rmrg self, out string msg, out string desc, out string sim)
+        internal static CharPart GetCharValue(CharacterPartForm self, out string msg, out string desc, out string sim)
         {
-            if (self.oo.Checked)
+            if (self.singleClassRadio.Checked)
                 return GetCharValuePn1(self, out msg, out desc, out sim);
-            if (self.nn.Checked)
+            if (self.multiClassRadio.Checked)
                 return GetCharValuePn2(self, out msg, out desc, out sim);
 
             msg = desc = sim = null;
             return null;
         }
 
-        private static Echar GetCharValuePn1(Rmrg self, out string msg, out string desc, out string sim)
+        private static CharPart GetCharValuePn1(CharacterPartForm self, out string msg, out string desc, out string sim)
         {
-            Cnv cnv = null;
+            PresetCharClass cnv = null;
 
-            foreach (var c in self.ff.Controls)
+            foreach (var c in self.singleClassPanel.Controls)
             {
                 if (c is RadioButton rdo && rdo.Checked)
                 {
-                    var t = self.Cnvs.Find(p => p.Name == rdo.Name);
+                    var t = self.PresetClasses.Find(p => p.Name == rdo.Name);
                     if (t != null)
                     {
                         cnv = t;
@@ -238,77 +238,77 @@ namespace Main
 
             if (cnv == null)
             {
-                msg = Nz.Xy;
+                msg = Nz.SelectCharClassMsg;
                 desc = sim = null;
                 return null;
             }
 
             msg = null;
-            desc = string.Format(Czs.Nb, Nz.Tk, cnv.Text);
-            sim = cnv.Text.Replace(Nz.Nt, "");
+            desc = string.Format(Czs.Nb, Nz.MatchPrefix, cnv.Text);
+            sim = cnv.Text.Replace(Nz.AnyText, "");
 
-            return new Echar
+            return new CharPart
             {
                 Select = 1,
-                Pn = new Pn1 { Name = cnv.Name },
+                Pn = new SingleClassChoice { Name = cnv.Name },
                 Code = cnv.Code
             };
         }
 
-        private static Echar GetCharValuePn2(Rmrg self, out string msg, out string desc, out string sim)
+        private static CharPart GetCharValuePn2(CharacterPartForm self, out string msg, out string desc, out string sim)
         {
             List<string> names = new List<string>();
 
-            if (self.ee.Checked) names.Add(self.ee.Name);
-            if (self.cc.Checked) names.Add(self.cc.Name);
-            if (self.y.Checked) names.Add(self.y.Name);
-            if (self.tt.Checked) names.Add(self.tt.Name);
+            if (self.lowerCaseCheckBox.Checked) names.Add(self.lowerCaseCheckBox.Name);
+            if (self.upperCaseCheckBox.Checked) names.Add(self.upperCaseCheckBox.Name);
+            if (self.digitsCheckBox.Checked) names.Add(self.digitsCheckBox.Name);
+            if (self.hanCheckBox.Checked) names.Add(self.hanCheckBox.Name);
 
             // Join yields in Cnvs order, not checkbox order, and drops any checked name that has
             // no entry in Cnvs.
-            var pn_a = self.Cnvs.Join(names, p => p.Name, p => p, (p, q) => p).ToList();
-            string cs = self.aa.Text;
-            bool cr = self.dd.Checked;
+            var pn_a = self.PresetClasses.Join(names, p => p.Name, p => p, (p, q) => p).ToList();
+            string cs = self.customCharsTextBox.Text;
+            bool negate = self.negateCheckBox.Checked;
 
             // An empty selection with no custom text is an error. Custom text alone is enough.
             if (pn_a.Count == 0 && string.IsNullOrEmpty(cs))
             {
-                msg = Nz.Bp;
+                msg = Nz.CheckCharClassOrTypeMsg;
                 desc = sim = null;
                 return null;
             }
 
             msg = null;
-            string a = string.Join(Opax.O, pn_a.Select(p => p.Text));
+            string a = string.Join(CharClassJoin.Value, pn_a.Select(p => p.Text));
             if (!string.IsNullOrEmpty(cs))
             {
                 // With no class picked, the custom text is the whole description. Otherwise it is
-                // appended after Nz.Fj.
+                // appended after Nz.AndText.
                 if (pn_a.Count == 0) a = cs;
-                else a += Nz.Fj + cs;
+                else a += Nz.AndText + cs;
             }
 
-            desc = cr ? string.Format(Nz.Qd, a) : string.Format(Nz.Tr, a);
-            sim = cr ? string.Format(Nz.Sp, a) : a;
+            desc = negate ? string.Format(Nz.AnyExceptFormat, a) : string.Format(Nz.OneOfFormat, a);
+            sim = negate ? string.Format(Nz.NotFormat, a) : a;
             string b = string.Join("", pn_a.Select(p => p.Code));
             if (!string.IsNullOrEmpty(cs))
             {
-                // Only the custom text goes through Cmm.Re. The class codes are joined as stored.
-                string c = Cmm.Re(cs, Crx.Gc, false);
+                // Only the custom text goes through RegexEscape.Escape. The class codes are joined as stored.
+                string c = RegexEscape.Escape(cs, EscapePlace.Gc, false);
                 b += string.Join("", new string[] { c });
             }
 
-            // Cr (the dd box) picks the Nz.Hj wrapper over Nz.Vj.
-            b = cr ? string.Format(Nz.Hj, b) : string.Format(Nz.Vj, b);
+            // Cr (the dd box) picks the Nz.NegatedClassFormat wrapper over Nz.CharClassFormat.
+            b = negate ? string.Format(Nz.NegatedClassFormat, b) : string.Format(Nz.CharClassFormat, b);
 
-            return new Echar
+            return new CharPart
             {
                 Select = 2,
-                Pn = new Pn2
+                Pn = new MultiClassChoice
                 {
-                    Cns = pn_a,
-                    Cs = cs,
-                    Cr = cr,
+                    Classes = pn_a,
+                    CustomChars = cs,
+                    Negate = negate,
                 },
                 Code = b
             };
@@ -316,95 +316,95 @@ namespace Main
     }
 
     /// <summary>
-    /// Keeps the Grx grid in step with Gvms and builds the final pattern from it.
+    /// Keeps the RegexModule grid in step with Gvms and builds the final pattern from it.
     /// </summary>
-    internal class Gue
+    internal class PartGridLogic
     {
-        internal static void Init(Grx self)
+        internal static void Init(RegexModule self)
         {
-            self.b.CellContentClick += (s, e) =>
+            self.partsGridView.CellContentClick += (s, e) =>
             {
                 // Header clicks arrive with RowIndex -1.
                 if (e.RowIndex >= 0)
                 {
-                    if (self.b.Columns[e.ColumnIndex].Name == Qom.Bu)
+                    if (self.partsGridView.Columns[e.ColumnIndex].Name == EditColumn.Name)
                     {
-                        var m = (Gvm)self.b.Rows[e.RowIndex].Tag;
+                        var m = (RegexPart)self.partsGridView.Rows[e.RowIndex].Tag;
 
-                        Tep d = new Tep
+                        PartDialogModel d = new PartDialogModel
                         {
                             Model = m,
                             Action = (c) => { UpdateRow(self, c); },
                             Type = m.Type,
-                            Akh = true
+                            ForGrid = true
                         };
 
-                        // Estr and Eusd parts open in Srg. Ux parts choose their dialog by which
+                        // RulePart and Eusd parts open in RulePartForm. Ux parts choose their dialog by which
                         // sub-model is set.
-                        if (m.Type == Gvt.Estr || m.Type == Gvt.Eusd)
+                        if (m.Type == RegexPartKind.Estr || m.Type == RegexPartKind.Eusd)
                         {
-                            Oen.Of(self, new Srg(d));
+                            Dialogs.OpenWindow(self, new RulePartForm(d));
                             return;
                         }
 
-                        if (m.Type == Gvt.Ux)
+                        if (m.Type == RegexPartKind.Ux)
                         {
-                            if (m.Echar != null && m.Elong != null)
+                            if (m.CharPart != null && m.RepeatPart != null)
                             {
-                                Oen.Of(self, new Rmrg(d));
+                                Dialogs.OpenWindow(self, new CharacterPartForm(d));
                                 return;
                             }
 
-                            if (m.Estr != null)
+                            if (m.RulePart != null)
                             {
-                                Oen.Of(self, new Srg(d));
+                                Dialogs.OpenWindow(self, new RulePartForm(d));
                                 return;
                             }
 
-                            if (m.Eusd != null)
+                            if (m.Pattern != null)
                             {
-                                Oen.Of(self, new Urg(d));
+                                Dialogs.OpenWindow(self, new CustomPatternDialog(d));
                                 return;
                             }
                         }
                     }
-                    else if (self.b.Columns[e.ColumnIndex].Name == Drr.T6)
+                    else if (self.partsGridView.Columns[e.ColumnIndex].Name == DeleteColumn.Name)
                     {
                         // The selected row's model is read before the removal so the same row can
                         // be selected again after the rebind.
-                        var m = self.b.Rows.Cast<DataGridViewRow>().Where(row => row.Selected).Select(row => (Gvm)row.Tag).FirstOrDefault();
-                        var a = (Gvm)self.b.Rows[e.RowIndex].Tag;
+                        var m = self.partsGridView.Rows.Cast<DataGridViewRow>().Where(row => row.Selected).Select(row => (RegexPart)row.Tag).FirstOrDefault();
+                        var a = (RegexPart)self.partsGridView.Rows[e.RowIndex].Tag;
 
                         // Rows are matched by Guid, not by reference, so every entry with that
                         // Guid is removed.
-                        self.Gvms.RemoveAll(p => p.Guid == a.Guid);
+                        self.Parts.RemoveAll(p => p.Guid == a.Guid);
                         BindData(self, m);
                     }
                 }
             };
         }
 
-        internal static List<Gvm> GetList(Grx self)
+        internal static List<RegexPart> GetList(RegexModule self)
         {
             // OrderBy is stable, so parts of the same Type keep the order they were added in. The
             // grid and the joined pattern follow Type order, not overall add order.
-            return self.Gvms.OrderBy(p => p.Type).ToList();
+            return self.Parts.OrderBy(p => p.Type).ToList();
         }
 
-        private static void BindData(Grx self, Gvm selected)
+        private static void BindData(RegexModule self, RegexPart selected)
         {
-            self.b.Rows.Clear();
+            self.partsGridView.Rows.Clear();
 
             var list = GetList(self);
             foreach (var m in list)
             {
-                var rowIndex = self.b.Rows.Add(m.Code, m.CharDesc, m.LongDesc);
-                self.b.Rows[rowIndex].Tag = m;
+                var rowIndex = self.partsGridView.Rows.Add(m.Code, m.CharDesc, m.LongDesc);
+                self.partsGridView.Rows[rowIndex].Tag = m;
             }
 
-            foreach (DataGridViewRow row in self.b.Rows)
+            foreach (DataGridViewRow row in self.partsGridView.Rows)
             {
-                var m = (Gvm)row.Tag;
+                var m = (RegexPart)row.Tag;
                 if (m.Guid == selected?.Guid)
                 {
                     row.Selected = true;
@@ -412,35 +412,35 @@ namespace Main
                 }
             }
 
-            self.a.Text = GetReg(self);
+            self.patternTextBox.Text = GetReg(self);
 
             // Each of these two buttons is disabled while a part of its type is in the list.
-            self.f.Enabled = !list.Exists(p => p.Type == Gvt.Estr);
-            self.g.Enabled = !list.Exists(p => p.Type == Gvt.Eusd);
+            self.startRuleButton.Enabled = !list.Exists(p => p.Type == RegexPartKind.Estr);
+            self.endRuleButton.Enabled = !list.Exists(p => p.Type == RegexPartKind.Eusd);
         }
 
-        internal static string GetReg(Grx self, List<Gvm> list = null)
+        internal static string GetReg(RegexModule self, List<RegexPart> list = null)
         {
             if (list == null) list = GetList(self);
             string reg = string.Join("", list.Select(p => p.Code));
 
             // No anchors are added to an empty pattern or when nothing is selected in m.
-            if (!string.IsNullOrEmpty(reg) && self.m.SelectedValue != null)
+            if (!string.IsNullOrEmpty(reg) && self.anchorComboBox.SelectedValue != null)
             {
                 string start = string.Empty, end = string.Empty;
 
                 var m = list.FirstOrDefault();
-                // The start anchor is left off only when the first part is an Estr whose Mc flag
+                // The start anchor is left off only when the first part is an RulePart whose Mc flag
                 // is set.
-                if (m == null || m.Type != Gvt.Estr || !m.Estr.Mc) start = Nz.Jx;
+                if (m == null || m.Type != RegexPartKind.Estr || !m.RulePart.Mc) start = Nz.StartAnchor;
 
                 m = list.LastOrDefault();
-                if (m == null || m.Type != Gvt.Eusd || !m.Estr.Mc) end = Nz.Bg;
+                if (m == null || m.Type != RegexPartKind.Eusd || !m.RulePart.Mc) end = Nz.EndAnchor;
 
                 // Only 1, 2 and 3 add anchors: 1 adds the start, 2 the end, 3 both. For parts "a"
-                // and "b" with 3, the result is Nz.Jx + "ab" + Nz.Bg. Any other value leaves the
+                // and "b" with 3, the result is Nz.StartAnchor + "ab" + Nz.EndAnchor. Any other value leaves the
                 // pattern bare.
-                switch (self.m.SelectedValue.ToString().ToInt())
+                switch (self.anchorComboBox.SelectedValue.ToString().ToInt())
                 {
                     case 1: reg = start + reg; break;
                     case 2: reg = reg + end; break;
@@ -451,289 +451,289 @@ namespace Main
             return reg;
         }
 
-        internal static void AddRow(Grx self, Gvm m)
+        internal static void AddRow(RegexModule self, RegexPart m)
         {
-            self.Gvms.Add(m);
+            self.Parts.Add(m);
             BindData(self, m);
         }
 
-        internal static void UpdateRow(Grx self, Gvm m)
+        internal static void UpdateRow(RegexModule self, RegexPart m)
         {
             BindData(self, m);
         }
     }
 
     /// <summary>
-    /// Builds the repetition part of an Rmrg entry. Rd is 1 to 6 for the options m, n, k, p, r and
+    /// Builds the repetition part of an CharacterPartForm entry. Rd is 1 to 6 for the options m, n, k, p, r and
     /// t.
     /// </summary>
-    internal class Lue
+    internal class RepetitionPartLogic
     {
-        internal static void Init(Rmrg self)
+        internal static void Init(CharacterPartForm self)
         {
-            self.m.CheckedChanged += (s, e) => { SetCode(self); };
-            self.n.CheckedChanged += (s, e) => { SetCode(self); };
-            self.k.CheckedChanged += (s, e) => { SetCode(self); };
+            self.onceRadio.CheckedChanged += (s, e) => { SetCode(self); };
+            self.optionalRadio.CheckedChanged += (s, e) => { SetCode(self); };
+            self.oneOrMoreRadio.CheckedChanged += (s, e) => { SetCode(self); };
 
-            self.p.CheckedChanged += (s, e) =>
+            self.exactlyRadio.CheckedChanged += (s, e) =>
             {
-                if (self.p.Checked) self.w.Focus();
+                if (self.exactlyRadio.Checked) self.exactlyTextBox.Focus();
                 SetCode(self);
             };
 
-            self.r.CheckedChanged += (s, e) =>
+            self.atLeastRadio.CheckedChanged += (s, e) =>
             {
-                if (self.r.Checked) self.j.Focus();
+                if (self.atLeastRadio.Checked) self.atLeastTextBox.Focus();
                 SetCode(self);
             };
 
-            self.t.CheckedChanged += (s, e) =>
+            self.rangeRadio.CheckedChanged += (s, e) =>
             {
                 // Focus jumps to the minimum box only when it is still blank.
-                if (self.t.Checked && self.i.Text.IsWhiteSpace()) self.i.Focus();
+                if (self.rangeRadio.Checked && self.rangeFromTextBox.Text.IsWhiteSpace()) self.rangeFromTextBox.Focus();
                 SetCode(self);
             };
 
-            self.l.CheckedChanged += (s, e) => { SetCode(self); };
+            self.lazyCheckBox.CheckedChanged += (s, e) => { SetCode(self); };
 
-            self.w.TextChanged += (s, e) => { SetCode(self); };
-            self.j.TextChanged += (s, e) => { SetCode(self); };
-            self.i.TextChanged += (s, e) => { SetCode(self); };
-            self.q.TextChanged += (s, e) => { SetCode(self); };
+            self.exactlyTextBox.TextChanged += (s, e) => { SetCode(self); };
+            self.atLeastTextBox.TextChanged += (s, e) => { SetCode(self); };
+            self.rangeFromTextBox.TextChanged += (s, e) => { SetCode(self); };
+            self.rangeToTextBox.TextChanged += (s, e) => { SetCode(self); };
 
             // These are subscribed after the SetCode handlers above. Typing first recomputes with
             // the old option, then selects this one, and that change recomputes again.
-            self.w.TextChanged += (s, e) => { self.p.Checked = true; };
-            self.j.TextChanged += (s, e) => { self.r.Checked = true; };
-            self.i.TextChanged += (s, e) => { self.t.Checked = true; };
-            self.q.TextChanged += (s, e) => { self.t.Checked = true; };
+            self.exactlyTextBox.TextChanged += (s, e) => { self.exactlyRadio.Checked = true; };
+            self.atLeastTextBox.TextChanged += (s, e) => { self.atLeastRadio.Checked = true; };
+            self.rangeFromTextBox.TextChanged += (s, e) => { self.rangeRadio.Checked = true; };
+            self.rangeToTextBox.TextChanged += (s, e) => { self.rangeRadio.Checked = true; };
 
-            self.w.Click += (s, e) =>
+            self.exactlyTextBox.Click += (s, e) =>
             {
-                self.p.Checked = true;
-                if (!string.IsNullOrEmpty(self.w.Text)) self.w.SelectAll();
+                self.exactlyRadio.Checked = true;
+                if (!string.IsNullOrEmpty(self.exactlyTextBox.Text)) self.exactlyTextBox.SelectAll();
             };
 
-            self.j.Click += (s, e) =>
+            self.atLeastTextBox.Click += (s, e) =>
             {
-                self.r.Checked = true;
-                if (!string.IsNullOrEmpty(self.j.Text)) self.j.SelectAll();
+                self.atLeastRadio.Checked = true;
+                if (!string.IsNullOrEmpty(self.atLeastTextBox.Text)) self.atLeastTextBox.SelectAll();
             };
 
-            self.i.Click += (s, e) =>
+            self.rangeFromTextBox.Click += (s, e) =>
             {
-                self.t.Checked = true;
+                self.rangeRadio.Checked = true;
                 // The whole text is selected only when both i and q hold text.
-                if (!string.IsNullOrEmpty(self.i.Text) &&
-                    !string.IsNullOrEmpty(self.q.Text)) self.i.SelectAll();
+                if (!string.IsNullOrEmpty(self.rangeFromTextBox.Text) &&
+                    !string.IsNullOrEmpty(self.rangeToTextBox.Text)) self.rangeFromTextBox.SelectAll();
             };
 
-            self.q.Click += (s, e) =>
+            self.rangeToTextBox.Click += (s, e) =>
             {
-                self.t.Checked = true;
-                if (!string.IsNullOrEmpty(self.q.Text)) self.q.SelectAll();
+                self.rangeRadio.Checked = true;
+                if (!string.IsNullOrEmpty(self.rangeToTextBox.Text)) self.rangeToTextBox.SelectAll();
             };
 
-            self.m.Checked = true;
+            self.onceRadio.Checked = true;
             if (self.Md.Model != null)
             {
-                Edit(self, self.Md.Model.Elong);
+                Edit(self, self.Md.Model.RepeatPart);
             }
         }
 
-        internal static void Edit(Rmrg self, Elong m)
+        internal static void Edit(CharacterPartForm self, RepeatPart m)
         {
             switch (m.Rd)
             {
-                case 1: self.m.Checked = true; break;
-                case 2: self.n.Checked = true; break;
-                case 3: self.k.Checked = true; break;
-                case 4: self.p.Checked = true; self.w.Text = m.N.ToString(); break;
-                case 5: self.r.Checked = true; self.j.Text = m.N.ToString(); break;
+                case 1: self.onceRadio.Checked = true; break;
+                case 2: self.optionalRadio.Checked = true; break;
+                case 3: self.oneOrMoreRadio.Checked = true; break;
+                case 4: self.exactlyRadio.Checked = true; self.exactlyTextBox.Text = m.N.ToString(); break;
+                case 5: self.atLeastRadio.Checked = true; self.atLeastTextBox.Text = m.N.ToString(); break;
                 case 6:
                     {
-                        self.t.Checked = true;
-                        self.i.Text = m.N.ToString();
-                        self.q.Text = m.M.ToString();
+                        self.rangeRadio.Checked = true;
+                        self.rangeFromTextBox.Text = m.N.ToString();
+                        self.rangeToTextBox.Text = m.M.ToString();
                     }
                     break;
             }
 
-            self.l.Checked = m.Less;
+            self.lazyCheckBox.Checked = m.Lazy;
             // This runs after the Checked and Text changes above, whose handlers recompute e. The
             // stored code is shown until the next change.
-            self.e.Text = m.Code;
+            self.repeatCodeTextBox.Text = m.Code;
         }
 
-        private static void SetCode(Rmrg self)
+        private static void SetCode(CharacterPartForm self)
         {
-            Elong e = GetLongValue(self, out string msg, out string desc, out string sim);
-            self.h.Text = string.Format(Weu.Y, Nz.Di, desc);
+            RepeatPart e = GetLongValue(self, out string msg, out string desc, out string sim);
+            self.repeatDescLabel.Text = string.Format(Weu.Y, Nz.DescriptionLabel, desc);
 
             if (e == null)
             {
-                self.e.Text = "";
+                self.repeatCodeTextBox.Text = "";
                 return;
             }
 
-            self.e.Text = e.Code;
+            self.repeatCodeTextBox.Text = e.Code;
         }
 
-        internal static Elong GetLongValue(Rmrg self, out string msg, out string desc, out string sim)
+        internal static RepeatPart GetLongValue(CharacterPartForm self, out string msg, out string desc, out string sim)
         {
             // Every early return leaves the outs null unless msg is set.
             msg = desc = sim = null;
 
-            string text, text_a;
+            string text, baseDesc;
             int select = 0;
             int n = 0, r = 0;
 
-            if (self.m.Checked)
+            if (self.onceRadio.Checked)
             {
-                text = Nz.Ns;
-                text_a = Nz.Ba;
-                sim = Nz.Um;
+                text = Nz.OnceCode;
+                baseDesc = Nz.OnceText;
+                sim = Nz.OnceShort;
                 select = 1;
             }
-            else if (self.n.Checked)
+            else if (self.optionalRadio.Checked)
             {
-                text = Nz.So;
-                text_a = Nz.Xi;
-                sim = Nz.Qc;
+                text = Nz.OptionalCode;
+                baseDesc = Nz.OptionalText;
+                sim = Nz.OptionalShort;
                 select = 2;
             }
-            else if (self.k.Checked)
+            else if (self.oneOrMoreRadio.Checked)
             {
-                text = Nz.Ro;
-                text_a = Nz.Gc;
-                sim = Nz.Cc;
+                text = Nz.OneOrMoreCode;
+                baseDesc = Nz.OneOrMoreText;
+                sim = Nz.OneOrMoreShort;
                 select = 3;
             }
-            else if (self.p.Checked)
+            else if (self.exactlyRadio.Checked)
             {
-                string t = self.w.Text.Trim();
+                string t = self.exactlyTextBox.Text.Trim();
                 if (t.IsWhiteSpace())
                 {
                     // This also runs from SetCode on every edit, so focus moves to the offending
                     // box during the live preview as well.
-                    self.w.Focus();
-                    msg = Nz.Kl;
+                    self.exactlyTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
                 int num;
                 // TryParse fails on text outside the int range too, so 99999999999 gets the same
-                // Nz.Kl message as non-numeric text. Zero is allowed.
+                // Nz.EnterNonNegativeMsg message as non-numeric text. Zero is allowed.
                 if (!int.TryParse(t, out num) || num < 0)
                 {
-                    self.w.Focus();
-                    msg = Nz.Kl;
+                    self.exactlyTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
-                text = string.Format(Obmx.Qs, num);
-                text_a = string.Format(Nz.Vp, num);
-                sim = string.Format(Dnz.Ke, num);
+                text = string.Format(ExactCountCode.Format, num);
+                baseDesc = string.Format(Nz.ExactCountText, num);
+                sim = string.Format(ExactCountShort.Format, num);
                 select = 4;
                 // N holds the count or minimum, and M holds the maximum only for option 6.
                 // Otherwise M stays 0.
                 n = num;
             }
-            else if (self.r.Checked)
+            else if (self.atLeastRadio.Checked)
             {
-                string t = self.j.Text.Trim();
+                string t = self.atLeastTextBox.Text.Trim();
                 if (t.IsWhiteSpace())
                 {
-                    self.j.Focus();
-                    msg = Nz.Kl;
+                    self.atLeastTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
                 int num;
                 if (!int.TryParse(t, out num) || num < 0)
                 {
-                    self.j.Focus();
-                    msg = Nz.Kl;
+                    self.atLeastTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
-                text = string.Format(Teo.P1, num);
-                text_a = string.Format(Nz.Xd, num);
-                sim = string.Format(Orrk.Ub, num);
+                text = string.Format(MinCountCode.Format, num);
+                baseDesc = string.Format(Nz.MinCountText, num);
+                sim = string.Format(MinCountShort.Format, num);
                 select = 5;
                 n = num;
             }
-            else if (self.t.Checked)
+            else if (self.rangeRadio.Checked)
             {
-                string t = self.i.Text.Trim();
+                string t = self.rangeFromTextBox.Text.Trim();
                 if (t.IsWhiteSpace())
                 {
-                    self.i.Focus();
-                    msg = Nz.Kl;
+                    self.rangeFromTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
                 int num;
                 if (!int.TryParse(t, out num) || num < 0)
                 {
-                    self.i.Focus();
-                    msg = Nz.Kl;
+                    self.rangeFromTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
-                t = self.q.Text.Trim();
+                t = self.rangeToTextBox.Text.Trim();
                 if (t.IsWhiteSpace())
                 {
                     // While the minimum is being typed, focus stays there.
-                    if (!self.i.Focused) self.q.Focus();
-                    msg = Nz.Kl;
+                    if (!self.rangeFromTextBox.Focused) self.rangeToTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
-                int num_a;
-                if (!int.TryParse(t, out num_a) || num_a < 0)
+                int numMax;
+                if (!int.TryParse(t, out numMax) || numMax < 0)
                 {
-                    if (!self.i.Focused) self.q.Focus();
-                    msg = Nz.Kl;
+                    if (!self.rangeFromTextBox.Focused) self.rangeToTextBox.Focus();
+                    msg = Nz.EnterNonNegativeMsg;
                     return null;
                 }
 
                 // An equal minimum and maximum, such as 3 and 3, is accepted. Only a minimum above
                 // the maximum is rejected, and focus goes to q unless the minimum is being typed.
-                if (num > num_a)
+                if (num > numMax)
                 {
-                    if (!self.i.Focused) self.q.Focus();
-                    msg = Nz.Rc;
+                    if (!self.rangeFromTextBox.Focused) self.rangeToTextBox.Focus();
+                    msg = Nz.MinAboveMaxMsg;
                     return null;
                 }
 
-                text = string.Format(Nz.No, num, num_a);
-                text_a = string.Format(Nz.Wu, num, num_a);
-                sim = string.Format(Nz.Fk, num, num_a);
+                text = string.Format(Nz.RangeCode, num, numMax);
+                baseDesc = string.Format(Nz.RangeText, num, numMax);
+                sim = string.Format(Nz.RangeShort, num, numMax);
                 select = 6;
                 n = num;
-                r = num_a;
+                r = numMax;
             }
             else
             {
-                msg = Nz.Rp;
+                msg = Nz.SelectRepeatMsg;
                 return null;
             }
 
-            bool less = self.l.Checked;
+            bool less = self.lazyCheckBox.Checked;
             // This is null when l is unchecked, and string.Format then renders nothing for it.
-            string code = less ? Nz.Dd : null;
-            string code_a = less ? string.Format(Nz.Xw, text) : text;
-            desc = string.Format(Jgyj.N, text_a, code);
-            sim = string.Format(Jgyj.N, sim, less ? Nz.Np : "");
+            string code = less ? Nz.FewestText : null;
+            string finalCode = less ? string.Format(Nz.LazyCodeFormat, text) : text;
+            desc = string.Format(Jgyj.N, baseDesc, code);
+            sim = string.Format(Jgyj.N, sim, less ? Nz.LazyShort : "");
 
-            return new Elong
+            return new RepeatPart
             {
                 Rd = select,
                 N = n,
                 M = r,
-                Less = less,
-                Code = code_a
+                Lazy = less,
+                Code = finalCode
             };
         }
     }

@@ -28,7 +28,7 @@ namespace Main.Tests
         List<string> Run()
         {
             var msgs = new List<string>();
-            Jbsk.Check(_root, m => { lock (msgs) msgs.Add(m); }, Encoding.UTF8);
+            AssetOrganizer.Check(_root, m => { lock (msgs) msgs.Add(m); }, Encoding.UTF8);
             return msgs;
         }
 
@@ -59,13 +59,13 @@ namespace Main.Tests
             Assert.Contains("\"e.js\"", File.ReadAllText(P("load.json")));
             Assert.DoesNotContain("\"d.js\"", File.ReadAllText(P("extend.json")));
             Assert.Contains("\"e\": \"e.js\"", File.ReadAllText(P("extend.json")));
-            Assert.Contains(Pzp.H, msgs);
+            Assert.Contains(UpdatingConfigMsg.Text, msgs);
         }
 
         [Fact]
         public void Check_on_empty_folder_only_reports_the_search()
         {
-            Assert.Equal(new[] { Erhc.Z }, Run());
+            Assert.Equal(new[] { FindingAssetsMsg.Text }, Run());
             Assert.Empty(Directory.GetFileSystemEntries(_root));
         }
 
@@ -132,7 +132,7 @@ namespace Main.Tests
                 form.Controls.AddRange(new Control[] { cbx, tbx, lbl, tip });
                 form.Show();
 
-                AesUC_F.OP(cbx, tbx, lbl, tip);
+                LinkSelectorUC_F.Bind(cbx, tbx, lbl, tip);
                 Assert.False(tbx.Visible);
                 Assert.True(tip.Visible);
 

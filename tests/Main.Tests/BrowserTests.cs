@@ -14,13 +14,13 @@ using Xunit;
 
 namespace Main.Tests
 {
-    /// <summary>The browser window (Uoi) on the WebView2 stand-in, against a small site on 127.0.0.1.</summary>
+    /// <summary>The browser window (BrowserForm) on the WebView2 stand-in, against a small site on 127.0.0.1.</summary>
     public class BrowserTests : IDisposable
     {
         private readonly HttpListener site = new HttpListener();
         private readonly string root;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "bt" + Guid.NewGuid().ToString("N"));
-        private Uoi f;
+        private BrowserForm f;
         private Fpph closed;
         private readonly string d5 = RunSettings.D5;
 
@@ -52,7 +52,7 @@ namespace Main.Tests
         private void Open()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            f = new Uoi(new Atpvo { U = root, B = new Uri(root), A = h => closed = h });
+            f = new BrowserForm(new BrowserOpenArgs { StartUrl = root, HomeUri = new Uri(root), OnClosed = h => closed = h });
             Nav(f.Show);
         }
 
@@ -94,7 +94,7 @@ namespace Main.Tests
             }
         }
 
-        private WebView2 V => (WebView2)f.tc.TabPages[0].Controls[0];
+        private WebView2 V => (WebView2)f.tabs.TabPages[0].Controls[0];
 
         /// <summary>Runs act and waits until the browser has finished the navigation it starts and the address box,
         /// which the window fills after it has read the page's cookies (an answer that comes later), shows it.</summary>
@@ -104,20 +104,20 @@ namespace Main.Tests
             EventHandler<Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs> h = (s, e) => done = true;
             V.NavigationCompleted += h;
             act();
-            Until(() => done && f.a.Text == V.Source.ToString());
+            Until(() => done && f.addressTextBox.Text == V.Source.ToString());
             V.NavigationCompleted -= h;
         }
 
         private void Go(string text) => Nav(() =>
         {
-            f.a.Text = text;
-            f.b.PerformClick();
+            f.addressTextBox.Text = text;
+            f.goButton.PerformClick();
         });
 
         private void Record()
         {
-            f.b1.PerformClick();
-            Until(() => f.b2.Enabled && new VdDa(Gv.Dr).GetList().Any(p => p.Url == f.a.Text));
+            f.recordButton.PerformClick();
+            Until(() => f.stopButton.Enabled && new RecordedResponseDb(Gv.Dr).GetList().Any(p => p.Url == f.addressTextBox.Text));
         }
 
         /// <summary>Answers yes to the confirmation the window shows with text msg.</summary>
@@ -135,8 +135,8 @@ namespace Main.Tests
         {
             Open();
             Assert.Equal(new Uri(root), V.Source);
-            Assert.Contains(f.OwnedForms, p => p.Text == Oelaf.Ry);
-            var h = new VcDa(Gv.Dr).GetList().Single();
+            Assert.Contains(f.OwnedForms, p => p.Text == NotRecordingNotice.Value);
+            var h = new BrowserSettingsDb(Gv.Dr).GetList().Single();
             Assert.False(h.C2);
             Assert.Equal(new[] { "127.0.0.1" }, h.B1);
         }
@@ -146,41 +146,41 @@ namespace Main.Tests
         {
             Open();
             Go(root.Substring("http://".Length) + "a");
-            Assert.Equal(root + "a", f.a.Text);
-            Nav(f.l.PerformClick);
-            Assert.Equal(root, f.a.Text);
-            Nav(f.m.PerformClick);
-            Assert.Equal(root + "a", f.a.Text);
-            Nav(f.o.PerformClick);
-            Assert.Equal(root, f.a.Text);
+            Assert.Equal(root + "a", f.addressTextBox.Text);
+            Nav(f.backButton.PerformClick);
+            Assert.Equal(root, f.addressTextBox.Text);
+            Nav(f.forwardButton.PerformClick);
+            Assert.Equal(root + "a", f.addressTextBox.Text);
+            Nav(f.homeButton.PerformClick);
+            Assert.Equal(root, f.addressTextBox.Text);
         }
 
         [Fact]
         public void Records_a_get_and_a_form_post_then_resets()
         {
             Open();
-            f.p.PerformClick();
+            f.clearCookieButton.PerformClick();
             Go(root + "a");
             Assert.Empty(Files());
             Record();
-            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Url == root + "a"));
+            Until(() => new RecordedResponseDb(Gv.Dr).GetList().Any(p => p.Url == root + "a"));
             var env = V.CoreWebView2.Environment;
             V.CoreWebView2.NavigateWithWebResourceRequest(env.CreateWebResourceRequest(root + "form", "POST",
                 new MemoryStream(Encoding.UTF8.GetBytes("q=1&p=2")), "Content-Type: application/x-www-form-urlencoded"));
-            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Payload == "p=2&q=1"));
-            var rows = new VdDa(Gv.Dr).GetList();
+            Until(() => new RecordedResponseDb(Gv.Dr).GetList().Any(p => p.Payload == "p=2&q=1"));
+            var rows = new RecordedResponseDb(Gv.Dr).GetList();
             Assert.Equal(1, rows.Single(p => p.Url == root + "a").FileType);
             Assert.Equal(rows.Count, Files().Length);
             Assert.Contains("p=2", File.ReadAllText(Files().Single(p => p.EndsWith(rows.Last().FileMd5Len))));
-            Assert.Equal(string.Format(Cpx.L, rows.Count), f.b3.Text);
+            Assert.Equal(string.Format(RecordedCountText.Format, rows.Count), f.recordCountLabel.Text);
             Assert.Contains(new HostDb(Gv.Dr).GetList(), p => p.B == "127.0.0.1");
 
-            f.b5.PerformClick();
-            Yes(Wsvw.Tt);
-            Until(() => f.b4.Text == Osil.F, 15000);
-            Assert.Empty(new VdDa(Gv.Dr).GetList());
+            f.resetButton.PerformClick();
+            Yes(StopAndClearConfirm.Value);
+            Until(() => f.recordStatusLabel.Text == ResetDoneText.Value, 15000);
+            Assert.Empty(new RecordedResponseDb(Gv.Dr).GetList());
             Assert.Empty(Files());
-            Assert.Equal(string.Format(Cpx.L, 0), f.b3.Text);
+            Assert.Equal(string.Format(RecordedCountText.Format, 0), f.recordCountLabel.Text);
         }
 
         [Fact]
@@ -195,8 +195,8 @@ namespace Main.Tests
                     e.Response = V.CoreWebView2.Environment.CreateWebResourceResponse(null, 302, "Found", "Location: /a");
             };
             Go(root + "r");
-            Until(() => new VdDa(Gv.Dr).GetList().Any(p => p.Url == root + "r"));
-            var r = new VdDa(Gv.Dr).GetList().Single(p => p.Url == root + "r");
+            Until(() => new RecordedResponseDb(Gv.Dr).GetList().Any(p => p.Url == root + "r"));
+            var r = new RecordedResponseDb(Gv.Dr).GetList().Single(p => p.Url == root + "r");
             Assert.Equal(0, new FileInfo(Files().Single(p => p.EndsWith(r.FileMd5Len))).Length);
         }
 
@@ -206,9 +206,9 @@ namespace Main.Tests
             Open();
             Record();
             Go(root + "a");
-            Assert.DoesNotContain(f.OwnedForms, p => p.Text == Sjbr.I);
+            Assert.DoesNotContain(f.OwnedForms, p => p.Text == OutOfRulesNotice.Value);
             Go(root.Replace("127.0.0.1", "localhost") + "a");
-            Assert.Contains(f.OwnedForms, p => p.Text == Sjbr.I);
+            Assert.Contains(f.OwnedForms, p => p.Text == OutOfRulesNotice.Value);
         }
 
         private static T Find<T>(Control c) where T : Control =>
@@ -217,9 +217,9 @@ namespace Main.Tests
         /// <summary>Opens the settings dialog, lets set fill its pages and saves.</summary>
         private void Settings(Action<Form> set)
         {
-            f.d1.PerformClick();
+            f.settingsMenuItem.PerformClick();
             Form z = null;
-            Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is Zdg<Fpph>)) != null);
+            Until(() => (z = f.OwnedForms.FirstOrDefault(p => p is SettingsForm<Fpph>)) != null);
             set(z);
             z.Controls.Cast<Control>().Select(Find<Button>).First(p => p != null && p.Text == "保存").PerformClick();
         }
@@ -228,8 +228,8 @@ namespace Main.Tests
         public void Settings_dialog_saves_its_page()
         {
             Open();
-            Settings(z => Find<CheckBox>(Find<Coox>(z)).Checked = true);
-            Assert.True(new VcDa(Gv.Dr).GetList().Single().Is_Free);
+            Settings(z => Find<CheckBox>(Find<BrowserSpacesPage>(z)).Checked = true);
+            Assert.True(new BrowserSettingsDb(Gv.Dr).GetList().Single().Is_Free);
         }
 
         [Fact]
@@ -239,19 +239,19 @@ namespace Main.Tests
             Record();
             Settings(z =>
             {
-                var g = Find<Cgsz>(z);
-                g.C.Checked = g.R.Checked = true;
-                g.I.Value = 1;
-                g.P.Text = "/b";
+                var g = Find<BrowserGeneralPage>(z);
+                g.autoVisitCheckBox.Checked = g.replayCheckBox.Checked = true;
+                g.secondsPerPageNumericUpDown.Value = 1;
+                g.deniedPathsTextBox.Text = "/b";
             });
             Go(root + "a");
-            Until(() => f.c2.Text == "队列中的链接已空");
+            Until(() => f.messageLabel.Text == "队列中的链接已空");
             Go(root + "a");
-            var rows = new VdDa(Gv.Dr).GetList();
+            var rows = new RecordedResponseDb(Gv.Dr).GetList();
             Assert.Single(rows, p => p.Url == root + "a");
-            Assert.Equal(string.Format(Cpx.L, rows.Count), f.b3.Text);
+            Assert.Equal(string.Format(RecordedCountText.Format, rows.Count), f.recordCountLabel.Text);
             Go(root + "b");
-            Assert.Contains(f.OwnedForms, p => p.Text == Sjbr.I);
+            Assert.Contains(f.OwnedForms, p => p.Text == OutOfRulesNotice.Value);
         }
 
         [Fact]
@@ -265,9 +265,9 @@ namespace Main.Tests
             var url = new TextBox { Text = root };
             TextBox ck = new TextBox(), ua = new TextBox { Text = "UA/1" };
             var acted = false;
-            Saae.A(uc, url, ck, ua, () => acted = true);
+            PageEditorOpener.Open(uc, url, ck, ua, () => acted = true);
             Form t = null;
-            Until(() => (t = job.OwnedForms.FirstOrDefault(p => p is Tld)) != null);
+            Until(() => (t = job.OwnedForms.FirstOrDefault(p => p is PageEditorForm)) != null);
             var v = Find<WebView2>(t);
             Until(() => v.Source != null && Find<TextBox>(t).Text == "s=x");
             Assert.Equal("UA/1", v.CoreWebView2.Settings.UserAgent);
@@ -281,11 +281,11 @@ namespace Main.Tests
         [Fact]
         public void Auto_visit_counts_down_and_finds_the_queue_empty_without_a_script_engine()
         {
-            new VcDa(Gv.Dr).Add(new Fpph { C2 = true, D1 = true, D2 = 3, D3 = 100, D4 = 1 });
+            new BrowserSettingsDb(Gv.Dr).Add(new Fpph { C2 = true, D1 = true, D2 = 3, D3 = 100, D4 = 1 });
             Open();
-            Until(() => f.c2.Text == "队列中的链接已空");
-            Assert.Equal("页面自动访问：1/1秒", f.c3.Text);
-            Assert.True(new VuDa(Gv.Dr).GetList().Single(p => p.A == root).C);
+            Until(() => f.messageLabel.Text == "队列中的链接已空");
+            Assert.Equal("页面自动访问：1/1秒", f.autoVisitLabel.Text);
+            Assert.True(new VisitQueueDb(Gv.Dr).GetList().Single(p => p.A == root).C);
         }
 
         [Fact]
@@ -293,10 +293,10 @@ namespace Main.Tests
         {
             Open();
             Go(root + "a");
-            f.d2.PerformClick();
+            f.closeMenuItem.PerformClick();
             Until(() => closed != null);
             Assert.Equal("s=ax", closed.A1);
-            Assert.Equal("s=ax", new VcDa(Gv.Dr).GetList().Single().A1);
+            Assert.Equal("s=ax", new BrowserSettingsDb(Gv.Dr).GetList().Single().A1);
         }
     }
 }

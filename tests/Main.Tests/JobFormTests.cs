@@ -73,12 +73,12 @@ namespace Main.Tests
         /// <summary>Starts a copy of the site into out and waits for its end.</summary>
         private void Copy(StuUC uc, string url = null)
         {
-            uc.a2.Text = url ?? root;
-            uc.b7.Text = Path.Combine(dir, "out");
-            uc.d1.PerformClick();
-            Assert.False(uc.d1.Enabled);
-            Assert.True(uc.c9.Enabled);
-            Ui.Pump(60000, () => uc.d1.Enabled);
+            uc.startUrlBox.Text = url ?? root;
+            uc.outputFolderBox.Text = Path.Combine(dir, "out");
+            uc.startButton.PerformClick();
+            Assert.False(uc.startButton.Enabled);
+            Assert.True(uc.cancelButton.Enabled);
+            Ui.Pump(60000, () => uc.startButton.Enabled);
         }
 
         private static bool Notice(string text) => Application.OpenForms.Cast<Form>().Any(f => f.Text == text);
@@ -86,19 +86,19 @@ namespace Main.Tests
         [Fact]
         public void EachJobKindOpensItsScreenFromTheMenu()
         {
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
-                ((ToolStripMenuItem)Kve.Fd(f.a.Items, "job" + (int)JobKind.QrCode)).PerformClick();
-                Assert.Equal(JobKind.QrCode, Assert.IsType<StuUC>(f.b.Controls[0]).K);
-                Assert.Null(Kve.Fd(f.a.Items, "job" + (int)JobKind.K));
+                ((ToolStripMenuItem)ModuleEntry.FindByName(f.mainMenu.Items, "job" + (int)JobKind.QrCode)).PerformClick();
+                Assert.Equal(JobKind.QrCode, Assert.IsType<StuUC>(f.contentPanel.Controls[0]).Kind);
+                Assert.Null(ModuleEntry.FindByName(f.mainMenu.Items, "job" + (int)JobKind.K));
             }
         }
 
         [Fact]
         public void QrScreensOpenWithoutADefaultModel()
         {
-            Assert.Equal(JobKind.QrWatermark, Open(JobKind.QrWatermark).K);
-            Assert.Equal(JobKind.QrLaser, Open(JobKind.QrLaser).K);
+            Assert.Equal(JobKind.QrWatermark, Open(JobKind.QrWatermark).Kind);
+            Assert.Equal(JobKind.QrLaser, Open(JobKind.QrLaser).Kind);
         }
 
         [Fact]
@@ -106,13 +106,13 @@ namespace Main.Tests
         {
             var uc = Open(JobKind.Copy);
             var ran = false;
-            uc.d7t.TextChanged += (s, e) => ran |= Sta.IsRn;
+            uc.stepLabel.TextChanged += (s, e) => ran |= TaskState.IsRunning;
             Copy(uc);
             Assert.True(ran);
-            Assert.False(Sta.IsRn);
-            Assert.Equal(100, uc.d6.Value);
+            Assert.False(TaskState.IsRunning);
+            Assert.Equal(100, uc.progressBar.Value);
             // The picture may be left out: the unregistered edition skips it now and then (Dp).
-            Assert.Matches("^已保存 [34] 个文件到 " + Regex.Escape(Path.Combine(dir, "out")) + "$", uc.d4.Text);
+            Assert.Matches("^已保存 [34] 个文件到 " + Regex.Escape(Path.Combine(dir, "out")) + "$", uc.resultLabel.Text);
             var index = File.ReadAllText(Path.Combine(dir, "out", "index.html"));
             Assert.Contains("href=\"about.html\"", index);
             Assert.Contains("href=\"index.html\"", File.ReadAllText(Path.Combine(dir, "out", "about.html")));
@@ -122,7 +122,7 @@ namespace Main.Tests
         public void TheSiteSeesExactlyTheChosenAgent()
         {
             var uc = Open(JobKind.Copy);
-            uc.b4.Text = "Agent/1.0 (test)";
+            uc.userAgentBox.Text = "Agent/1.0 (test)";
             Copy(uc);
             Assert.Equal(new[] { "Agent/1.0 (test)" }, agents.Distinct());
         }
@@ -133,7 +133,7 @@ namespace Main.Tests
             http.Stop();
             var uc = Open(JobKind.Copy);
             Copy(uc);
-            Assert.Equal(Zz.StartPageNoResponse, uc.d4.Text);
+            Assert.Equal(Zz.StartPageNoResponse, uc.resultLabel.Text);
         }
 
         [Fact]
@@ -141,37 +141,37 @@ namespace Main.Tests
         {
             delay = 300;
             var uc = Open(JobKind.CopyMuch);
-            uc.a2.Text = root;
-            uc.d1.PerformClick();
-            Ui.Pump(2000, () => Sta.IsRn);
-            uc.c9.PerformClick();
+            uc.startUrlBox.Text = root;
+            uc.startButton.PerformClick();
+            Ui.Pump(2000, () => TaskState.IsRunning);
+            uc.cancelButton.PerformClick();
             Assert.True(Notice(So.Bk));
-            Assert.True(uc.c9.Enabled);
-            Ui.Pump(60000, () => uc.d1.Enabled);
-            Assert.False(uc.c9.Enabled);
-            Assert.Contains(" 个文件到 ", uc.d4.Text);
+            Assert.True(uc.cancelButton.Enabled);
+            Ui.Pump(60000, () => uc.startButton.Enabled);
+            Assert.False(uc.cancelButton.Enabled);
+            Assert.Contains(" 个文件到 ", uc.resultLabel.Text);
         }
 
         [Fact]
         public void ANewScreenRestoresTheSavedValues()
         {
             var uc = Open(JobKind.Print);
-            uc.a3.Text = "127.0.0.1";
-            uc.b2.Text = "a=1";
-            uc.b3.SelectedIndex = 1;
-            uc.b5.SelectedIndex = 2;
-            uc.f4.Checked = false;
+            uc.domainBox.Text = "127.0.0.1";
+            uc.cookieBox.Text = "a=1";
+            uc.userAgentCombo.SelectedIndex = 1;
+            uc.encodingCombo.SelectedIndex = 2;
+            uc.saveImagesCheck.Checked = false;
             Copy(uc);
-            var ua = uc.b4.Text;
+            var ua = uc.userAgentBox.Text;
 
             uc = Open(JobKind.Print);
-            Assert.Equal("127.0.0.1", uc.a3.Text);
-            Assert.Equal("a=1", uc.b2.Text);
-            Assert.Equal(ua, uc.b4.Text);
-            Assert.Equal(1, uc.b3.SelectedIndex);
-            Assert.Equal(2, uc.b5.SelectedIndex);
-            Assert.False(uc.f4.Checked);
-            Assert.Equal(Path.Combine(dir, "out"), uc.b7.Text);
+            Assert.Equal("127.0.0.1", uc.domainBox.Text);
+            Assert.Equal("a=1", uc.cookieBox.Text);
+            Assert.Equal(ua, uc.userAgentBox.Text);
+            Assert.Equal(1, uc.userAgentCombo.SelectedIndex);
+            Assert.Equal(2, uc.encodingCombo.SelectedIndex);
+            Assert.False(uc.saveImagesCheck.Checked);
+            Assert.Equal(Path.Combine(dir, "out"), uc.outputFolderBox.Text);
             // The locked fields keep their fixed values whatever was saved.
             Assert.True(uc.a6.ReadOnly);
             Assert.Equal(Wa.DefaultText, uc.b9.Text);
@@ -182,10 +182,10 @@ namespace Main.Tests
         public void UrlListFileIsRefusedInThisEdition()
         {
             var uc = Open(JobKind.Header);
-            Assert.Equal(So.Fi, uc.d5.Text);
-            uc.d5.PerformClick();
-            Assert.Equal(Tz.Nk, uc.d5.Text);
-            Assert.False(uc.d5.Enabled);
+            Assert.Equal(So.UrlListFileText, uc.urlListButton.Text);
+            uc.urlListButton.PerformClick();
+            Assert.Equal(Tz.Nk, uc.urlListButton.Text);
+            Assert.False(uc.urlListButton.Enabled);
         }
 
         [Fact]
@@ -193,19 +193,19 @@ namespace Main.Tests
         {
             Copy(Open(JobKind.Image));
             var uc = Open(JobKind.Image);
-            uc.a2.Text = "";
-            var lbx = uc.g.Controls.OfType<ListBox>().Single();
-            Click(uc.a2, 5, 5);
+            uc.startUrlBox.Text = "";
+            var lbx = uc.groupBox.Controls.OfType<ListBox>().Single();
+            Click(uc.startUrlBox, 5, 5);
             Assert.True(lbx.Visible);
             Assert.Equal(new object[] { root }, lbx.Items.Cast<object>());
             lbx.SelectedIndex = 0;
-            Assert.Equal(root, uc.a2.Text);
+            Assert.Equal(root, uc.startUrlBox.Text);
             Assert.False(lbx.Visible);
 
             var r = lbx.GetItemRectangle(0);
             Click(lbx, r.Right - 20, r.Top + 10);
             Assert.Empty(lbx.Items);
-            Assert.False(File.Exists(string.Format(Pfto.Lc, RunSettings.D5, (int)JobKind.Image)));
+            Assert.False(File.Exists(string.Format(FieldHistoryPath.Format, RunSettings.D5, (int)JobKind.Image)));
         }
 
         private static void Click(Control c, int x, int y)
@@ -218,28 +218,28 @@ namespace Main.Tests
         public void TypingInTheUserAgentBoxKeepsEveryCharacterAndTheFocusWhileANoticeShows()
         {
             var uc = Open(JobKind.Print);
-            uc.b4.Text = "";
-            uc.b4.Focus();
+            uc.userAgentBox.Text = "";
+            uc.userAgentBox.Focus();
             foreach (var c in "ABCDEFGHIJ")
             {
-                uc.b4.SelectedText = c.ToString();
+                uc.userAgentBox.SelectedText = c.ToString();
                 Ui.Pump(60);
             }
 
             Assert.True(Notice(Ss.UserAgentChanged));
-            Assert.Equal("ABCDEFGHIJ", uc.b4.Text);
-            Assert.True(uc.b4.Focused);
+            Assert.Equal("ABCDEFGHIJ", uc.userAgentBox.Text);
+            Assert.True(uc.userAgentBox.Focused);
         }
 
         [Fact]
         public void EmptyUrlGivesTheMessageAndStartsNothing()
         {
             var uc = Open(JobKind.Blank);
-            uc.a2.Text = " ";
-            uc.d1.PerformClick();
+            uc.startUrlBox.Text = " ";
+            uc.startButton.PerformClick();
             Assert.True(Notice(Nz.StartUrlHint));
-            Assert.True(uc.d1.Enabled);
-            Assert.False(uc.c9.Enabled);
+            Assert.True(uc.startButton.Enabled);
+            Assert.False(uc.cancelButton.Enabled);
         }
     }
 }

@@ -13,48 +13,48 @@ namespace Main.Tests
 {
     public class MainWindowTests
     {
-        // Each main window keeps a pool thread for its status loop (Ielwo), so the pool may not wait to grow.
+        // Each main window keeps a pool thread for its status loop (StatusBarRefresh), so the pool may not wait to grow.
         static MainWindowTests() => ThreadPool.SetMinThreads(32, 32);
 
         /// <summary>
-        /// A second module beside the registered ones, wired the way Tnlh wires its own.
+        /// A second module beside the registered ones, wired the way MainForm wires its own.
         /// </summary>
-        private static ToolStripMenuItem Two(Tnlh f)
+        private static ToolStripMenuItem Two(MainForm f)
         {
-            var it = new ToolStripMenuItem("two", Recs.n) { Name = "two" };
-            f.mo.DropDownItems.Add(it);
-            Nac.A.Add(new Kve { A = "two", A1 = () => new Mwd(), A2 = n => Kve.Fd(f.a.Items, n), A3 = true });
+            var it = new ToolStripMenuItem("two", Images.MenuItemUnselected) { Name = "two" };
+            f.modulesMenuItem.DropDownItems.Add(it);
+            ModuleRegistry.Entries.Add(new ModuleEntry { Name = "two", Create = () => new FullSizeModule(), FindItem = n => ModuleEntry.FindByName(f.mainMenu.Items, n), Decorate = true });
             return it;
         }
 
         [Fact]
         public void SwitchDecoratesOnlyTheShownModuleAndRefusesWhileRunning()
         {
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
-                var one = (ToolStripMenuItem)Kve.Fd(f.a.Items, "searchText");
+                var one = (ToolStripMenuItem)ModuleEntry.FindByName(f.mainMenu.Items, "searchText");
                 var two = Two(f);
                 var dd = new ToolStripDropDownButton { Name = "dd" };
-                f.a.Items.Add(dd);
-                Nac.A.Add(new Kve { A = "dd", A1 = () => new Mwd(), A2 = n => Kve.Fd(f.a.Items, n), A3 = true });
-                Hyaz.A(f);
+                f.mainMenu.Items.Add(dd);
+                ModuleRegistry.Entries.Add(new ModuleEntry { Name = "dd", Create = () => new FullSizeModule(), FindItem = n => ModuleEntry.FindByName(f.mainMenu.Items, n), Decorate = true });
+                MainWindowEvents.Register(f);
                 one.PerformClick();
-                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+                Assert.IsType<SearchTextUC>(f.contentPanel.Controls[0]);
                 two.PerformClick();
-                Assert.IsType<Mwd>(f.b.Controls.Cast<Control>().Single());
+                Assert.IsType<FullSizeModule>(f.contentPanel.Controls.Cast<Control>().Single());
                 Assert.Equal(System.Drawing.Color.LightBlue, two.BackColor);
                 Assert.NotEqual(System.Drawing.Color.LightBlue, one.BackColor);
                 dd.PerformClick();
                 Assert.NotEqual(System.Drawing.Color.LightBlue, two.BackColor);
-                Rrrdx.Rv = 1;
+                RunningTask.Kind = 1;
                 try
                 {
                     one.PerformClick();
-                    Assert.IsType<Mwd>(f.b.Controls[0]);
+                    Assert.IsType<FullSizeModule>(f.contentPanel.Controls[0]);
                 }
                 finally
                 {
-                    Rrrdx.Rv = 0;
+                    RunningTask.Kind = 0;
                 }
             }
         }
@@ -62,30 +62,30 @@ namespace Main.Tests
         [Fact]
         public void RestartRestoresTheLastModuleElseTheFirst()
         {
-            File.Delete(Iymy.A);
-            using (var f = new Tnlh())
+            File.Delete(LastModuleFile.FilePath);
+            using (var f = new MainForm())
             {
-                Siu.Def(f);
-                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+                LastModuleRestore.Restore(f);
+                Assert.IsType<SearchTextUC>(f.contentPanel.Controls[0]);
                 Two(f);
-                Assert.True(Phyw.Cm(f, Nac.A.Last()));
+                Assert.True(ModuleSwitcher.Show(f, ModuleRegistry.Entries.Last()));
             }
 
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
                 Two(f);
-                Siu.Def(f);
-                Assert.IsType<Mwd>(f.b.Controls[0]);
+                LastModuleRestore.Restore(f);
+                Assert.IsType<FullSizeModule>(f.contentPanel.Controls[0]);
             }
 
-            File.WriteAllText(Iymy.A, "not a stored module");
-            using (var f = new Tnlh())
+            File.WriteAllText(LastModuleFile.FilePath, "not a stored module");
+            using (var f = new MainForm())
             {
-                Siu.Def(f);
-                Assert.IsType<SearchTextUC>(f.b.Controls[0]);
+                LastModuleRestore.Restore(f);
+                Assert.IsType<SearchTextUC>(f.contentPanel.Controls[0]);
             }
 
-            File.Delete(Iymy.A);
+            File.Delete(LastModuleFile.FilePath);
         }
 
         [Fact]
@@ -93,18 +93,18 @@ namespace Main.Tests
         {
             var file = RunSettings.D5 + "style.txt";
             // The text search screen (the first module) follows the panel's width; a job screen keeps its own.
-            File.Delete(Iymy.A);
-            using (var f = new Tnlh())
+            File.Delete(LastModuleFile.FilePath);
+            using (var f = new MainForm())
             {
-                Siu.Def(f);
-                f._px1.PerformClick();
+                LastModuleRestore.Restore(f);
+                f.compactStyleMenuItem.PerformClick();
                 Ui.Pump(1500, () => File.Exists(file) && File.ReadAllText(file) == "1");
                 Ui.Pump(400);
                 Assert.Equal(new System.Drawing.Size(800, 560), f.Size);
-                Assert.True(f.b.AutoScroll);
+                Assert.True(f.contentPanel.AutoScroll);
                 Assert.False(WindowStyle.IsFull());
-                Assert.Equal(new System.Drawing.Size(f.b.Width - SystemInformation.VerticalScrollBarWidth, 632), f.b.Controls[0].Size);
-                f._px2.PerformClick();
+                Assert.Equal(new System.Drawing.Size(f.contentPanel.Width - SystemInformation.VerticalScrollBarWidth, 632), f.contentPanel.Controls[0].Size);
+                f.fullStyleMenuItem.PerformClick();
                 Ui.Pump(1500, () => File.ReadAllText(file) == "0");
                 Assert.Equal(new System.Drawing.Size(1024, 728), f.Size);
                 Assert.True(WindowStyle.IsFull());
@@ -114,13 +114,13 @@ namespace Main.Tests
         [Fact]
         public void TrayHidesAndRestores()
         {
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
-                f.kk.PerformClick();
+                f.minimizeToTrayMenuItem.PerformClick();
                 Assert.Equal(FormWindowState.Minimized, f.WindowState);
                 Assert.False(f.ShowInTaskbar);
                 Assert.NotNull(Notices.NtfNone);
-                f.s.PerformClick();
+                f.restoreMenuItem.PerformClick();
                 Assert.Equal(FormWindowState.Normal, f.WindowState);
                 Assert.True(f.ShowInTaskbar);
             }
@@ -129,12 +129,12 @@ namespace Main.Tests
         [Fact]
         public void ExitClosesAtOnceOrAsksWhileATaskRuns()
         {
-            var f = new Tnlh();
-            Rrrdx.Rv = 1;
+            var f = new MainForm();
+            RunningTask.Kind = 1;
             try
             {
-                f.t.PerformClick();
-                var box = Application.OpenForms.OfType<Bfm>().Single(p => p.Text == Ro.Vy);
+                f.exitMenuItem.PerformClick();
+                var box = Application.OpenForms.OfType<TitleBarForm>().Single(p => p.Text == Ro.StopAndExitConfirm);
                 Assert.False(f.IsDisposed);
                 box.Controls.OfType<Button>().Single(p => p.DialogResult == DialogResult.Yes).PerformClick();
                 Ui.Pump(500, () => f.IsDisposed);
@@ -142,24 +142,24 @@ namespace Main.Tests
             }
             finally
             {
-                Rrrdx.Rv = 0;
+                RunningTask.Kind = 0;
             }
 
-            f = new Tnlh();
-            f.t.PerformClick();
+            f = new MainForm();
+            f.exitMenuItem.PerformClick();
             Assert.True(f.IsDisposed);
         }
 
         [Fact]
         public void StatusShowsMemoryAndSizeEverySecond()
         {
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
-                var t = Dmpu.A(f);
-                Assert.Equal(string.Format(Hdrh.V, "x"), Regex.Replace(f.my.Text, @"-?[\d.,]+", "x"));
-                Ui.Pump(5000, () => f.v.Text.Length > 0);
-                Assert.Equal(string.Format(Ro.Um, Ro.Go), f.v.Text);
-                Assert.Equal(string.Format(Ro.Mt, 0M), f.oo.Text);
+                var t = MemoryDisplay.Start(f);
+                Assert.Equal(string.Format(MemoryText.Format, "x"), Regex.Replace(f.memoryLabel.Text, @"-?[\d.,]+", "x"));
+                Ui.Pump(5000, () => f.sizeLabel.Text.Length > 0);
+                Assert.Equal(string.Format(Ro.SizeFormat, Ro.ZeroSize), f.sizeLabel.Text);
+                Assert.Equal(string.Format(Ro.SpeedFormat, 0M), f.speedLabel.Text);
             }
         }
 
@@ -186,7 +186,7 @@ namespace Main.Tests
             File.WriteAllText(Path.Combine(dir, "a.html"), "<img src=\"img/logo.png\"><script src='js/app.js'></script>");
             File.WriteAllText(Path.Combine(dir, "sub", "b.css"), "p{background:url(../img/logo.png)} q{background:url(img/logo.png)}");
             File.WriteAllText(Path.Combine(dir, "c.txt"), "img/logo.png other.png");
-            var root = Path.Combine(RunSettings.D5, Nz.Js);
+            var root = Path.Combine(RunSettings.D5, Nz.SearchTextFolder);
             var before = Directory.Exists(root) ? Directory.GetDirectories(root) : new string[0];
             using (var host = new Form())
             {
@@ -233,8 +233,8 @@ namespace Main.Tests
             using (var host = new Form())
             {
                 var uc = Search(host, Path.GetTempPath(), "  ", false);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == Nz.Zr);
-                Assert.Equal(Nz.Kt, ((Button)uc.Controls["btnSearch"]).Text);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == Nz.NoKeyword);
+                Assert.Equal(Nz.SearchButtonText, ((Button)uc.Controls["btnSearch"]).Text);
             }
         }
     }

@@ -13,7 +13,7 @@ using Xunit;
 namespace Main.Tests
 {
     /// <summary>
-    /// The regex module Grx and its part dialogs, driven through their controls.
+    /// The regex module RegexModule and its part dialogs, driven through their controls.
     /// </summary>
     public class RegexTests
     {
@@ -38,10 +38,10 @@ namespace Main.Tests
             }
         }
 
-        static Grx Module(out Form host)
+        static RegexModule Module(out Form host)
         {
             host = new Form { Size = new Size(1100, 750) };
-            var g = new Grx { Dock = DockStyle.Fill };
+            var g = new RegexModule { Dock = DockStyle.Fill };
             host.Controls.Add(g);
             host.Show();
             return g;
@@ -70,30 +70,30 @@ namespace Main.Tests
             {
                 var old = SynchronizationContext.Current;
                 SynchronizationContext.SetSynchronizationContext(new Ctx());
-                g.q.Text = "a1 b22 c333";
-                g.a.Text = @"\d+";
-                Assert.Equal("1) 1\r\n2) 22\r\n3) 333", g.w.Text);
-                Assert.Equal(string.Format(Nz.Wa, 3), g.w.Title);
+                g.textPane.Text = "a1 b22 c333";
+                g.patternTextBox.Text = @"\d+";
+                Assert.Equal("1) 1\r\n2) 22\r\n3) 333", g.matchesPane.Text);
+                Assert.Equal(string.Format(Nz.MatchCountFormat, 3), g.matchesPane.Title);
                 var orange = Color.FromArgb(255, 87, 34);
-                g.r.b.Select(4, 2);
-                Pump(() => { g.r.b.Select(4, 2); return g.r.b.SelectionBackColor.ToArgb() == orange.ToArgb(); });
+                g.highlightPane.textBox.Select(4, 2);
+                Pump(() => { g.highlightPane.textBox.Select(4, 2); return g.highlightPane.textBox.SelectionBackColor.ToArgb() == orange.ToArgb(); });
                 // Under Mono the back colour is not painted, so the text itself must show the match.
-                if (Type.GetType("Mono.Runtime") != null) Assert.Equal(orange.ToArgb(), g.r.b.SelectionColor.ToArgb());
-                else Assert.Equal(orange.ToArgb(), g.r.b.SelectionBackColor.ToArgb());
+                if (Type.GetType("Mono.Runtime") != null) Assert.Equal(orange.ToArgb(), g.highlightPane.textBox.SelectionColor.ToArgb());
+                else Assert.Equal(orange.ToArgb(), g.highlightPane.textBox.SelectionBackColor.ToArgb());
                 SynchronizationContext.SetSynchronizationContext(old);
 
-                g.d.Checked = true;
-                g.a.Text = "B";
-                Assert.Equal("1) b", g.w.Text);
+                g.ignoreCaseCheckBox.Checked = true;
+                g.patternTextBox.Text = "B";
+                Assert.Equal("1) b", g.matchesPane.Text);
 
-                g.a.Text = "(";
-                Assert.Equal(Nz.Lg, g.r.Text);
-                g.a.Text = "";
-                Assert.Equal(Nz.Id, g.r.Text);
+                g.patternTextBox.Text = "(";
+                Assert.Equal(Nz.InvalidPatternMsg, g.highlightPane.Text);
+                g.patternTextBox.Text = "";
+                Assert.Equal(Nz.EnterPatternMsg, g.highlightPane.Text);
 
-                g.a.Text = "x/y";
-                var rcd = Open<Rcd>(g.p);
-                Assert.Contains(@"/x\/y/i", rcd.a.Text);
+                g.patternTextBox.Text = "x/y";
+                var rcd = Open<RegexCodeForm>(g.generateCodeButton);
+                Assert.Contains(@"/x\/y/i", rcd.codeTextBox.Text);
                 rcd.Close();
             }
             finally { host.Close(); }
@@ -102,102 +102,102 @@ namespace Main.Tests
         [Fact]
         public void ClassPartBuildsLazyRangeAndRejectsBadCount()
         {
-            Gvm got = null;
-            var f = new Rmrg(new Tep { Action = v => got = v, Akh = true });
+            RegexPart got = null;
+            var f = new CharacterPartForm(new PartDialogModel { Action = v => got = v, ForGrid = true });
             f.Show();
-            f.nn.Checked = true;
-            f.ee.Checked = true;
-            f.t.Checked = true;
-            f.i.Text = "3";
-            f.q.Text = "2";
-            f.a.PerformClick();
+            f.multiClassRadio.Checked = true;
+            f.lowerCaseCheckBox.Checked = true;
+            f.rangeRadio.Checked = true;
+            f.rangeFromTextBox.Text = "3";
+            f.rangeToTextBox.Text = "2";
+            f.okButton.PerformClick();
             Assert.Null(got);
             Assert.False(f.IsDisposed);
 
-            f.i.Text = "2";
-            f.q.Text = "3";
-            f.l.Checked = true;
-            Assert.Equal("[a-z]", f.f.Text);
-            Assert.Equal("{2,3}?", f.e.Text);
-            f.a.PerformClick();
+            f.rangeFromTextBox.Text = "2";
+            f.rangeToTextBox.Text = "3";
+            f.lazyCheckBox.Checked = true;
+            Assert.Equal("[a-z]", f.charCodeTextBox.Text);
+            Assert.Equal("{2,3}?", f.repeatCodeTextBox.Text);
+            f.okButton.PerformClick();
             Assert.Equal("[a-z]{2,3}?", got.Code);
-            Assert.Equal(Gvt.Ux, got.Type);
+            Assert.Equal(RegexPartKind.Ux, got.Type);
             Assert.True(f.IsDisposed);
         }
 
         [Fact]
         public void ClassPartEscapesOwnCharactersAndSwitchesPanels()
         {
-            var f = new Rmrg(new Tep { Action = v => { }, Akh = true });
+            var f = new CharacterPartForm(new PartDialogModel { Action = v => { }, ForGrid = true });
             f.Show();
-            f.hh.Checked = true;
-            Assert.Equal(@"\d", f.f.Text);
-            f.nn.Checked = true;
-            Assert.True(f.x.Visible);
-            Assert.False(f.ff.Visible);
-            Assert.True(f.hh.Checked);
-            f.aa.Text = "]-a";
-            f.dd.Checked = true;
-            Assert.Equal(@"[^\]\-a]", f.f.Text);
-            f.oo.Checked = true;
-            Assert.True(f.ff.Visible);
-            Assert.False(f.x.Visible);
+            f.digitRadio.Checked = true;
+            Assert.Equal(@"\d", f.charCodeTextBox.Text);
+            f.multiClassRadio.Checked = true;
+            Assert.True(f.multiClassPanel.Visible);
+            Assert.False(f.singleClassPanel.Visible);
+            Assert.True(f.digitRadio.Checked);
+            f.customCharsTextBox.Text = "]-a";
+            f.negateCheckBox.Checked = true;
+            Assert.Equal(@"[^\]\-a]", f.charCodeTextBox.Text);
+            f.singleClassRadio.Checked = true;
+            Assert.True(f.singleClassPanel.Visible);
+            Assert.False(f.multiClassPanel.Visible);
             f.Close();
         }
 
         [Fact]
         public void MinimumKeepsFocusWhileTyped()
         {
-            var f = new Rmrg(new Tep { Action = v => { }, Akh = true });
+            var f = new CharacterPartForm(new PartDialogModel { Action = v => { }, ForGrid = true });
             f.Show();
             f.Activate();
-            f.t.Checked = true;
-            f.i.Focus();
-            Pump(() => f.i.Focused, 500);
-            f.i.Text = "1";
-            Assert.True(f.i.Focused);
-            f.q.Text = "3";
-            f.i.Text = "25";
-            Assert.True(f.i.Focused);
+            f.rangeRadio.Checked = true;
+            f.rangeFromTextBox.Focus();
+            Pump(() => f.rangeFromTextBox.Focused, 500);
+            f.rangeFromTextBox.Text = "1";
+            Assert.True(f.rangeFromTextBox.Focused);
+            f.rangeToTextBox.Text = "3";
+            f.rangeFromTextBox.Text = "25";
+            Assert.True(f.rangeFromTextBox.Focused);
             f.Close();
         }
 
         [Fact]
         public void RulePartConvertsTextAndRejectsEmptyOrBadList()
         {
-            Gvm got = null;
-            var f = new Srg(new Tep { Type = Gvt.Ux, Action = v => got = v });
+            RegexPart got = null;
+            var f = new RulePartForm(new PartDialogModel { Type = RegexPartKind.Ux, Action = v => got = v });
             f.Show();
-            f.d.PerformClick();
+            f.okButton.PerformClick();
             Assert.Null(got);
 
-            f.l.Checked = false;
+            f.convertCheckBox.Checked = false;
             f.tbxRegexs.Text = "(";
-            f.d.PerformClick();
+            f.okButton.PerformClick();
             Assert.Null(got);
             // Lines typed under Mono end in "\n" alone.
             f.tbxRegexs.Text = "\\d+\nEUR";
-            Assert.Equal(@"(?:\d+|EUR)", f.g.Text);
+            Assert.Equal(@"(?:\d+|EUR)", f.codeTextBox.Text);
 
-            f.l.Checked = true;
+            f.convertCheckBox.Checked = true;
             f.tbxRegexs.Text = "a.b\r\nc+";
-            Assert.Equal(@"(?:a\.b|c\+)", f.g.Text);
+            Assert.Equal(@"(?:a\.b|c\+)", f.codeTextBox.Text);
             f.tbxRegexs.Text = "a.b";
-            f.d.PerformClick();
+            f.okButton.PerformClick();
             Assert.Equal(@"a\.b", got.Code);
-            Assert.True(got.Estr.Conv);
+            Assert.True(got.RulePart.Conv);
 
-            // A code picked through Rmrg becomes a line, known with its description.
-            f = new Srg(new Tep { Type = Gvt.Ux, Action = v => got = v });
+            // A code picked through CharacterPartForm becomes a line, known with its description.
+            f = new RulePartForm(new PartDialogModel { Type = RegexPartKind.Ux, Action = v => got = v });
             f.Show();
-            var pick = Open<Rmrg>(f.n);
-            pick.nn.Checked = true;
-            pick.cc.Checked = true;
-            pick.a.PerformClick();
+            var pick = Open<CharacterPartForm>(f.pickCodeButton);
+            pick.multiClassRadio.Checked = true;
+            pick.upperCaseCheckBox.Checked = true;
+            pick.okButton.PerformClick();
             Assert.Equal("[A-Z]", f.tbxRegexs.Text);
-            Assert.False(f.l.Checked);
-            Assert.Equal("[A-Z]", f.g.Text);
-            Assert.Contains(Rdd.Get("[A-Z]").Char, f.e.Text);
+            Assert.False(f.convertCheckBox.Checked);
+            Assert.Equal("[A-Z]", f.codeTextBox.Text);
+            Assert.Contains(KnownCodes.Get("[A-Z]").Char, f.descriptionLabel.Text);
             f.Close();
         }
 
@@ -207,12 +207,12 @@ namespace Main.Tests
             var g = Module(out var host);
             try
             {
-                var quote = Open<Srg>(g.h);
-                Assert.Equal(string.Format(Nz.Be, Nz.Im), quote.m.Text);
+                var quote = Open<RulePartForm>(g.quoteRuleButton);
+                Assert.Equal(string.Format(Nz.OneCodePerLineFormat, Nz.QuotesTitle), quote.tipLabel.Text);
                 quote.tbxRegexs.Text = "\"\r\n'";
-                quote.d.PerformClick();
-                Assert.Equal("(?:\"|')", g.b.Rows[0].Cells[0].Value);
-                Assert.Equal("(?:\"|')", g.a.Text);
+                quote.okButton.PerformClick();
+                Assert.Equal("(?:\"|')", g.partsGridView.Rows[0].Cells[0].Value);
+                Assert.Equal("(?:\"|')", g.patternTextBox.Text);
             }
             finally { host.Close(); }
         }
@@ -223,35 +223,35 @@ namespace Main.Tests
             var g = Module(out var host);
             try
             {
-                g.q.Text = "xx ab-c abc";
-                var start = Open<Srg>(g.f);
+                g.textPane.Text = "xx ab-c abc";
+                var start = Open<RulePartForm>(g.startRuleButton);
                 start.tbxRegexs.Text = "ab";
-                start.d.PerformClick();
-                Assert.False(g.f.Enabled);
+                start.okButton.PerformClick();
+                Assert.False(g.startRuleButton.Enabled);
 
-                var cls = Open<Rmrg>(g.c);
-                cls.nn.Checked = true;
-                cls.aa.Text = "-";
-                cls.a.PerformClick();
+                var cls = Open<CharacterPartForm>(g.charPartButton);
+                cls.multiClassRadio.Checked = true;
+                cls.customCharsTextBox.Text = "-";
+                cls.okButton.PerformClick();
 
-                var end = Open<Srg>(g.g);
+                var end = Open<RulePartForm>(g.endRuleButton);
                 end.tbxRegexs.Text = "c";
-                end.d.PerformClick();
+                end.okButton.PerformClick();
 
-                Assert.Equal("ab[\\-]c", g.a.Text);
-                g.m.SelectedValue = 3;
-                Assert.Equal("^ab[\\-]c$", g.a.Text);
-                g.m.SelectedValue = 0;
-                Assert.Equal("1) ab-c", g.w.Text);
+                Assert.Equal("ab[\\-]c", g.patternTextBox.Text);
+                g.anchorComboBox.SelectedValue = 3;
+                Assert.Equal("^ab[\\-]c$", g.patternTextBox.Text);
+                g.anchorComboBox.SelectedValue = 0;
+                Assert.Equal("1) ab-c", g.matchesPane.Text);
 
-                Click(g.b, 0, Drr.T6);
-                Assert.Equal("[\\-]c", g.a.Text);
-                Assert.True(g.f.Enabled);
+                Click(g.partsGridView, 0, DeleteColumn.Name);
+                Assert.Equal("[\\-]c", g.patternTextBox.Text);
+                Assert.True(g.startRuleButton.Enabled);
 
                 // Deleting with no row selected.
-                g.b.ClearSelection();
-                Click(g.b, 0, Drr.T6);
-                Assert.Equal("c", g.a.Text);
+                g.partsGridView.ClearSelection();
+                Click(g.partsGridView, 0, DeleteColumn.Name);
+                Assert.Equal("c", g.patternTextBox.Text);
             }
             finally { host.Close(); }
         }

@@ -16,7 +16,7 @@ namespace Main.Tests
 {
     public class WindowsTests
     {
-        // Every main window keeps a pool thread busy (the status loop of Ielwo), so the pool needs
+        // Every main window keeps a pool thread busy (the status loop of StatusBarRefresh), so the pool needs
         // room for the word list's background task.
         public WindowsTests() => System.Threading.ThreadPool.SetMinThreads(64, 64);
 
@@ -26,16 +26,16 @@ namespace Main.Tests
         [Fact]
         public void Settings_save_and_restore_defaults()
         {
-            var x = Ydgf.A();
-            var changed = x.D();
+            var x = PresetSettings.Create();
+            var changed = x.CreateDefault();
             changed.B1 = 9;
             changed.G2 = true;
-            Assert.True(x.B(changed));
-            Assert.Equal(9, x.A().B1);
-            using (var f = new Zdg<AppConfig>(x))
+            Assert.True(x.Save(changed));
+            Assert.Equal(9, x.Load().B1);
+            using (var f = new SettingsForm<AppConfig>(x))
             {
-                Click(f.P.Controls.OfType<LinkLabel>().First(p => p.Text == Cthh.Xt));
-                var stored = x.A();
+                Click(f.BodyPanel.Controls.OfType<LinkLabel>().First(p => p.Text == ResetDefaultsText.Value));
+                var stored = x.Load();
                 Assert.Equal(3, stored.B1);
                 Assert.False(stored.G2);
                 Assert.Equal(3, RunState.C.B1);
@@ -45,16 +45,16 @@ namespace Main.Tests
         [Fact]
         public void Start_makes_the_stored_settings_live_and_text_that_is_not_json_reads_as_none()
         {
-            var x = Ydgf.A();
-            var saved = x.D();
+            var x = PresetSettings.Create();
+            var saved = x.CreateDefault();
             saved.A9 = 7;
-            Assert.True(x.B(saved));
+            Assert.True(x.Save(saved));
             RunState.C = new AppConfig(true);
-            Assert.True(Aac.Ivp());
+            Assert.True(StartupInit.Run());
             Assert.Equal(7, RunState.C.A9);
             // What the import link reads from a file that is not a settings file.
             Assert.Null(JsonHelper.Deserialize<AppConfig>("not a settings file"));
-            Assert.True(x.B(x.D()));
+            Assert.True(x.Save(x.CreateDefault()));
         }
 
         [Fact]
@@ -89,7 +89,7 @@ namespace Main.Tests
             top.DropDownItems.AddRange(new ToolStripItem[] { a, b });
             var clicked = false;
             b.Click += (s, e) => clicked = true;
-            Oet.Smn(new System.Collections.Generic.List<ToolStripMenuItem> { top });
+            UiHelpers.AddMenuSearch(new System.Collections.Generic.List<ToolStripMenuItem> { top });
             var box = (ToolStripTextBox)top.DropDownItems[0];
             box.Text = "SEARCH";
             Assert.False(a.Available);
@@ -99,23 +99,23 @@ namespace Main.Tests
             Assert.True(clicked);
         }
 
-        private class Sa : Sadr { internal Sa(Ftbe g) { owner = g; items.Add(new[] { "WW" }); } }
-        private class So : Soar<Tuple<string>> { internal So(Ftbe g) { owner = g; items.Add(Tuple.Create("WW")); } }
+        private class Sa : StringArrayRowAdapter { internal Sa(OwnerDrawnGrid g) { owner = g; items.Add(new[] { "WW" }); } }
+        private class So : PropertyRowAdapter<Tuple<string>> { internal So(OwnerDrawnGrid g) { owner = g; items.Add(Tuple.Create("WW")); } }
 
         [Fact]
         public void Grid_rows_draw_each_column_at_its_own_alignment()
         {
-            var g = new Ftbe();
+            var g = new OwnerDrawnGrid();
             var al = new[] { HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Center };
             for (var i = 0; i < 3; i++)
-                g.Columns.Add(new Tcun { Location = new Point(100 * i, 0), Width = 100, TextAlign = al[i], BindingData = "Item1" });
-            foreach (var paint in new Action<int, Vher, Graphics>[] { new Sa(g).GetView, new So(g).GetView })
+                g.Columns.Add(new GridColumn { Location = new Point(100 * i, 0), Width = 100, TextAlign = al[i], BindingData = "Item1" });
+            foreach (var paint in new Action<int, RowHolder, Graphics>[] { new Sa(g).GetView, new So(g).GetView })
                 using (var b = new Bitmap(300, 40))
                 {
                     using (var gr = Graphics.FromImage(b))
                     {
                         gr.Clear(Color.White);
-                        paint(0, new Vher { bounds = new Rectangle(0, 0, 300, 40) }, gr);
+                        paint(0, new RowHolder { bounds = new Rectangle(0, 0, 300, 40) }, gr);
                     }
                     var xs = Enumerable.Range(0, 300).Where(x => Enumerable.Range(0, 40).Any(y => b.GetPixel(x, y).R < 128)).ToList();
                     Assert.True(xs.Where(x => x < 100).Max() < 50);
@@ -129,9 +129,9 @@ namespace Main.Tests
         {
             // As in the running program, the suggestions come back on the window's thread.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
-                var box = f.mm.Controls.OfType<Nghml>().Single();
+                var box = f.topPanel.Controls.OfType<PlaceholderTextBox>().Single();
                 var list = f.Controls.OfType<ListBox>().Single();
                 // Typed again until the word list, built in the background, has answered.
                 Ui.Pump(3000, () =>
@@ -144,7 +144,7 @@ namespace Main.Tests
                 box.Text = "a<b";
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == Wxge.M);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), p => p.Text == WordSearchBadChars.Value);
                 Assert.Equal("a<b", box.Text);
             }
         }
@@ -152,14 +152,14 @@ namespace Main.Tests
         [Fact]
         public void Settings_and_licence_windows_open_from_the_menu()
         {
-            using (var f = new Tnlh())
+            using (var f = new MainForm())
             {
                 f.wset.PerformClick();
                 f.wreg.PerformClick();
                 var open = Application.OpenForms.Cast<Form>().ToList();
-                Assert.Contains(open, p => p is Zdg<AppConfig>);
+                Assert.Contains(open, p => p is SettingsForm<AppConfig>);
                 Assert.Contains(open, p => p is Yqn);
-                open.Where(p => p is Zdg<AppConfig> || p is Yqn).ToList().ForEach(p => p.Close());
+                open.Where(p => p is SettingsForm<AppConfig> || p is Yqn).ToList().ForEach(p => p.Close());
             }
         }
     }

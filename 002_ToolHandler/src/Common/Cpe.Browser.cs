@@ -6,6 +6,6 @@ namespace Tool.Common
     {
         /// <summary>True for addresses the browser's rules leave alone: anything that is not http(s), such as about:,
         /// data: or blob:.</summary>
-        internal static bool IsNonHttp(string uri) => !uri.Ihu();
+        internal static bool IsNonHttp(string uri) => !uri.IsHttpUrl();
     }
 }

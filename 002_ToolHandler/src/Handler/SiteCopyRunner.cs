@@ -9,7 +9,7 @@ using Tool.Models;
 namespace Tool.Handler
 {
     /// <summary>
-    /// Runs a site-copy job: the sequence that a job screen's IFc.Dw calls with its RunConfig.
+    /// Runs a site-copy job: the sequence that a job screen's IJobScreen.DoWork calls with its RunConfig.
     /// </summary>
     internal static class SiteCopyRunner
     {

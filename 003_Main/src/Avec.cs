@@ -1,9 +1,0 @@
-namespace Main
-{
-    /// <summary>A request header.</summary>
-    internal class Avec
-    {
-        internal string name { get; set; }
-        internal string value { get; set; }
-    }
-}

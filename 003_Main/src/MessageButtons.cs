@@ -1,0 +1,7 @@
+namespace Main
+{
+    /// <summary>
+    /// YesNo is zero, so an unset MessageButtons holds YesNo rather than Ok.
+    /// </summary>
+    internal enum MessageButtons { YesNo, Ok }
+}

@@ -1,9 +1,0 @@
-namespace Main
-{
-    /// <summary>How a recorded request is keyed: by URL and query, or by URL and form payload.</summary>
-    internal enum Mth
-    {
-        UrlWithQuery,
-        UrlWithFormPayload
-    }
-}

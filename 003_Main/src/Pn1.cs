@@ -1,7 +1,0 @@
-namespace Main
-{
-    internal class Pn1
-    {
-        public string Name { get; set; }
-    }
-}

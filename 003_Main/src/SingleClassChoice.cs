@@ -1,0 +1,7 @@
+namespace Main
+{
+    internal class SingleClassChoice
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using ValmeRel;
+using Th = Tool.Common.JsonHelper;
+
+namespace Main {
+    /// <summary>
+    /// 更新逻辑
+    /// </summary>
+    internal class UpdateSchedule {
+        /// <summary>
+        /// D() becomes true 36000 s (10 hours) after the last C(). B() pushes that time to
+        /// long.MaxValue, so D() stays false until C() runs.
+        /// </summary>
+        private static long DueTicks { get; set; } = TicksInTenHours();
+        internal static void HoldOff() {
+            DueTicks = long.MaxValue;
+        }
+        internal static void Restart() {
+            DueTicks = TicksInTenHours();
+        }
+        private static long TicksInTenHours() {
+            return Conf.Dt.AddSeconds(3600 * 10).Ticks;
+        }
+        internal static bool IsDue() {
+            return DueTicks < Conf.Dt.Ticks;
+        }
+    }
+}
