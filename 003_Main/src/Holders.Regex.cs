@@ -1,4 +1,4 @@
-// Values read by the regex tester and builder (RegexTester.cs, uil.cs, RuleDialogLogic.cs, TwoPaneText).
+// Values read by the regex tester and builder (RegexTester.cs, RegexPartLogic.cs, RuleDialogLogic.cs, TwoPaneText).
 namespace Tool.Common
 {
     internal static partial class Nz

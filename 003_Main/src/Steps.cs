@@ -52,7 +52,7 @@ namespace Main
     internal static class Epis { internal static void Kf(MainForm form) { } }
     internal static class Bmhj { internal static bool Sq(MainForm form) => true; }
 
-    // LateStartSteps.Run (ND.cs)
+    // LateStartSteps.Run (LateStartSteps.cs)
     internal static class Clyt { internal static void G(MainForm form) { } }
     internal static class Sztk { internal static void Q(MainForm form) { } }
     internal static class Paj { internal static void Ua(MainForm form) { } }
