@@ -1,7 +1,7 @@
 namespace Main
 {
     /// <summary>
-    /// The kind (De) of the task that runs now; 0 when none runs (TaskState).
+    /// The kind (JobKind) of the task that runs now; 0 when none runs (TaskState).
     /// </summary>
     internal static class RunningTask
     {

@@ -5,7 +5,7 @@ using ValmeRel.ManageBases;
 namespace Main
 {
     /// <summary>
-    /// Store of the one settings record of type T, in the settings file Tw.Fg under E.D5.
+    /// Store of the one settings record of type T, in the settings file Tw.Fg under RunSettings.D5.
     /// </summary>
     internal class SettingsStore<T> : LiteDbBase<T> where T : class, new()
     {

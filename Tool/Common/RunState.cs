@@ -8,7 +8,7 @@ namespace Tool.Common
     {
         /// <summary>The output folder as given or derived.</summary>
         internal static string OutputFolder { get; set; }
-        /// <summary>The work folder's name under E.D5.</summary>
+        /// <summary>The work folder's name under RunSettings.D5.</summary>
         internal static string WorkFolderName { get; set; }
         /// <summary>The live configuration.</summary>
         internal static AppConfig C { get; set; } = new AppConfig(true);

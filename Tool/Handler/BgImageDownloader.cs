@@ -43,7 +43,7 @@ namespace Tool.Handler
 
             List<D13> b = DaUrl.GetList<D13>();
             // The existing-row check ignores case only when the configured comparer is the same
-            // instance as Co.Sc. Otherwise URLs must match exactly.
+            // instance as StringDefaults.Sc. Otherwise URLs must match exactly.
             await InsertData(ReferenceEquals(UrlComparers.ScBgImg, StringDefaults.Sc)
                 ? a.Except(b, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList()
                 : a.Except(b, p => p.ObjectUrl, p => p.ObjectUrl).ToList(), dym);

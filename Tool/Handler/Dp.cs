@@ -49,7 +49,7 @@ namespace Tool.Handler
 
             List<D17> c = DaUrl.GetList<D17>();
             // The existing-row check ignores case only when UrlComparers.ScPic is the same instance as
-            // Co.Sc.
+            // StringDefaults.Sc.
             await InsertData(ReferenceEquals(UrlComparers.ScPic, StringDefaults.Sc)
                 ? b.Except(c, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList()
                 : b.Except(c, p => p.ObjectUrl, p => p.ObjectUrl).ToList(), dym);

@@ -41,7 +41,7 @@ namespace Tool.Handler
 
             List<D15> b = DaUrl.GetList<D15>();
             // The existing-row check ignores case only when UrlComparers.ScFlash is the same instance as
-            // Co.Sc.
+            // StringDefaults.Sc.
             await InsertData(ReferenceEquals(UrlComparers.ScFlash, StringDefaults.Sc)
                 ? a.Except(b, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList()
                 : a.Except(b, p => p.ObjectUrl, p => p.ObjectUrl).ToList(), dym);

@@ -160,7 +160,7 @@ namespace Tool.Handler
 
 
         /// <summary>
-        /// If E.FileEncoding matches Eb.PageEncodingOption, the page encoding is used; if it matches Srwx.Utf8BomOption, UTF-8 with BOM;
+        /// If RunSettings.FileEncoding matches Eb.PageEncodingOption, the page encoding is used; if it matches Srwx.Utf8BomOption, UTF-8 with BOM;
         /// otherwise the setting's name. Unknown names fall back to UTF-8 without BOM.
         /// </summary>
         static void ResolveFileEncoding(string ec, out string encoding, out Encoding fileEncoding)

@@ -52,7 +52,7 @@ namespace Tool.Handler
                 var success = list.Where(p => p.HttpStatusCode == 200 && p.Ict()).ToList();
                 var oldData = DaUrl.GetList<D11>();
                 // Only status-200 results whose ObjectUrl is not already stored are inserted. The
-                // URL match ignores case when UrlComparers.ScJs equals Co.Sc.
+                // URL match ignores case when UrlComparers.ScJs equals StringDefaults.Sc.
                 await InsertData(
                     UrlComparers.ScJs == StringDefaults.Sc ? success.Except(oldData, p => p.ObjectUrl.ToLower(), p => p.ObjectUrl.ToLower()).ToList() : 
                     success.Except(oldData , p => p.ObjectUrl, p => p.ObjectUrl).ToList(), dym);
@@ -232,7 +232,7 @@ namespace Tool.Handler
         static List<Jdlm> PageHandler(List<Jdlm> rows)
         {
             if (rows.Count == 0) return null;
-            // Page links are kept only when E.G9 is state 1 or 3. Otherwise null is returned and
+            // Page links are kept only when RunSettings.G9 is state 1 or 3. Otherwise null is returned and
             // nothing is crawled.
             if (RunSettings.G9 != JobKind.Copy && RunSettings.G9 != JobKind.CopyMuch) return null;
             var src = rows.Where(p => Obe.IsPageUrl(p.ToUrl)).ToList();

@@ -73,8 +73,8 @@ namespace Tool.Handler
            
         private static void SetSavePath()
         {
-            // With no E.OutputRoot the save path is RunState.OutputFolder made absolute; otherwise RunState.OutputFolder is combined with
-            // the Obe.WithSeparator form of E.OutputRoot.
+            // With no RunSettings.OutputRoot the save path is RunState.OutputFolder made absolute; otherwise RunState.OutputFolder is combined with
+            // the Obe.WithSeparator form of RunSettings.OutputRoot.
             RunState.OutputPath = System.IO.Path.GetFullPath(string.IsNullOrWhiteSpace(RunSettings.OutputRoot) ? RunState.OutputFolder : string.Format(Kuk.ConcatFormat, Obe.WithSeparator(RunSettings.OutputRoot), RunState.OutputFolder));
         }
 
@@ -86,7 +86,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Only mode De.Fa reads a title; every other mode returns null.
+        /// Only mode JobKind.Fa reads a title; every other mode returns null.
         /// </summary>
         private static string GetTitle(string url)
         {

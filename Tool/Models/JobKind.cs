@@ -1,7 +1,7 @@
 namespace Tool.Models
 {
     /// <summary>
-    /// The job kind of a run (RunConfig.JobKind, E.G9). Running kinds are above 0; 1 and 3 are the kinds
+    /// The job kind of a run (RunConfig.JobKind, RunSettings.G9). Running kinds are above 0; 1 and 3 are the kinds
     /// that follow page links. The values name the history files, so they stay as they are.
     /// </summary>
     public enum JobKind
