@@ -1,11 +1,11 @@
 using ValmeRel;
-using Hdrs = Tool.Handler.TickInterval;
+using Tool.Handler;
 
 
 namespace Main {
     internal class BackgroundLoop {
         internal static bool Start() {
-            int intervalMs = Hdrs.Milliseconds;
+            int intervalMs = TickInterval.Milliseconds;
             // Fpib.Sf() runs only when Hdeq.Rk() is true. BackgroundTick.Run() runs either way.
             WhileHelper.StartAsync(false, intervalMs, () => {
                 if (Hdeq.Rk())

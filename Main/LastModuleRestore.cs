@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using ValmeRel;
-using Msfa = Tool.Models.LastModule;
+using Tool.Models;
 using System.Runtime.ExceptionServices;
 
 namespace Main {
@@ -18,7 +18,7 @@ namespace Main {
             if (System.IO.File.Exists(LastModuleFile.FilePath)) {
                 var msg = System.IO.File.ReadAllText(LastModuleFile.FilePath, Encoding.UTF8);
                 try {
-                    var m = msg.DecryptDes(LastModuleFile.Key).FromJson<Msfa>();
+                    var m = msg.DecryptDes(LastModuleFile.Key).FromJson<LastModule>();
                     if (m != null) {
                         foreach (var c in us) {
                             var mmx = c.FindItem(c.Name) as ToolStripMenuItem;

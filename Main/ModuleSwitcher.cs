@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Tool.Common;
-using Msfa = Tool.Models.LastModule;
+using Tool.Models;
 using ValmeRel;
 
 namespace Main {
@@ -35,7 +35,7 @@ namespace Main {
                     c.BackColor = System.Drawing.Color.LightBlue;
                 }
                 // Only the menu item name is saved. LastModuleRestore matches on it.
-                var m = new Msfa { N = c.Name };
+                var m = new LastModule { N = c.Name };
                 //存储至cache中
                 var msg = m.ToJson().EncryptDes(LastModuleFile.Key);
                 // The folder is created first because File.WriteAllText does not create missing

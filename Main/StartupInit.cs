@@ -2,8 +2,7 @@ using ValmeRel;
 using System.Windows.Forms;
 using Tool.Handler;
 using Tool.Models;
-using Util = Tool.Common.Xbbe;
-using Rqcy = Tool.Handler.EngineStartup;
+using Tool.Common;
 namespace Main {
     //必须处理的事情写这里排序
     internal class StartupInit {
@@ -14,7 +13,7 @@ namespace Main {
         internal static bool Run() {
             EngineStartup.Run();
             Srpg.Cd = Ccb.A;
-            Util.T();
+            Xbbe.T();
             //一定要有
             StoredSettings.Load();
             return true;            

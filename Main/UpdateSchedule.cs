@@ -1,5 +1,4 @@
 using ValmeRel;
-using Th = Tool.Common.JsonHelper;
 
 namespace Main {
     /// <summary>
