@@ -34,21 +34,21 @@ namespace Main
             messageTextBox = new TextBox();
             SuspendLayout();
             // 
-            // a
+            // folderLabel
             // 
             folderLabel.AutoSize = true;
             folderLabel.Location = new System.Drawing.Point(20, 23);
             folderLabel.Name = "a";
             folderLabel.Text = "文件夹";
             // 
-            // b
+            // folderTextBox
             // 
             folderTextBox.Location = new System.Drawing.Point(90, 20);
             folderTextBox.Name = "b";
             folderTextBox.Size = new System.Drawing.Size(480, 21);
             folderTextBox.TabIndex = 0;
             // 
-            // c
+            // browseButton
             // 
             browseButton.Location = new System.Drawing.Point(580, 18);
             browseButton.Name = "c";
@@ -56,14 +56,14 @@ namespace Main
             browseButton.TabIndex = 1;
             browseButton.Text = "浏览...";
             // 
-            // d
+            // encodingLabel
             // 
             encodingLabel.AutoSize = true;
             encodingLabel.Location = new System.Drawing.Point(20, 58);
             encodingLabel.Name = "d";
             encodingLabel.Text = "编码";
             // 
-            // e
+            // encodingComboBox
             // 
             encodingComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             encodingComboBox.Location = new System.Drawing.Point(90, 55);
@@ -71,7 +71,7 @@ namespace Main
             encodingComboBox.Size = new System.Drawing.Size(200, 21);
             encodingComboBox.TabIndex = 2;
             // 
-            // f
+            // startButton
             // 
             startButton.Location = new System.Drawing.Point(300, 53);
             startButton.Name = "f";
@@ -79,7 +79,7 @@ namespace Main
             startButton.TabIndex = 3;
             startButton.Text = "开始";
             // 
-            // g
+            // messageTextBox
             // 
             messageTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             messageTextBox.Location = new System.Drawing.Point(20, 90);

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Main
 {
     /// <summary>
-    /// Panel with a one-pixel edge that turns HotColor while focused or, through Me, while the
+    /// Panel with a one-pixel edge that turns HotColor while focused or, through SetMouseOver, while the
     /// mouse is over it, as long as HotTrack is on.
     /// </summary>
     [ToolboxItem(false)]

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace Main
 {
     /// <summary>
-    /// The browser's page actions: B after the core started, C/D/E clear cookies, the user agent or the browsing data
-    /// (with b also the copy kept in the settings), G reloads.
+    /// The browser's page actions: UpdateButtons after the core started, ClearCookies/ResetUserAgent/ClearBrowsingData clear cookies, the user agent or the browsing data
+    /// (with b also the copy kept in the settings), Reload reloads.
     /// </summary>
     internal class BrowserActions
     {

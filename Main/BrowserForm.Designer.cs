@@ -86,7 +86,7 @@ namespace Main
             statusStrip.SuspendLayout();
             SuspendLayout();
             // 
-            // ms
+            // menuStrip
             // 
             mainMenuItem.DropDownItems.AddRange(new ToolStripItem[] { settingsMenuItem, recordedResponsesMenuItem, visitQueueMenuItem, unansweredRequestsMenuItem, new ToolStripSeparator(), clickBorderMenuItem, snapshotMenuItem, restyleSnapshotMenuItem, dataFolderMenuItem, new ToolStripSeparator(), closeMenuItem });
             menuStrip.Items.Add(mainMenuItem);
@@ -101,13 +101,13 @@ namespace Main
             bar.WrapContents = false;
             bar.Name = "bar";
             // 
-            // ss
+            // statusStrip
             // 
             statusStrip.Items.AddRange(new ToolStripItem[] { recordCountLabel, recordStatusLabel, messageLabel, autoVisitLabel });
             statusStrip.Name = "ss";
             statusStrip.Dock = DockStyle.Bottom;
             // 
-            // tc
+            // tabs
             // 
             tabs.Dock = DockStyle.Fill;
             tabs.Name = "tc";

@@ -50,7 +50,7 @@ namespace Main
             replayGroupBox.SuspendLayout();
             SuspendLayout();
             // 
-            // A
+            // autoVisitGroupBox
             // 
             autoVisitGroupBox.BackColor = Color.White;
             autoVisitGroupBox.Controls.AddRange(new Control[] { autoVisitCheckBox, maxDepthLabel, maxDepthNumericUpDown, queueLimitLabel, queueLimitNumericUpDown, secondsPerPageLabel, secondsPerPageNumericUpDown });
@@ -79,7 +79,7 @@ namespace Main
             secondsPerPageNumericUpDown.Size = new Size(70, 21);
             secondsPerPageNumericUpDown.Maximum = 99999;
             // 
-            // J
+            // urlRulesGroupBox
             // 
             urlRulesGroupBox.BackColor = Color.White;
             urlRulesGroupBox.Controls.AddRange(new Control[] { allowedHostsLabel, allowedHostsTextBox, allowedPathsLabel, allowedPathsTextBox, deniedPathsLabel, deniedPathsTextBox });
@@ -108,7 +108,7 @@ namespace Main
             deniedPathsTextBox.ScrollBars = ScrollBars.Vertical;
             deniedPathsTextBox.Size = new Size(210, 105);
             // 
-            // Q
+            // replayGroupBox
             // 
             replayGroupBox.BackColor = Color.White;
             replayGroupBox.Controls.AddRange(new Control[] { replayCheckBox, headersLabel, headersTextBox, notSavedHostsLabel, notSavedHostsTextBox });

@@ -105,7 +105,7 @@ namespace Main
         }
 
         /// <summary>
-        /// Ms fills the set on first read and reuses it afterwards.
+        /// Types fills the set on first read and reuses it afterwards.
         /// </summary>
         internal static bool IsText(Int32 fileType)
         {

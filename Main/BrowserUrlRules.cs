@@ -130,7 +130,7 @@ namespace Main
         }
 
         /// <summary>
-        /// Returns false whenever ih is false. Otherwise D1 tests the host against the E3 list.
+        /// Returns false whenever ih is false. Otherwise IsInSkippedHosts tests the host against the E3 list.
         /// </summary>
         internal static bool IsSkippedHost(Fpph h, string ht, bool ih)
         {

@@ -20,8 +20,8 @@ namespace Main
         }
 
         /// <summary>
-        /// The predefined classes: the first seven are the single classes of ff, the rest the
-        /// classes that can be combined in x.
+        /// The predefined classes: the first seven are the single classes of singleClassPanel, the rest the
+        /// classes that can be combined in multiClassPanel.
         /// </summary>
         internal static List<PresetCharClass> CreatePresetClasses()
         {

@@ -4,7 +4,7 @@ using Tool.Models;
 namespace Main
 {
     /// <summary>
-    /// A job screen run by JobFormSetup.Wire: Dw does the work on the worker thread, Pc and Rc show
+    /// A job screen run by JobFormSetup.Wire: DoWork does the work on the worker thread, ShowProgress and ShowResult show
     /// progress and the result on the UI thread.
     /// </summary>
     internal interface IJobScreen

@@ -10,7 +10,7 @@ using Tool.Models;
 namespace Main {
     internal class InputHistory {
         /// <summary>
-        /// Fields registered through A. S ignores any field not in this set, so its history is
+        /// Fields registered through Attach. Add ignores any field not in this set, so its history is
         /// never written.
         /// </summary>
         private static HashSet<JobKind> Fields { get; set; }
@@ -22,7 +22,7 @@ namespace Main {
             if (Fields == null)
                 Fields = new HashSet<JobKind>();
             Fields.Add(de);
-            // The delete icon in a row removes that entry from the stored file through R.
+            // The delete icon in a row removes that entry from the stored file through Remove.
             var lbx = HistoryListBox.Create(tbx, item => Remove(de, item));
             foreach (var c in Load(de))
                 lbx.Items.Add(c);

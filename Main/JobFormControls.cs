@@ -58,7 +58,7 @@ namespace Main
         internal CheckBox F9 { get; set; }
 
         /// <summary>
-        /// The text behind D4's actions; JobFormSetup.Wire asks for it only in the registered edition.
+        /// The text behind ResultLabel's actions; JobFormSetup.Wire asks for it only in the registered edition.
         /// </summary>
         internal bool TryGetResultPath(out string s)
         {
@@ -67,7 +67,7 @@ namespace Main
         }
 
         /// <summary>
-        /// Shows D4's action menu at p.
+        /// Shows ResultLabel's action menu at p.
         /// </summary>
         internal void ShowResultMenu(string s, Point p)
         {

@@ -22,7 +22,7 @@ namespace Main
                 return;
 
             var s = (BrowserTag) wv.Tag;
-            // A tag whose B is false turns link collection off for this browser. A missing tag
+            // A tag whose IsHtmlPage is false turns link collection off for this browser. A missing tag
             // does not.
             if (s != null && !s.IsHtmlPage)
                 return;
@@ -77,7 +77,7 @@ namespace Main
         }
 
         /// <summary>
-        /// Any script failure gives null, which C treats as a page with no links.
+        /// Any script failure gives null, which GetLinks treats as a page with no links.
         /// </summary>
         private static async Task<string> RunLinkScript(WebView2 wv)
         {

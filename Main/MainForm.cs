@@ -6,7 +6,7 @@ using Tool.Common;
 namespace Main
 {
     /// <summary>
-    /// The main window: a menu that switches module screens into b, a status bar and a tray icon.
+    /// The main window: a menu that switches module screens into contentPanel, a status bar and a tray icon.
     /// </summary>
     internal partial class MainForm : TitleBarForm
     {

@@ -14,8 +14,8 @@ namespace Main
     }
 
     /// <summary>
-    /// One window entry: A is the menu item's name, A1 finds the item by that name, A2 makes the
-    /// window and A3 runs once it is open.
+    /// One window entry: Name is the menu item's name, FindItem finds the item by that name, Create makes the
+    /// window and Opened runs once it is open.
     /// </summary>
     internal class WindowEntry
     {

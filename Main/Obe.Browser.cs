@@ -34,10 +34,10 @@ namespace Tool.Common
             return string.Join("&", (q ?? string.Empty).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(p => p, StringComparer.Ordinal));
         }
 
-        /// <summary>The query of a request that also sends a form payload: ordered like B1.</summary>
+        /// <summary>The query of a request that also sends a form payload: ordered like SortQuery.</summary>
         internal static string SortPostQuery(this string q) => q.SortQuery();
 
-        /// <summary>A form payload, trimmed; a url-encoded one is ordered like B1.</summary>
+        /// <summary>A form payload, trimmed; a url-encoded one is ordered like SortQuery.</summary>
         internal static string SortPayload(this string p)
         {
             var t = (p ?? string.Empty).Trim();

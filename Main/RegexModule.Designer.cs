@@ -47,7 +47,7 @@ namespace Main
             ((System.ComponentModel.ISupportInitialize)partsGridView).BeginInit();
             SuspendLayout();
             // 
-            // t: pattern and options
+            // optionsPanel: pattern and options
             // 
             optionsPanel.Dock = DockStyle.Top;
             optionsPanel.Size = new Size(1000, 66);
@@ -74,7 +74,7 @@ namespace Main
             anchorComboBox.Location = new Point(400, 36);
             anchorComboBox.Size = new Size(160, 23);
             // 
-            // a2: parts (Panel1) over the test panes (Panel2)
+            // partsSplitContainer: parts (Panel1) over the test panes (Panel2)
             // 
             partsSplitContainer.Dock = DockStyle.Fill;
             partsSplitContainer.Orientation = Orientation.Horizontal;
@@ -115,7 +115,7 @@ namespace Main
             partsGridView.Columns.Add(new DataGridViewButtonColumn { Name = EditColumn.Name, HeaderText = "", Text = EditColumn.Name, UseColumnTextForButtonValue = true, FillWeight = 30 });
             partsGridView.Columns.Add(new DataGridViewButtonColumn { Name = DeleteColumn.Name, HeaderText = "", Text = DeleteColumn.Name, UseColumnTextForButtonValue = true, FillWeight = 30 });
             // 
-            // v: text, matches, highlighted text
+            // testPanesLayout: text, matches, highlighted text
             // 
             testPanesLayout.Dock = DockStyle.Fill;
             testPanesLayout.ColumnCount = 3;

@@ -163,7 +163,7 @@ namespace Main
 
         static void SetColor(RegexModule self, MatchCollection mcs, Regex reg, string content)
         {
-            // With no matches no worker is started, so nothing is added to _bgws.
+            // With no matches no worker is started, so nothing is added to _workers.
             if (mcs.Count <= 0)
             {
                 return;
@@ -172,7 +172,7 @@ namespace Main
             var bgw = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             bgw.DoWork += (s, e) =>
             {
-                // Waits the Slp delay first, so a quick next edit can cancel the run before any
+                // Waits the HighlightDelay delay first, so a quick next edit can cancel the run before any
                 // work is done.
                 Thread.Sleep((int)e.Argument);
                 if (bgw.CancellationPending)

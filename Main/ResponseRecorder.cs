@@ -22,7 +22,7 @@ namespace Main
     internal class ResponseRecorder
     {
         /// <summary>
-        /// The response is already in hand, so there is no browser response view and F1 gets null
+        /// The response is already in hand, so there is no browser response view and FillResponse gets null
         /// for it.
         /// </summary>
         internal static void Record(BrowserContext pm, BrowserView pv, String dr, CoreWebView2WebResourceRequest req, RestResponse restRes)
@@ -232,7 +232,7 @@ namespace Main
                     p.IsHtmlPage = db.FileType == (Int32)ValmeRel.FileTypeEnum.Html;
                 });
             }
-            // UseRequest keeps J in the store. Count and status refresh only when D stored the
+            // UseRequest keeps J in the store. Count and status refresh only when StoreFile stored the
             // record. A record without bytes is written as an empty file.
             db.UseRequest = pr.BodySource;
             if (ResponseRecorder.StoreFile(pm, pr.Folder, ext, pr.Body ?? new Byte[0], db, false))
@@ -501,7 +501,7 @@ namespace Main
             {
                 return;
             }
-            // Empty hosts are skipped. The lock in B makes the check and insert one step, and D2
+            // Empty hosts are skipped. The lock in Add makes the check and insert one step, and RecordedHosts
             // gains the host only after the insert succeeds, so a failed insert is tried again
             // next time.
             if (pm.RecordedHosts.Contains(t))
@@ -730,7 +730,7 @@ namespace Main
         internal static Boolean IsDynamicQueryUrl(String url, RequestKeyKind mth)
         {
             // Only query-style URLs qualify. No extension gives false; true means the extension is
-            // outside the set from A.
+            // outside the set from Get.
             if (mth != RequestKeyKind.UrlWithQuery)
             {
                 return false;
@@ -804,7 +804,7 @@ namespace Main
     {
         /// <summary>
         /// The order is: stop recording, clear browsing data, delete files, rebuild the stores,
-        /// save settings, then restore cookies and the user agent from H.
+        /// save settings, then restore cookies and the user agent from Settings.
         /// </summary>
         internal static async void Reset(BrowserContext pm, BrowserView pv)
         {
@@ -856,7 +856,7 @@ namespace Main
     {
         internal static void Set(BrowserContext pm, Boolean? b, Boolean c = true)
         {
-            // Null disables both buttons and leaves H.C2, K.A and Ts untouched. With c false, B4
+            // Null disables both buttons and leaves Settings.C2, Recording.A and Cancellation untouched. With c false, StatusLabel
             // keeps its text.
             if (b == null)
             {

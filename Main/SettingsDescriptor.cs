@@ -5,9 +5,9 @@ using System.Drawing;
 namespace Main
 {
     /// <summary>
-    /// Settings descriptor that SettingsForm&lt;T&gt; shows: Ui adds extra controls, A reads the stored settings,
-    /// B saves them, C makes the pages, D makes defaults, E is the storage path, F the window size,
-    /// G whether the window may be resized, Pt its offset.
+    /// Settings descriptor that SettingsForm&lt;T&gt; shows: Ui adds extra controls, Load reads the stored settings,
+    /// Save saves them, Pages makes the pages, CreateDefault makes defaults, StorePath is the storage path, WindowSize the window size,
+    /// DragSize whether the window may be resized, Offset its offset.
     /// </summary>
     internal class SettingsDescriptor<T> where T : class, new()
     {

@@ -22,7 +22,7 @@ namespace Main
             splitContainer.SuspendLayout();
             SuspendLayout();
             // 
-            // g
+            // splitContainer
             // 
             splitContainer.Dock = DockStyle.Fill;
             splitContainer.FixedPanel = FixedPanel.Panel1;
@@ -35,20 +35,20 @@ namespace Main
             splitContainer.SplitterDistance = 26;
             splitContainer.SplitterWidth = 1;
             // 
-            // h
+            // titleLabel
             // 
             titleLabel.Dock = DockStyle.Left;
             titleLabel.AutoSize = true;
             titleLabel.Padding = new Padding(4, 6, 0, 0);
             // 
-            // k
+            // msgLabel
             // 
             msgLabel.Dock = DockStyle.Right;
             msgLabel.AutoSize = true;
             msgLabel.Padding = new Padding(0, 6, 4, 0);
             msgLabel.ForeColor = Color.DodgerBlue;
             // 
-            // b
+            // textBox
             // 
             textBox.BorderStyle = BorderStyle.None;
             textBox.Dock = DockStyle.Fill;

@@ -6,8 +6,8 @@ namespace Main {
     /// </summary>
     internal class UpdateSchedule {
         /// <summary>
-        /// D() becomes true 36000 s (10 hours) after the last C(). B() pushes that time to
-        /// long.MaxValue, so D() stays false until C() runs.
+        /// IsDue() becomes true 36000 s (10 hours) after the last Restart(). HoldOff() pushes that time to
+        /// long.MaxValue, so IsDue() stays false until Restart() runs.
         /// </summary>
         private static long DueTicks { get; set; } = TicksInTenHours();
         internal static void HoldOff() {

@@ -3,7 +3,7 @@ using System.Threading;
 namespace Tool.Common
 {
     /// <summary>
-    /// Bytes downloaded by the running job, shown in the status bar; In() starts a new count.
+    /// Bytes downloaded by the running job, shown in the status bar; Reset() starts a new count.
     /// </summary>
     internal static class DownloadCounter
     {

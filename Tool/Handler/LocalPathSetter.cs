@@ -6,7 +6,7 @@ namespace Tool.Handler
     internal class LocalPathSetter
     {
         /// <summary>
-        /// Every handler here treats LinkFrom equal to 20 as the flag passed to Spn. Only H widens
+        /// Every handler here treats LinkFrom equal to 20 as the flag passed to Spn. Only SetFilePath widens
         /// this to 20 and above.
         /// </summary>
         internal static void SetPagePath(D6 item, PathStepContext pm)

@@ -28,7 +28,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// An empty list starts no write and leaves the pending write in Tk as it is.
+        /// An empty list starts no write and leaves the pending write in PendingWrite as it is.
         /// </summary>
         protected static async Task InsertData<T>(List<T> list, UrlProgressSink dym)
             where T : IUrlRow, new()
@@ -37,7 +37,7 @@ namespace Tool.Handler
             {
                 return;
             }
-            // The previous write must finish before Tk is replaced, so only one bulk write runs at
+            // The previous write must finish before PendingWrite is replaced, so only one bulk write runs at
             // a time and none is lost untracked.
             await Wt(dym);
             PendingWrite = Task.Run(() => DaUrl.InsertBulk(list));

@@ -18,8 +18,8 @@ namespace Tool.Handler
     {
         #region 获取主页或者Css里所有的链接
         /// <summary>
-        /// Collects page links referenced from downloaded scripts. The result is null when Z does
-        /// not run Oth.
+        /// Collects page links referenced from downloaded scripts. The result is null when RunStage does
+        /// not run OtherSteps.
         /// </summary>
         internal static async Task<List<Jdlm>> FetchScripts(UrlProgressSink dym,RunCancellation cts)
         {

@@ -12,7 +12,7 @@ namespace Tool.Handler
 
         /// <summary>
         /// Merges the per-page scan results into one set and a list of page records, then stores
-        /// both. An empty input still stores an empty page list and calls the final step in D.
+        /// both. An empty input still stores an empty page list and calls the final step in Save.
         /// </summary>
         internal static void Store(List<KeyValue<D60, ScanResult>> rs, Dictionary<string, string> pages)
         {

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace Tool.Models
 {
-    /// <summary>The steps of one download stage: Pte in the Next state, Oth otherwise.</summary>
+    /// <summary>The steps of one download stage: NextSteps in the Next state, OtherSteps otherwise.</summary>
     public class DownloadStage
     {
         public Func<Task> NextSteps { get; set; }

@@ -4,7 +4,7 @@ using LiteDB;
 
 namespace Tool.Models
 {
-    /// <summary>one href replacement of a page: A is the text found, B the text written</summary>
+    /// <summary>one href replacement of a page: OldText is the text found, NewText the text written</summary>
     public class HrefReplacement
     {
         public string OldText { get; set; }

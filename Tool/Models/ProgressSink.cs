@@ -2,7 +2,7 @@ using System;
 
 namespace Tool.Models
 {
-    /// <summary>A progress sink: each message goes to A.</summary>
+    /// <summary>A progress sink: each message goes to Report.</summary>
     public class ProgressSink
     {
         public Action<string> Report { get; set; }

@@ -33,14 +33,14 @@ namespace ValmeRel.Strings
             // A null page is treated as empty, so the later Replace calls never receive null.
             Html = html ?? string.Empty;
 
-            // Comments are stripped into HtmlRc so that a commented-out title, meta or head tag is
+            // Comments are stripped into HtmlWithoutComments so that a commented-out title, meta or head tag is
             // not matched. Edits are still applied to Html, the full text, and Sync strips it again.
             Regex commentRegex = new Regex("<!--.*?-->", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             HtmlWithoutComments = commentRegex.Replace(Html, "");
         }
 
         /// <summary>
-        /// Brings HtmlRc and Metas up to date with an edited Html, so a later Get or Set sees the edit.
+        /// Brings HtmlWithoutComments and Metas up to date with an edited Html, so a later Get or Set sees the edit.
         /// </summary>
         private string Sync()
         {

@@ -292,7 +292,7 @@ namespace ValmeRel.Strings
             {
                 var i = 0;
                 int j;
-                // Each occurrence of each keyword is expanded. Link moves i past the right
+                // Each occurrence of each keyword is expanded. ExpandLink moves i past the right
                 // boundary, so occurrences inside an already expanded link are skipped.
                 while ((j = l.IndexOf(k, i, StringComparison.OrdinalIgnoreCase)) > -1)
                 {
