@@ -46,7 +46,7 @@ namespace Main
         }
 
         /// <summary>
-        /// Cancelling pm.Ts ends the wait early without throwing.
+        /// Cancelling pm.Cancellation ends the wait early without throwing.
         /// </summary>
         internal static async Task Delay(this BrowserContext pm, int ms)
         {

@@ -48,7 +48,7 @@ namespace Main
             pm.ReloadButton.Click += async delegate { await BrowserActions.Reload(pm, pv); };
             pm.ClearCookiesButton.Click += async delegate
             {
-                // C7, C8 and C9 share one order: the BrowserActions step with true, then awaiting G, then
+                // ClearCookiesButton, ResetUserAgentButton and ClearDataButton share one order: the BrowserActions step with true, then awaiting Reload, then
                 // the success message, then focus to B5.
                 BrowserActions.ClearCookies(pm, pv, true);
                 await BrowserActions.Reload(pm, pv);

@@ -13,7 +13,7 @@ namespace Main
     {
         /// <summary>
         /// Runs only when pv.F is set. The stored settings are written back before K is built, and
-        /// K.A starts from pm.H.C2.
+        /// K.A starts from pm.Settings.C2.
         /// </summary>
         internal static void Init(BrowserContext pm, BrowserView pv, BrowserOpenArgs pr)
         {
@@ -35,7 +35,7 @@ namespace Main
                     pm.MessageLabel.Text = s;
                 }
             };
-            // When K.A is false the session is cancelled and Ts keeps whatever it held before.
+            // When Recording.A is false the session is cancelled and Cancellation keeps whatever it held before.
             if (!pm.Recording.A)
             {
                 BrowserExt.Cancel(pm);

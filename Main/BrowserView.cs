@@ -12,6 +12,6 @@ namespace Main
         internal bool F { get; set; }
         internal bool IsReady { get; set; }
         /// <summary>GET requests by URL, with the page they came from and whether they were answered.</summary>
-        internal ConcurrentDictionary<string, SeenRequest> GetRequests { get; set; }
+        internal ConcurrentDictionary<string, SeenRequest> SeenGetRequests { get; set; }
     }
 }

@@ -67,7 +67,7 @@ namespace Main
                 };
 
                 // With no browser version string, SourceChanged, script injection, RequestHooks.Attach and the
-                // first navigation to pm.B are all skipped.
+                // first navigation to pm.HomeUri are all skipped.
                 if (ObjectExt.IsWhiteSpace(pv.WebView.CoreWebView2?.Environment?.BrowserVersionString))
                     return;
 
@@ -126,7 +126,7 @@ namespace Main
             };
 
             // Each WebView2 is disposed before its tab goes. Then pv falls back to the first page
-            // and view, pm.Tp and pm.Wv.
+            // and view, pm.PrimaryTab and pm.PrimaryWebView.
             pm.Tabs.ClosePage = (cs) =>
             {
                 // Tab 关闭之前，先 Dispose WebView2

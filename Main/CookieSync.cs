@@ -18,7 +18,7 @@ namespace Main
     internal class CookieSync
     {
         /// <summary>
-        /// Nothing is applied when BrowserSettingsInForce.Items has no rows or pm.H is null.
+        /// Nothing is applied when BrowserSettingsInForce.Items has no rows or pm.Settings is null.
         /// </summary>
         internal static void Apply(BrowserContext pm,BrowserView pv)
         {
@@ -38,7 +38,7 @@ namespace Main
 
 
         /// <summary>
-        /// The first call adopts the whole result. Later calls copy only A1 and A2, leaving pm.H's
+        /// The first call adopts the whole result. Later calls copy only A1 and A2, leaving pm.Settings's
         /// other fields intact.
         /// </summary>
         internal static async Task Read(BrowserContext pm, BrowserView pv)
@@ -104,7 +104,7 @@ namespace Main
 
                 // Only entries whose Value.A is false are kept, and those whose B is already
                 // stored are dropped.
-                var ps = (pv.GetRequests ?? new System.Collections.Concurrent.ConcurrentDictionary<string, SeenRequest>()).Where(p=>!p.Value.Answered).Select(p => new Wnew
+                var ps = (pv.SeenGetRequests ?? new System.Collections.Concurrent.ConcurrentDictionary<string, SeenRequest>()).Where(p=>!p.Value.Answered).Select(p => new Wnew
                 {
                     A = p.Value.Page ,B = p.Key
                 }).ToList();
@@ -124,7 +124,7 @@ namespace Main
                 pm.Window.Close();
             };
 
-            // pr.A receives pm.H after the window is hidden and before the WebView2 controls and
+            // pr.OnClosed receives pm.Settings after the window is hidden and before the WebView2 controls and
             // tabs are disposed.
             pm.Window.FormClosed += delegate
             {

@@ -21,7 +21,7 @@ namespace Main
         /// </summary>
         internal static void Wire(IJobScreen self, JobKind dte, JobFormControls m)
         {
-            // The timer is built from m.D8 before the worker exists, so the start handler
+            // The timer is built from m.ElapsedLabel before the worker exists, so the start handler
             // (JobStarter.Start) and the completion handler share this one instance; completion always
             // stops it.
             var tm = new ElapsedTimeDisplay(m.ElapsedLabel);
@@ -52,7 +52,7 @@ namespace Main
                 {
                     pts = new JobCancellation();
 
-                    // Exceptions from Dw are logged and swallowed; the run's result becomes Sg.JobFailed,
+                    // Exceptions from DoWork are logged and swallowed; the run's result becomes Sg.JobFailed,
                     // so the completion shows the failure, and AfterJobPass.Run(set) still runs after it.
                     try
                     {
@@ -74,7 +74,7 @@ namespace Main
                 tm.Stop();
 
                 // After every run the start button is re-enabled only when Cftz.M7 contains
-                // Xeq.D5; D2 is always re-enabled and the cancel button C9 disabled.
+                // Xeq.D5; SwitchButton is always re-enabled and CancelButton disabled.
                 if (m.StartButton != null)
                 {
                     m.StartButton.SetEnabled(Cftz.M7.IsContains(Xeq.D5));
@@ -91,7 +91,7 @@ namespace Main
                 }
 
                 // When CancelCheck.IsCancelled(pts) is true, the bars are reset to 0 and the handler returns
-                // early, so Rc and Cpe.OpenOutputFolder are skipped for that run.
+                // early, so ShowResult and Cpe.OpenOutputFolder are skipped for that run.
                 if (CancelCheck.IsCancelled(pts))
                 {
                     if (m.TotalProgress != null)
@@ -599,7 +599,7 @@ namespace Main
                 }
 
                 // The handler is attached after the saved r.B8 is restored, so restoring does not
-                // call Cfp; every later edit does.
+                // call OnOutputFolderChanged; every later edit does.
                 m.OutputDirBox.TextChanged += (s, e) => m.Owner.OnOutputFolderChanged(m.OutputDirBox.Text);
             }
 
@@ -980,7 +980,7 @@ namespace Main
             if (ip && m.ResultLabel != null)
             {
                 // The context menu is assigned empty, and right-click actions are shown only when
-                // Gmd yields a value; it is wired only when ip is true.
+                // TryGetResultPath yields a value; it is wired only when ip is true.
                 m.ResultLabel.ContextMenu = new ContextMenu();
                 m.ResultLabel.MouseDown += (s, e) =>
                 {
@@ -1006,7 +1006,7 @@ namespace Main
                         return;
                     }
 
-                    // The hover tip is only shown when Gmd succeeds, the same condition as the
+                    // The hover tip is only shown when TryGetResultPath succeeds, the same condition as the
                     // right-click actions.
                     NamedToolTip.Get(Jya.P).Show(sender, RightClickHint.Value, default(Point));
                 };

@@ -14,7 +14,7 @@ namespace Main
 
         /// <summary>
         /// The tokens around each keyword hit in text, in text order: a hit is widened on both
-        /// sides up to a boundary character. With Ai only absolute http(s) addresses are kept.
+        /// sides up to a boundary character. With AbsoluteOnly only absolute http(s) addresses are kept.
         /// </summary>
         internal static List<string> Find(string text, LinkSearchOptions c, HitKind e)
         {

@@ -142,7 +142,7 @@ internal class PresetSettings
                         var config = JsonHelper.Deserialize<AppConfig>(txt);
                         if (config != null && upConfig(config))
                         {
-                            // After success, form.R runs when the 500 ms notice closes. R may be
+                            // After success, form.Reload runs when the 500 ms notice closes. Reload may be
                             // null.
                             Dialogs.Success(form.T, ImportDone.Value, 500, new NoticeOptions
                             {

@@ -70,7 +70,7 @@ namespace Main
                 return null;
             }
 
-            // Akh chooses between the two code formats. The grid's edit path always sets it to
+            // ForGrid chooses between the two code formats. The grid's edit path always sets it to
             // true.
             string code = !self.Md.ForGrid ? string.Format(Air.Cy, echar.Code, elong.Code) : string.Format(Camdi.Q, echar.Code, elong.Code);
             string simDesc = string.Format(Iujbp.H1, sim, longSim);
@@ -89,8 +89,8 @@ namespace Main
     }
 
     /// <summary>
-    /// Builds the character part of an CharacterPartForm entry, either from one class (oo) or from checked
-    /// classes plus custom characters (nn).
+    /// Builds the character part of an CharacterPartForm entry, either from one class (singleClassRadio) or from checked
+    /// classes plus custom characters (multiClassRadio).
     /// </summary>
     internal class CharacterPartLogic
     {
@@ -110,7 +110,7 @@ namespace Main
                 if (!self.multiClassRadio.Checked) return;
                 self.singleClassPanel.Visible = false;
                 self.multiClassPanel.Visible = true;
-                // This clears the custom-characters inputs whenever nn is chosen. Each change
+                // This clears the custom-characters inputs whenever multiClassRadio is chosen. Each change
                 // that happens fires SetCode.
                 foreach (Control c in self.multiClassPanel.Controls)
                 {
@@ -128,7 +128,7 @@ namespace Main
             };
 
             // This is set after the mode handlers are attached so that, if the value changes, the
-            // panels and the default gg are set up by the handler.
+            // panels and the default anyCharRadio are set up by the handler.
             self.singleClassRadio.Checked = true;
 
             List<CheckBox> chkList = new List<CheckBox> { self.lowerCaseCheckBox, self.upperCaseCheckBox, self.digitsCheckBox, self.hanCheckBox, self.negateCheckBox };
@@ -264,8 +264,8 @@ namespace Main
             if (self.digitsCheckBox.Checked) names.Add(self.digitsCheckBox.Name);
             if (self.hanCheckBox.Checked) names.Add(self.hanCheckBox.Name);
 
-            // Join yields in Cnvs order, not checkbox order, and drops any checked name that has
-            // no entry in Cnvs.
+            // Join yields in PresetClasses order, not checkbox order, and drops any checked name that has
+            // no entry in PresetClasses.
             var pn_a = self.PresetClasses.Join(names, p => p.Name, p => p, (p, q) => p).ToList();
             string cs = self.customCharsTextBox.Text;
             bool negate = self.negateCheckBox.Checked;
@@ -316,7 +316,7 @@ namespace Main
     }
 
     /// <summary>
-    /// Keeps the RegexModule grid in step with Gvms and builds the final pattern from it.
+    /// Keeps the RegexModule grid in step with Parts and builds the final pattern from it.
     /// </summary>
     internal class PartGridLogic
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Main
 {
     /// <summary>
-    /// The reminder window of the main menu (MainWindowEvents, item qq).
+    /// The reminder window of the main menu (MainWindowEvents, item reminderMenuItem).
     /// </summary>
     internal class ReminderForm : TitleBarForm
     {

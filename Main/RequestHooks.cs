@@ -45,9 +45,9 @@ namespace Main
 
             Aypi.A(RunState.C);
             /*生成字典*/
-            pv.GetRequests = (UrlComparers.DictSc == null) ? new ConcurrentDictionary<string, SeenRequest>() : new ConcurrentDictionary<string, SeenRequest>(UrlComparers.DictSc);
+            pv.SeenGetRequests = (UrlComparers.DictSc == null) ? new ConcurrentDictionary<string, SeenRequest>() : new ConcurrentDictionary<string, SeenRequest>(UrlComparers.DictSc);
             
-            // Uls starts as a copy of UrlComparers.DictSc, so additions here leave the shared dictionary
+            // SeenGetRequests starts as a copy of UrlComparers.DictSc, so additions here leave the shared dictionary
             // unchanged.
             pv.WebView.CoreWebView2.WebResourceRequested += (s, e) =>
             {
@@ -66,7 +66,7 @@ namespace Main
                         Page = PageKey.Of(pv.WebView.Source.ToString()),
                         Answered = false
                     };
-                    pv.GetRequests.TryAdd(e.Request.Uri, nd);
+                    pv.SeenGetRequests.TryAdd(e.Request.Uri, nd);
                 }
 
                 /*添加统一的请求报文头*/
@@ -157,7 +157,7 @@ namespace Main
                 #region output
 
                 // Marks a recorded request as answered.
-                if (req.Method.IsEquals(HttpGet.Method) && pv.GetRequests.TryGetValue(req.Uri, out var bean))
+                if (req.Method.IsEquals(HttpGet.Method) && pv.SeenGetRequests.TryGetValue(req.Uri, out var bean))
                 {
                     bean.Answered = true;
                 }
@@ -209,7 +209,7 @@ namespace Main
         #endregion
 
         /// <summary>
-        /// Returns true only if pm.K.A is on, the request exists, its URL passes Efd and Aypi.ShouldRecord,
+        /// Returns true only if pm.Recording.A is on, the request exists, its URL passes IsAbsoluteHttpUrl and Aypi.ShouldRecord,
         /// and the current page passes the rules. rmf is set only in that last failure case.
         /// </summary>
         private static bool B(BrowserContext pm, BrowserView pv, CoreWebView2WebResourceRequest req, out bool rmf, bool ih)

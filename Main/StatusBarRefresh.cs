@@ -31,7 +31,7 @@ internal class StatusBarRefresh
                 }
                 else
                 {
-                    // When not running, the speed shows zero and Sz keeps its last value, which
+                    // When not running, the speed shows zero and SizeText keeps its last value, which
                     // starts as Ro.ZeroSize.
                     state.Speed = 0M;
                 }

@@ -8,7 +8,7 @@ namespace Main {
     internal class TaskState {
         internal static bool IsRunning => RunningTask.Kind > 0;
         /// <summary>
-        /// While action runs, Rv holds t and updates are held off. Both are reset even if action
+        /// While action runs, RunningTask.Kind holds t and updates are held off. Both are reset even if action
         /// throws, and the exception is swallowed.
         /// </summary>
         internal static void Run(Action action, JobKind t) {

@@ -17,7 +17,7 @@ namespace Main
         {
             #region CacheUrl
 
-            // Opens the queue store under Gv.Dr and replaces pm.Da4 on every call.
+            // Opens the queue store under Gv.Dr and replaces pm.QueueStore on every call.
             pm.QueueStore = new VisitQueueDb(Gv.Dr);
             var li = pm.QueueStore.GetList();
             // The start URL keys its root entry. When missing, the root is created at depth 1 and

@@ -56,7 +56,7 @@ namespace Tool.Handler
         }
 
         /// <summary>
-        /// Adds one picture row per distinct valid URL in dym.Us, tagged LinkFrom 30 and with an
+        /// Adds one picture row per distinct valid URL in dym.EnteredUrls, tagged LinkFrom 30 and with an
         /// empty page GUID. It returns without changes when Bdyk.C is empty, contains Ftoe.G4, or
         /// Jireu.C() is true.
         /// </summary>
@@ -100,7 +100,7 @@ namespace Tool.Handler
             // adds no duplicate rows.
             List<D16> addRow = list1.Except(list, p => p.PictureUrl, p => p.PictureUrl).ToList();
 
-            // This insert runs synchronously and outside Tk. The new rows are appended so the
+            // This insert runs synchronously and outside PendingWrite. The new rows are appended so the
             // caller sees them.
             DaUrl.InsertBulk(addRow);
             list.AddRange(addRow);

@@ -31,7 +31,7 @@ namespace Tool.Handler
 
 
         /// <summary>
-        /// In the Next state only the Pte steps run. In every other running state the Oth steps run
+        /// In the Next state only the NextSteps steps run. In every other running state the OtherSteps steps run
         /// in the order shown.
         /// </summary>
         internal static async Task FetchResources(UrlProgressSink dym, RunCancellation cts)

@@ -14,7 +14,7 @@ namespace Tool.Handler
     internal static class SiteCopyRunner
     {
         /// <summary>
-        /// Copies the site of set.A1 (and of urls, e.g. a URL-list file) into set.A19, or into a
+        /// Copies the site of set.StartUrls (and of urls, e.g. a URL-list file) into set.OutputFolder, or into a
         /// folder named after the host. Messages go to rpt. False when nothing was to do, the
         /// start page could not be read, or the run was cancelled.
         /// </summary>
